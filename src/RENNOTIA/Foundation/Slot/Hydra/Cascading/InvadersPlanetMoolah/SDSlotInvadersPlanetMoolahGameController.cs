@@ -1,0 +1,21 @@
+using RENNOTIA.Foundation.Slot.Core.Cascading;
+using RENNOTIA.Foundation.Slot.Hydra.Cascading.Core;
+using RENNOTIA.Foundation.Slot.Standard.Core;
+using UnityEngine;
+
+namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah
+{
+    [RequireComponent(typeof(InvadersPlanetMoolahSlotGame))]
+
+    public class SDSlotInvadersPlanetMoolahGameController : SGSlotGameController<InvadersPlanetMoolahSlotGame>
+    {
+        protected override void Awake()
+        {
+            // Base setup runs first, so the math model and insta-spin settings below override
+            // anything it assigns.
+            base.Awake();
+            Slot.mathModel = new InvadersPlanetMoolah96Percent();
+            Slot.bInstaSpinsEnabled = false;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using UnityEngine;
+using RENNOTIA.Slots.Common;
+using RENNOTIA.Framework.Source.Common;
+using RENNOTIA.Foundation.Slot.Hydra.StarTrek;
+using RENNOTIA.Foundation.Platform;
+using RENNOTIA.Foundation.Platform.Unity3D;
+
+namespace RENNOTIA.Foundation.Slot.Hydra.StarTrek
+{
+   	/// <summary>
+   	/// Has no steps of its own, so only the shared intro plays.
+   	/// </summary>
+   	public class WinWarpDilithium : HydraStarTrekWinWarp
+   	{     	
+   		public WinWarpDilithium():base()
+   		{
+   			WinWarpName = "Dilithium Crystal Superscatter";
+        	// One sample; it is loaded but not played by any code in this class.
+        	sl_Samples = new SampleLoader(new Dictionary<int, string>
+   			{
+      			{HydraStarTrekWinWarpEnums.SAMPLE_WINWARP_DILITHIUM, "S_Dilithium"}
+   			});
+	   	}
+
+   		public override void InitializeAssets()
+   		{
+      		Debug.Log("****************************************** WARP Initializing: " + WinWarpName);
+      		base.InitializeAssets();
+   		}
+	}
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using UnityEngine;
+using RENNOTIA.Slots.Common;
+using RENNOTIA.Framework.Source.Common;
+using RENNOTIA.Foundation.Slot.Hydra.StarTrek;
+using RENNOTIA.Foundation.Platform;
+using RENNOTIA.Foundation.Platform.Unity3D;
+
+namespace RENNOTIA.Foundation.Slot.Hydra.StarTrek
+{
+   	/// <summary>
+   	/// Uses only the shared intro; the speech sample is loaded but not queued.
+   	/// </summary>
+   	public class WinWarpScotty : HydraStarTrekWinWarp
+   	{
+   		public WinWarpScotty():base()
+   		{
+   			WinWarpName = "Scotty's Wild Reel";
+   			sl_Samples = new SampleLoader(new Dictionary<int, string>
+   			{
+      			{HydraStarTrekWinWarpEnums.SAMPLE_WINWARP_SCOTTY_SPEECH, "ScottyWildWSpeech"}
+   			});
+	   	}
+				
+   		public override void InitializeAssets()
+   		{
+      		Debug.Log("****************************************** WARP Initializing: " + WinWarpName);
+			base.InitializeAssets();
+	   	}	   
+   	}
+}

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using UnityEngine;
+using RENNOTIA.Slots.Common;
+using RENNOTIA.Framework.Source.Common;
+using RENNOTIA.Foundation.Slot.Hydra.StarTrek;
+using RENNOTIA.Foundation.Platform;
+using RENNOTIA.Foundation.Platform.Unity3D;
+
+namespace RENNOTIA.Foundation.Slot.Hydra.StarTrek
+{
+   	/// <summary>
+   	/// Only the intro plays; the sample is loaded but not queued.
+   	/// </summary>
+   	public class WinWarpSpock : HydraStarTrekWinWarp
+   	{
+   		public WinWarpSpock():base()
+   		{
+   			WinWarpName = "Spocks Multiplier";
+   			sl_Samples = new SampleLoader(new Dictionary<int, string>
+   			{
+      			{HydraStarTrekWinWarpEnums.SAMPLE_WINWARP_SPOCK_LIVELONG, "en_US_LiveLongAndProsper"}
+   			});
+	   	}
+
+   		/// <summary>
+   		/// Adds nothing to the base behaviour.
+   		/// </summary>
+   		public override void InitAssetConfigs(AssetConfig config)
+   		{
+      		base.InitAssetConfigs(config);
+   		}
+  
+   		public override void InitializeAssets()
+   		{
+      		Debug.Log("****************************************** WARP Initializing: " + WinWarpName);
+			base.InitializeAssets();
+   		}
+   	}
+}

@@ -1,0 +1,44 @@
+/// <summary>
+/// The Launcher Module for the buried treasure element.  This is a temporary element and will be removed or updated at a later date as we work on the BT game.
+/// </summary>
+public class SlotGameLauncherBuriedTreasureModule : SlotGameLauncherModule {
+
+    /*****************************/
+    /****** Member Methods ******/
+    /***************************/
+
+    /// <summary>
+    /// Constructs a new Launcher Buried Treasure Module object using the given settings
+    /// </summary>
+    /// <param name="parentLauncher">The SlotGameLauncher that this module belongs to</param>
+    /// <param name="parentComponent"></param>
+    public SlotGameLauncherBuriedTreasureModule(SlotGameLauncher parentLauncher, Theming.ThemableComponents.ThemablePlaceholderComponent parentComponent) : base(parentLauncher, parentComponent) {
+    }
+    
+    /// <summary>
+    /// This module has no anchor point of its own and always returns a default PhantomPoint.
+    /// </summary>
+    public override RENNOTIA.Foundation.PhantomPoint modifiedPosition {
+        get {
+            return new RENNOTIA.Foundation.PhantomPoint();
+        }
+    }
+
+    /// <summary>
+    /// Nothing is wired up in code, so everything this module shows comes from the collection built
+    /// for this key.
+    /// </summary>
+    protected override string sCollectionKey {
+        get { return "game_launcher_buried_treasure"; }
+    }
+
+    /*****************************/
+    /***** Initialize Methods ***/
+    /***************************/
+
+    /// <summary>
+    /// Component Initializations
+    /// </summary>
+    protected override void InitializeComponents() {
+    }
+}
