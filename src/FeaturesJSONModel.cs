@@ -1,4 +1,3 @@
-using DailyBonusComponents;
 using FeaturedSlotComponents;
 using PromoSlotsComponents;
 using TournamentsComponents;

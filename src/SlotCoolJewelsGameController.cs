@@ -1,7 +1,5 @@
 using RENNOTIA.Foundation;
-using RENNOTIA.Foundation.Slot.FiveReel;
 using RENNOTIA.Foundation.Slot;
-using RENNOTIA.Foundation.Slot.CoolJewels.Hydra;
 using RENNOTIA.Foundation.Slot.Hydra;
 
 /// <summary>

@@ -1,6 +1,4 @@
 using RENNOTIA.Foundation;
-using RENNOTIA.Foundation.Slot.OBDERELFiveByFour;
-using RENNOTIA.Foundation.Slot.OBDERELFiveByFourHhsr;
 using RENNOTIA.Foundation.Slot;
 
 /// <summary>

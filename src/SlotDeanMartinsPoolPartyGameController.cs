@@ -1,7 +1,6 @@
 using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurst;
 using RENNOTIA.Foundation.Slot.Hydra;
-using RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurst.DeanMartinsPoolPartyHydra;
 
 /// <summary>
 /// Hides the meters, the menu button and mouse-overs, then fits the help region and playfield

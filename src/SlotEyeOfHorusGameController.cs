@@ -1,8 +1,6 @@
 using RENNOTIA.Foundation;
-using RENNOTIA.Foundation.Slot.FiveReel;
 using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.EyeOfHorus;
-using RENNOTIA.Foundation.Slot.OBDERELFiveReel;
 
 /// <summary>
 /// Keeps one rect for base play and one for free spins, and switches the draw region when free

@@ -1,7 +1,5 @@
 using RENNOTIA.Foundation;
-using RENNOTIA.Foundation.Slot.FiveReel;
 using RENNOTIA.Foundation.Slot;
-using RENNOTIA.Foundation.Slot.OBDERELFiveReel;
 using RENNOTIA.Foundation.Slot.FairyDust;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot.FortuneSeeker;
-using RENNOTIA.Foundation.Slot.FiveReel;
 using RENNOTIA.Foundation.Slot;
 
 /// <summary>

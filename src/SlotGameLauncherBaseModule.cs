@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Theming;
 using UnityEngine;
 using RENNOTIA.Foundation;
-using BoltExtensions;
 using TimedPromotions.Promotions;
 using ThemableComponents = Theming.ThemableComponents;
 

@@ -3,7 +3,6 @@ using Theming;
 using Theming.ThemableComponents;
 using UnityEngine;
 using RENNOTIA.Foundation;
-using BoltExtensions;
 
 /// <summary>
 /// A SlotGameLauncherModule is a special placement element for a SlotGameLauncher.  These modules represent the different things we will do with a SlotGameLauncher, such as show the platter, or icon we want, or buried treasure, or anything else we come up with.  

@@ -2,7 +2,6 @@ using UnityEngine;
 using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Hydra;
-using RENNOTIA.Foundation.Slot.GameOfDragons;
 
 /// <summary>
 /// Dragons machine controller: turns off the in-game dashboard, turns on anti-cheat, and lays out

@@ -1,7 +1,6 @@
 using UnityEngine;
 using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot;
-using RENNOTIA.Foundation.Slot.GoldenEmperor;
 
 /// <summary>
 /// Adds nothing. All setup and layout come from GoldfishGameController.

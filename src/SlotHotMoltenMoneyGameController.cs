@@ -1,7 +1,6 @@
 using UnityEngine;
 using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot;
-using RENNOTIA.Foundation.Slot.HotMoltenMoney;
 
 class SlotHotMoltenMoneyGameController : GoldfishGameController {
 

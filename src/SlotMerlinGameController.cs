@@ -1,7 +1,5 @@
 using RENNOTIA.Foundation;
-using RENNOTIA.Foundation.PersistentObjects;
 using RENNOTIA.Foundation.Slot;
-using RENNOTIA.Foundation.Slot.Merlin;
 using UnityEngine;
 
 internal class SlotMerlinGameController : GoldfishGameController

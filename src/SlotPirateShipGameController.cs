@@ -1,8 +1,6 @@
 using RENNOTIA.Foundation;
-using RENNOTIA.Foundation.PersistentObjects;
 using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Hydra;
-using RENNOTIA.Foundation.Slot.Hydra.MoneyBurst.PirateShip;
 using UnityEngine;
 
 /// <summary>

@@ -2,13 +2,10 @@ using UnityEngine;
 
 using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot;
-using RENNOTIA.Foundation.Slot.OBDEREL;
 using RENNOTIA.Foundation.Slot.Hydra.GPlusDeluxe;
 using RENNOTIA.Foundation.Slot.SummerSolstice;
-using RENNOTIA.Foundation.Slot.Hydra.ReelBoost.Bonus;
 
 
-using RENNOTIA.Foundation.Slot.Hydra.GPlus.PaddlePop.Frolic;
 
 class SlotSummerSolsticeGameController : GoldfishGameController
 {

@@ -3,7 +3,6 @@ using UnityEngine;
 using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Hydra;
-using RENNOTIA.Foundation.Slot.Hydra.ReelBoost.Bonus;
 using RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree;
 
 using RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.WildStampede;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Com.FB.Games.Slot;
 using Theming;
 using Theming.ThemableComponents;
 using RENNOTIA.Foundation;

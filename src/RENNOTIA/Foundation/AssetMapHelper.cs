@@ -1,5 +1,4 @@
 using UnityEngine;
-using SGUnityUIFramework;
 
 namespace RENNOTIA.Foundation
 {

@@ -2,7 +2,6 @@
 
 namespace RENNOTIA.Foundation
 {
-	using Phantom;
 	using UnityEngine;
 
 	/// <summary>

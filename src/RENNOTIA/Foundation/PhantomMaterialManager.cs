@@ -5,7 +5,6 @@ namespace RENNOTIA.Foundation
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;
-	using Phantom;
 	using UnityEngine;
 
 	/// <summary>

@@ -2,7 +2,6 @@ namespace RENNOTIA.Foundation
 {
 	using UnityEngine;
 	
-	using Phantom;
 
 	public class PhantomParticleSystem : NewPhantomParticleSystem
 	{

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using HydraPlatform;
 
 namespace RENNOTIA.Foundation.Slot{
 	/// <summary>

@@ -1,9 +1,5 @@
 using UnityEngine;
-using RENNOTIA.Slots.Common;
-using RENNOTIA.Framework.Source.Common;
 using RENNOTIA.Foundation.Slot.Hydra.StarTrek;
-using RENNOTIA.Foundation.Platform;
-using RENNOTIA.Foundation.Platform.Unity3D;
 
 namespace RENNOTIA.Foundation.Slot
 {

@@ -1,6 +1,4 @@
-using SSTools;
 using UnityEngine;
-using SimpleJSON;
 
 namespace RENNOTIA.Foundation.Slot {
     public partial class SlotUtilityFunctions {

@@ -1,7 +1,5 @@
 using System;
 
-using Phantom;
-using SimpleSlotCore;
 
 using UnityEngine;
 
@@ -14,70 +12,8 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 	/// bonus that counts up to a multiplier, and randomly timed idle character animations around
 	/// the reels.
 	/// </summary>
-	public class AliceMadTeaPartySlotGame : OBDERELFiveReelSlotGame
+	public partial class AliceMadTeaPartySlotGame : OBDERELFiveReelSlotGame
 	{
-		protected const int SMR_MAX_LOGOS_TO_THROW = 15;
-		protected const float fIdleFrameRate = 12.0f;
-		protected const float iMaxCharDelay = 10.0f;
-
-		public AliceMadTeaPartyMathClass mathModel;
-
-		protected PhantomJSONData jsonData;
-
-		protected PhantomSprite pSprite_WhiteBackdrop;
-
-		protected PhantomSprite pSprite_IdleAliceEnter;
-		protected PhantomSprite pSprite_IdleAliceTurn;
-		protected PhantomSprite pSprite_IdleCaterpillar;
-		protected PhantomSprite pSprite_IdleCaterpillarWalk;
-		protected PhantomSprite pSprite_IdleCatHairBall;
-		protected PhantomSprite pSprite_IdleMadHatter;
-		protected PhantomSprite pSprite_IdleQueenEnter;
-		protected PhantomSprite pSprite_IdleQueenEat;
-
-		protected PhantomSample pSample_FiveOfAKind;
-
-		protected bool bCaterpillarIsGoingToTriggerBonus;
-		protected bool bCaterpillarHasTriggeredBonus;
-
-		protected PhantomTexture   pTexture_CaterpillarBackground;
-
-		protected PhantomTileMap   pTilemap_Caterpillar;
-		protected PhantomTileMap   pTilemap_CaterpillarMultiplier;
-
-		protected PhantomSprite    pSprite_CaterpillarBackground;
-		protected PhantomSprite    pSprite_Caterpillar;
-		protected PhantomSprite    pSprite_CaterpillarMultiplier;
-
-		protected bool bNeedsToUseCaterpillarMultiplier;
-		protected int iCaterpillarTargetMultiplier;
-
-		protected PhantomSample pSample_CaterpillarDisappearsStinger;
-		protected PhantomSample pSample_CaterpillarDrumRoll;
-		protected PhantomSample pSample_CaterpillarHookahBubbles;
-		protected PhantomSample pSample_CaterpillarInhaleExhale;
-		protected PhantomSample pSample_CaterpillarMultiplier;
-		protected PhantomSample pSample_CaterpillarMusic;
-
-		//idle-specific stuff here
-		private bool bIdleAliceIsPresent;
-		private bool bIdleAliceNeedsToAppear;
-		private bool bIdleBonusCharIsPresent;
-
-		protected PhantomSprite pSprite_DummySoundController;
-		protected PhantomSprite pSprite_CaterpillarDummyTimer;
-		protected PhantomSprite pSprite_IdleAliceDummyTimer;
-		protected PhantomSprite pSprite_IdleOtherDummyTimer;
-
-		protected int iAMTPBonusToTrigger;
-
-		protected PhantomPoint pPoint_BackdropLocation;
-
-		protected PhantomArrayList<PhantomPoint> pList_IdleCoords;
-
-		//idle-specific stuff here
-		private bool bIdleAliceIsLookingLeft;
-		private int iActiveChar;
 
 		public override void BigWinHelperMethod()
 		{

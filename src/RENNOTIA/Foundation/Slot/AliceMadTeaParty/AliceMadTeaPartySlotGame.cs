@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using RENNOTIA.Foundation.Events;
 
 namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 {
@@ -10,7 +9,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
     /// has its own block of state constants, and the blocks reuse overlapping small integers, so a
     /// value only has meaning next to its own block.
     /// </summary>
-    public class AliceMadTeaPartySlotGame : OBDERELFiveReelSlotGame
+    public partial class AliceMadTeaPartySlotGame : OBDERELFiveReelSlotGame
     {
         #region MAIN SLOT GAME CONSTANTS
         protected const int AMTP_INITIAL_STATE = 0;

@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using RENNOTIA.Foundation.Slots.Math;
-using Phantom.Slots.Games.BierHaus;
 
 namespace RENNOTIA.Foundation.Slot.BierHaus
 {

@@ -1,6 +1,6 @@
 namespace RENNOTIA.Foundation.Slot.Goldfish
 {
-    public class GoldfishSlotGame : OBDERELFiveReelSlotGame
+    public partial class GoldfishSlotGame : OBDERELFiveReelSlotGame
     {
         public const int GOLDFISH_BONUS_BLUE_SUPERSCATTER = 12;
         protected const int GOLDFISH_BONUS_BLUE_TRANS_OUT = 13;

@@ -9,10 +9,6 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 	using System;
 	using UnityEngine;
 
-	using Core.PhantomCoords;
-	using Core.PhantomObjects;
-	using PhantomUtility;
-	using PhantomMath;
 
 	public partial class GoldfishSlotGame : OBDERELFiveReelSlotGame
 	{

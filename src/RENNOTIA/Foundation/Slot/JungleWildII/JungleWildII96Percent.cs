@@ -1,4 +1,3 @@
-using RENNOTIA.Mathematics;
 
 namespace RENNOTIA.Foundation.Slot.JungleWildII
 {

@@ -1,4 +1,3 @@
-using RENNOTIA.Unity;
 
 namespace RENNOTIA.Foundation.Slot.LadyOfAthens
 {

@@ -1,7 +1,5 @@
 using System;
-using SimpleJSON;
 using RENNOTIA.Foundation.Slot.Hydra;
-using RENNOTIA.Foundation.Slot.Hydra.Hydra5x3;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 
-using Hydra.HydraCommon.Network;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 {

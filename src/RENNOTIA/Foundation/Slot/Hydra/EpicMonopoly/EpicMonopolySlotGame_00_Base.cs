@@ -1,6 +1,6 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 {
-    public partial class EpicMonopolySlotGame : Hydra.EpicMonopoly.HydraReelSlotGame{
+    public partial class EpicMonopolySlotGame : HydraReelSlotGame{
 
          public void InitRemovablesPhantomSprites() {
             int i = 0;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using RENNOTIA.Foundation.Slot.Hydra.InfoAudit;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyPartyTrain
 {

@@ -1,8 +1,4 @@
-using Phantom.AssetBundles;
-using Phantom.ViewObjects;
 using UnityEngine;
-using Phantom.Utils;
-using Phantom.Slot.Platform.Core;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.ReelBoostHD
 {

@@ -1,5 +1,3 @@
-using Phantom.Slot.Platform.Core;
-using Phantom.Utils;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.ReelBoostHD
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using Phantom.Slot.Platform.Core;
-using Phantom.Utils;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.ReelBoostHD
 {

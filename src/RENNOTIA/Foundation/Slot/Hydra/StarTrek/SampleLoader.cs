@@ -1,4 +1,3 @@
-using RENNOTIA.Foundation.Platform;
 using System.Collections.Generic;
 
 // Class handling audio samples for the mini game

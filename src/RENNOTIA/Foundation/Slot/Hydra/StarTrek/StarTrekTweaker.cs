@@ -1,8 +1,4 @@
-using RENNOTIA.Slots.Common;
-using RENNOTIA.Framework.Source.Common;
 using UnityEngine;
-using RENNOTIA.Foundation.Platform;
-using RENNOTIA.Foundation.Platform.Unity3D;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.StarTrek
 {

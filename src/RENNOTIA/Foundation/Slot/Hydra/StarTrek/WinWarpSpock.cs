@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using RENNOTIA.Slots.Common;
-using RENNOTIA.Framework.Source.Common;
 using RENNOTIA.Foundation.Slot.Hydra.StarTrek;
-using RENNOTIA.Foundation.Platform;
-using RENNOTIA.Foundation.Platform.Unity3D;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.StarTrek
 {

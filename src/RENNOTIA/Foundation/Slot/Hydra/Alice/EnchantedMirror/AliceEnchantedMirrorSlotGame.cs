@@ -1,12 +1,7 @@
 using UnityEngine;
-using StateMachine;
-using RENNOTIA.Core;
-using RENNOTIA.Core.Geometry;
 using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Hydra;
 using RENNOTIA.Foundation.Slot.Hydra.Alice.EnchantedMirror;
-using RENNOTIA.Foundation.Slot.Hydra.Alice.Pickem;
-using EventDataSet;
 
 
 namespace RENNOTIA.Foundation.Slot.Hydra.Alice.EnchantedMirror

@@ -1,9 +1,6 @@
-using Fenrera.SG.Slot;
-using Fenrera.SG.Slot.Configuration;
 
 using RENNOTIA.Foundation.Slot.Hydra.Blade;
 using RENNOTIA.Foundation.Slot.Hydra.Blade.GreatZeus;
-using SG.Slot.Hydra.Instruction;
 
 using UnityEngine;
 

@@ -3,9 +3,7 @@ using UnityEngine;
 using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Hydra;
-using RENNOTIA.Foundation.Slot.Hydra.ReelBoost.Bonus;
 using RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour;
-using RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SeaOfTranquility;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.Blade.SeaOfTranquility {
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Linq;
 
 using RENNOTIA.Foundation.Slot.Hydra;
-using RENNOTIA.Foundation.Slot.Phantom;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.BladeHD.OMGKittensHydra
 {

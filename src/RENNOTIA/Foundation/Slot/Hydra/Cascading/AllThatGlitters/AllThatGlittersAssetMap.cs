@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using RENNOTIA.Framework;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.AllThatGlitters
 {

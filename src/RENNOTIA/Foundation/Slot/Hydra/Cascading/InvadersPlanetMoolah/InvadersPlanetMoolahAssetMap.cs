@@ -1,9 +1,3 @@
-using RENNOTIA.CoreLogic.Slot;
-using RENNOTIA.Foundation.Slot.Hydra.Coords.CoordLoaders;
-using RENNOTIA.Foundation.Slot.Hydra.Math;
-using RENNOTIA.Foundation.Slot.Hydra.Math.MathLoaders;
-using RENNOTIA.Foundation.Slot.Hydra.Coords;
-using RENNOTIA.Foundation.Slot.Hydra.Math.WaysWinInfo;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah
 {

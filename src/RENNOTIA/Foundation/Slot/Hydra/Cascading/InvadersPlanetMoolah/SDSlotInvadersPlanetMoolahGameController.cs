@@ -1,6 +1,3 @@
-using RENNOTIA.Foundation.Slot.Core.Cascading;
-using RENNOTIA.Foundation.Slot.Hydra.Cascading.Core;
-using RENNOTIA.Foundation.Slot.Standard.Core;
 using UnityEngine;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using RENNOTIA.Foundation.Slot.Hydra.SlotGame;
-using game.sg.hydra.slot;
-using game.sg.hydra.slot.services;
-using game.sg.engine;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.ColossalHD.BattleshipColossalReels
 {
@@ -10,58 +7,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.ColossalHD.BattleshipColossalReels
 	/// A colossal HD slot game that adds the battle board pick bonus and landing animations for
 	/// both the normal and the colossal reel sets.
 	/// </summary>
-	public class BattleshipColossalReelsSlotGame : HydraColossalSlotGameHD 
+	public partial class BattleshipColossalReelsSlotGame : HydraColossalSlotGameHD 
 	{
-		public BattleshipColossalReelsAssetMap pAssetMap_BCR;
-		private List<int> pList_BattleBoardIntroPrizeLayersInOrder;
-		private List<int> pList_BattleBoardSpinsEnter4PrizeLayersInOrder;
-		private List<int> pList_BattleBoardSpinsEnter5PrizeLayersInOrder;
-		private List<int> pList_BattleBoardSpinsEnter6PrizeLayersInOrder;
-		private List<int> pList_BattleBoardSpinsExit4PrizeLayersInOrder;
-		private List<int> pList_BattleBoardSpinsExit5PrizeLayersInOrder;
-		private List<int> pList_BattleBoardSpinsExit6PrizeLayersInOrder;
-		private List<int> pList_BattleBoardOrderOfSelectedPrizes;
-		private List<int> pList_BattleBoardBackgroundAttachLayers;
-		private List<int> pList_BattleBoardPrizeIdsThatShowPlusOnePick;
-		private List<PhantomSprite> pList_BattleBoardFullReelWildButtonReveal;
-		private List<PhantomSprite> pList_BattleBoardWildButtonReveal;
-		private List<PhantomSprite> pList_BattleBoardMultiplierButtonReveal;
-		private List<PhantomSprite> pList_BattleBoardCreditsButtonReveal;
-		private List<PhantomSprite> pList_BattleBoardPicksRemainExplosionParticle;
-		private Dictionary<int, int> pDict_BattleBoardPrizeIdToAECompEndFrame;
-		private Dictionary<int, int> pDict_BattleBoardPrizeIdToGreyWindowLayerId;
-		private Dictionary<int, int> pDict_BattleBoardNumberOfPicksToExitMultiLayer;
-		private Dictionary<int, int> pDict_BattleBoardNumberOfPrizesToSpinsExitMultGlowLayer;
-		private Dictionary<int, int> pDict_BattleBoardTileTypeToClickSoundId;
-		private Dictionary<int, PhantomSprite[]> pDict_BonusLandingAnimations;
-		private Dictionary<int, List<int>> pDict_BattleBoardNumberOfPrizesToPrizeAwardCoords;
-		private Dictionary<int, float> pDict_BattleBoardNumberOfPrizesSelectedToMainReelsSymbolXScale;
-		private Dictionary<int, float> pDict_BattleBoardNumberOfPrizesSelectedToMainReelsSymbolYScale;
-		private Dictionary<int, float> pDict_BattleBoardNumberOfPrizesSelectedToColossalReelsSymbolXScale;
-		private Dictionary<int, float> pDict_BattleBoardNumberOfPrizesSelectedToColossalReelsSymbolYScale;
-		private Dictionary<int, float> pDict_BattleBoardNumberOfPrizesSelectedToEnhancementBoxScaleValues;
-		private Dictionary<int, List<PhantomSprite>> pDict_BattleBoardTileTypeToRevealAnimations;
-		private Dictionary<int, PhantomSample[]> pDict_BattleBoardSoundIdToPhantomSamples;
-		private int iNumOfFreeSpinSymbols;
-		private PhantomRect[] bonusSymbolsClipRects;
-		private PhantomSprite pSprite_BonusTimer;
-		private PhantomSprite pSprite_BattleBoardTransTimer;
-		private PhantomSprite pSprite_Sounds;
-		private PhantomSprite pSprite_BattleshipLogo;
-		private PhantomSprite pSprite_BattleBoardBackground;
-		private PhantomSprite pSprite_BattleBoard_PickIntro;
-		private PhantomSprite pSprite_BattleBoard_PickATile_Loop;
-		private PhantomSprite pSprite_BattleBoard_SpinsEnter4;
-		private PhantomSprite pSprite_BattleBoard_SpinsEnter5;
-		private PhantomSprite pSprite_BattleBoard_SpinsEnter6;
-		private PhantomSprite pSprite_BattleBoard_SpinsExit4;
-		private PhantomSprite pSprite_BattleBoard_SpinsExit5;
-		private PhantomSprite pSprite_BattleBoard_SpinsExit6;
-		private PhantomSprite pSprite_BattleBoardPicksRemainingFont;
-		private PhantomSprite pSprite_PickPlusOneTexture;
-		private PhantomSprite pSprite_BattleBoardMultiplierAddedParticle;
-		private PhantomSprite pSprite_BattleBoardMultiplierAddedGlow;
-		private PhantomSprite[][] pSprite_ParticleTransfer;
 
 		/// <summary>
 		/// This builds every sprite, layer list and lookup table for the base game and the battle

@@ -1,5 +1,3 @@
-using RENNOTIA.Foundation.Slot.Hydra.Colossal.Jackpot;
-using UI2DToolKit;
 using UnityEngine;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.ColossalHD.JackpotHD

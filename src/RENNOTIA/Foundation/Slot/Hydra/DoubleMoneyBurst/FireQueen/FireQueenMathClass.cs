@@ -1,4 +1,3 @@
-using RENNOTIA.Foundation.Utilities;
 using UnityEngine;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurst.FireQueen

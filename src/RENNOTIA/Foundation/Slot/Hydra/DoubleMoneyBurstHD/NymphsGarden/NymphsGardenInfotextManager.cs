@@ -1,13 +1,7 @@
 using System;
-using RENNOTIA.Utilities;
 using RENNOTIA.Foundation.Slot.Hydra;
-using PELSARA.Utilities;
-using PELSARA.Slot.Events;
-using ArtAssets.HUD;
 using Object = UnityEngine.Object;
-using GameDefines;
 using RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurstHD.NymphsGarden;
-using Loader;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurstHD.NymphsGarden
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using RENNOTIA.Foundation.Cloud;
-using RENNOTIA.Foundation.Slot.User;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour
 {

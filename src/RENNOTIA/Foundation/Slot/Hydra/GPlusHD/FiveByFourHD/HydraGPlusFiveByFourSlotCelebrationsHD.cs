@@ -1,5 +1,4 @@
 using UnityEngine;
-using RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFourHD;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.GPlusHD.FiveByFourHD
 {

@@ -1,5 +1,3 @@
-using RENNOTIA.Foundation.Base;
-using RENNOTIA.Foundation.IO;
 using RENNOTIA.Foundation.Slot;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.KISSDestroyer

@@ -1,4 +1,3 @@
-using RENNOTIA.Foundation.Slot.Generic;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.RoyalSeries.GameOfDragonsI
 {

@@ -1,9 +1,7 @@
 using UnityEngine;
 
-using RENNOTIA.Core;
 
 using RENNOTIA.Foundation.Slot;
-using RENNOTIA.Foundation.Slot.UI;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.RoyalSeries.GameOfDragonsI
 {

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using SPA;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.SpinStreak.Progressive {
 /// <summary>

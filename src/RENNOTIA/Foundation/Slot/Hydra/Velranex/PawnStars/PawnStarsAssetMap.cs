@@ -1,4 +1,3 @@
-using RENNOTIA.Services.Graphic.Trim.Tonto2;
 namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PawnStars
 {
     /// <summary>

@@ -1,22 +1,7 @@
 using UnityEngine;
 using System;
 
-using RENNOTIA.Framework.Audio;
-using RENNOTIA.Framework;
-using RENNOTIA.Framework.Constants;
-using RENNOTIA.Framework.Data;
-using RENNOTIA.Framework.Graphics;
-using RENNOTIA.Framework.Input;
-using RENNOTIA.Framework.Framework_GameProject;
-using RENNOTIA.Framework.Math;
-using RENNOTIA.Framework.Process;
-using RENNOTIA.Framework.Output;
-using RENNOTIA.Framework.Collections;
-using RENNOTIA.Framework.Time;
-using RENNOTIA.Framework.Utility;
 
-using RENNOTIA.Framework.Slot.Hydra;
-using RENNOTIA.Framework.Slot.Hydra.GameBase;
 using RENNOTIA.Foundation;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PawnStars

@@ -1,5 +1,4 @@
 using RENNOTIA.Foundation;
-using RENNOTIA.Foundation.PersistentObjects;
 using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Hydra;
 using RENNOTIA.Foundation.Slot.Hydra.Velranex.PawnStars;

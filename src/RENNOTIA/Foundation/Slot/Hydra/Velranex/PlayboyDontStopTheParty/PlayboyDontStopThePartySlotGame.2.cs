@@ -1,61 +1,7 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 {
-  public class PlayboyDontStopThePartySlotGame : HydraReelSlotGame
+  public partial class PlayboyDontStopThePartySlotGame : HydraReelSlotGame
   {
-    private const int PAYCODE_FULL_TWO_BAR = 16;
-    private PlayboyDontStopThePartyAssetMap pAssetMap_PB;
-    private HydraSymbol[] pSymbolsBase;
-    private HydraSymbol[] pSymbolsFree;
-    private PhantomRect[] pRects_Reels;
-    private HydraInfotext pInfotext_BaseTextures;
-    private int nNumberOfMovieTextures;
-    private PhantomSprite pSprite_FGReelCover;
-    private PhantomSprite pSprite_Retrigger;
-    private PhantomSprite pSprite_RetriggerParticle;
-    private int nVisibleRows;
-    private int nMaxSymbolsInAPayline;
-    private int nNumberGigLandingSymbols;
-    private PhantomSprite[] pSprite_FGBackGroundTextures;
-    private PhantomSprite[] pSprite_FGAmbImages;
-    private PhantomColor[] reelplateColors;
-    private PhantomColor[] winBoxColors;
-    private PhantomColor[] dividerColors;
-    private PhantomColor[] reelColors;
-    private PhantomColor[] frameColors;
-    private PhantomSprite pSprite_GIGDancingMovie;
-    private int[] iReelPieces;
-    private int[] iReelDividerPieces;
-    private int[] iReelFramePieces;
-    private int[] iReelPlateBackgroundPieces;
-    private PhantomSprite tallyParticle;
-    private PhantomSprite tallyScreenEnter;
-    private PhantomSprite tallyFontSprite;
-    private CreditAccumulator tallyAccumulator;
-    private System.Collections.Generic.Dictionary<int, PhantomSprite[]> pDict_SymbolAnimationOverlays;
-    private System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<PhantomSprite>>> pDict_SymbolAnimationParticles;
-    private PhantomSprite pSprite_BonusLandingAnimation;
-    private PhantomSprite pSprite_BonusFGLandingAnimation;
-    private PhantomSprite[] pSprites_FGWinBoxesOverlays;
-    private PhantomSprite[] pSprites_GigLandingAnimation;
-    private PhantomSprite[] pSprites_SymbolAttachBackground;
-    private PhantomSprite pSprite_PaylineFont;
-    private PhantomSprite[] pSprites_WildBunnyEndless;
-    private PhantomSprite[] pSprites_WildBunnyLand;
-    private int nMaxWildBunnySymbolsAdded;
-    private PhantomSprite pSprite_WorldWild_Walk;
-    private PhantomSprite[] pSprites_IceBlast;
-    private int nNumberOfReels;
-    private AmbientMusicController pAmbienceController_BaseGame;
-    private PhantomSprite pSprite_FG_ExplodingWildsHit;
-    private PhantomSprite pSprite_FG_ExplodingWildsMiss;
-    private PhantomSprite dummySoundSprite;
-    private float fFGPaylineCycleInterval;
-    private float fWildWalkAnimLength;
-    private PhantomSprite pSprite_PinkBunnyEnter;
-    private PhantomSprite pSprite_PinkBunnyDrop;
-    private PhantomSprite pSprite_Anticipation;
-    private System.Collections.Generic.Dictionary<int, int> pDict_MultiplierLoopingEndFrame;
-    private System.Collections.Generic.Dictionary<int, int> pDict_MultiplierEndFrame;
     public override void  InitPhantomSprites(){
         base.InitPhantomSprites();
         var hydra = pAssetMap_PB.pCoords;

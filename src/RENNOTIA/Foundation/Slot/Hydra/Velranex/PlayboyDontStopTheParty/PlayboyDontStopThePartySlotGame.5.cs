@@ -1,14 +1,11 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty {
     using RENNOTIA;
-    using Phantom;
-    using RENNOTIA.Phantom;
     using RENNOTIA.Foundation.Slot.Hydra.Velranex;
     using System;
     using System.Collections.Generic;
     using UnityEngine;
-    using Utils;
 
-    public class PlayboyDontStopThePartySlotGame : HydraReelSlotGame {
+    public partial class PlayboyDontStopThePartySlotGame : HydraReelSlotGame {
         #region Update/Render Functions
         private void EnterMrWorldWildChangeSymbolsToWildState(float startTime) {
             this.pAmbienceController_BaseGame.FadeInThenFadeOutAmbientSample();

@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using RENNOTIA.Foundation.General;
-using RENNOTIA.Foundation.Audio;
-using RENNOTIA.Foundation.Reels.Clippable;
 using RENNOTIA.Foundation.Slot.Hydra;
-using RENNOTIA.Foundation.Slot.Hydra.HydraSpawner;
-using RENNOTIA.Foundation.Slot.Hydra.Paylines;
 using RENNOTIA.Foundation.Slot.Hydra.Reels;
-using RENNOTIA.Foundation.Slot.Hydra.Cheats;
-using RENNOTIA.Foundation.Utility;
 using RENNOTIA.Foundation.Slot;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty

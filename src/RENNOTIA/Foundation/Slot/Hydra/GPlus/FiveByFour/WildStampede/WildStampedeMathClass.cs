@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 
-using RENNOTIA.Foundation.Slot.Cs.Hydra.GPlus;
 
 
 namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.WildStampede

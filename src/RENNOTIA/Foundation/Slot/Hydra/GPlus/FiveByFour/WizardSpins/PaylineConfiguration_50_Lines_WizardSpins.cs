@@ -1,5 +1,4 @@
 using UnityEngine;
-using RENNOTIA.Foundation.Slot.Phantom;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.WizardSpins
 {

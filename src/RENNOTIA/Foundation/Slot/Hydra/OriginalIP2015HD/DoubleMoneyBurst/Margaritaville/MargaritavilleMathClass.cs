@@ -1,10 +1,5 @@
-using RENNOTIA.Foundation.Coding;
-using RENNOTIA.Foundation.Slot.Base;
-using RENNOTIA.Foundation.Slot.Base.Resource;
 using RENNOTIA.Foundation.Slot.Hydra;
-using RENNOTIA.Foundation.Slot.Hydra.Flags;
 using RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurst;
-using RENNOTIA.Foundation.Slot.Hydra.Convertables;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.DoubleMoneyBurst.Margaritaville
 {
