@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using RENNOTIA.Foundation;
+using RENNOTIA.Foundation.RenderingEngine;
 using UnityEngine;
 using com.adjust.sdk;
 

@@ -27,6 +27,8 @@ namespace RENNOTIA
 			get { return m_value; } 
 			private set { m_value = value; } 
 		}
+
+		public U Item { get { return Value; } }
 		
 		/// <summary>
 		/// Any instance sorts after null; the comparison uses Order only, so equal orders compare

@@ -63,6 +63,15 @@ namespace RENNOTIA.Foundation
 			SetPlaybackInfo(startFrameIn, endFrameIn, fpsIn, loops, fLoopDelay, holdFrameIn, loopBackToFrame);
 		}
 
+		public AnimatingTileMap(PhantomTileMap staticTileMapIn, PhantomTileMap animationTileMapIn, int staticFrameIn, int startFrameIn, int endFrameIn)
+			: this(staticTileMapIn, animationTileMapIn, staticFrameIn, startFrameIn, endFrameIn, 16.0f) { }
+
+		public AnimatingTileMap(PhantomTileMap staticTileMapIn, PhantomTileMap animationTileMapIn, int staticFrameIn, int startFrameIn, int endFrameIn, float fpsIn, bool loops)
+			: this(staticTileMapIn, animationTileMapIn, staticFrameIn, startFrameIn, endFrameIn, fpsIn, loops, 0, endFrameIn, -1) { }
+
+		public AnimatingTileMap(PhantomTileMap staticTileMapIn, PhantomTileMap animationTileMapIn, int staticFrameIn, int startFrameIn, int endFrameIn, float fpsIn, bool loops, float fLoopDelay)
+			: this(staticTileMapIn, animationTileMapIn, staticFrameIn, startFrameIn, endFrameIn, fpsIn, loops, fLoopDelay, endFrameIn, -1) { }
+
 		public AnimatingTileMap(PhantomTileMap animationTileMapIn, 
 								int startFrameIn, int endFrameIn, float fpsIn)
 		{
@@ -94,6 +103,9 @@ namespace RENNOTIA.Foundation
 			
 			SetPlaybackInfo(startFrameIn, endFrameIn, fpsIn, loops, 0, 0, -1);
 		}
+
+		public AnimatingTileMap(PhantomTileMap animationTileMapIn, int startFrameIn, int endFrameIn, float fpsIn, bool loops, float fLoopDelay)
+			: this(animationTileMapIn, startFrameIn, endFrameIn, fpsIn, loops, fLoopDelay, endFrameIn, -1) { }
 
 		public AnimatingTileMap(PhantomTileMap animationTileMapIn, 
 								int startFrameIn, int endFrameIn, float fpsIn, bool loops, 

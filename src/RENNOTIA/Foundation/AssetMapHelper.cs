@@ -8,7 +8,7 @@ namespace RENNOTIA.Foundation
         /// Adds files named pattern + 1 through pattern + iNumFiles with no zero padding, e.g.
         /// "level" and 3 give "level1", "level2", "level3". Zero or negative counts add nothing.
         /// </summary>
-        public static void AddJsonFilesToAssetConfig(AssetConfig config, string sFileNamePattern, int iNumFiles)
+        public static void AddJsonFilesToAssetConfig(AssetConfig config, string sFileNamePattern, int iNumFiles = 1)
         {
             	for(int i = 1; i <= iNumFiles; i++)
 		        {

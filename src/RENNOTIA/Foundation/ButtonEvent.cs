@@ -8,5 +8,7 @@ namespace RENNOTIA.Foundation
 		public int eventID;
 		public PhantomPoint p;
 		public string controlName;
+
+		public enum EventID { RELEASE = 0, PRESS = 1 }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using RENNOTIA.Foundation.RenderingEngine;
 
 namespace RENNOTIA.Foundation.Slot
 {

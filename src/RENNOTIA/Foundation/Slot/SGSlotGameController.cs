@@ -1,4 +1,5 @@
 using UnityEngine;
+using RENNOTIA.Foundation.RenderingEngine;
 
 namespace RENNOTIA.Foundation.Slot
 {

@@ -40,6 +40,10 @@ namespace RENNOTIA.Foundation.Slot
 			m_RenderTransform = new RenderTransform();
 		}
 		
+		public HydraPhantomButton(PhantomRect moRect, PhantomPoint midPoint) : this(moRect, midPoint, null, null, null, null)
+		{
+		}
+		
 		public void SetRenderTransform(RenderTransform rTrans)
 		{
 			m_RenderTransform = rTrans;

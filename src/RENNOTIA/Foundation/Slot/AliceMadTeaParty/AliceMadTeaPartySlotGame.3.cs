@@ -19,7 +19,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 
             // Load asset bundle
             this.bundle = new PhantomAssetBundle();
-            this.bundle.Init( "AliceMadTeaParty.unity3d", this.AliceMadTeaPartySlotGameBundleVersion );
+            this.bundle.Init( "AliceMadTeaParty.unity3d", AliceMadTeaPartySlotGameBundleVersion );
             // Checks once per frame until the bundle can be read. No load may come before this
             // loop ends.
             while ( this.bundle.ReadyForLoad() == false )
@@ -49,7 +49,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
                 // not a Texture2D.
                 textureArray[i] = this.bundle.Load( jsonFilenameArray[i], typeof( Texture2D ) ) as Texture2D;
                 // One step per texture, then a yield so the next load happens on a later frame.
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
             }
 
@@ -57,17 +57,17 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
             // Runs only after every texture slot is filled, since it is given the whole array at
             // once. It counts as one progress step however many files it reads.
             this.jsonData.Load( this.bundle, jsonFilenameArray, string.Empty, textureArray );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.t2d_Alice30Paylines = this.bundle.Load( "AlicePaylineColors" ) as Texture2D;
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             // Kept in its own field because all six fonts below draw from it, so it must be loaded
             // before they are built. The same name is also in the texture list above.
             this.t2d_AliceFonts = this.bundle.Load( "AliceFonts", typeof( Texture2D ) ) as Texture2D;
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             // Reference size handed to every font below. The layout values in
             // SetCustomGameSettings equal pixel values over this same size, e.g. 150 / 1280 =
@@ -90,7 +90,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
             {
                 this.pSamples_AmbientMusic[i] = new PhantomSample();
                 this.pSamples_AmbientMusic[i].LoadSound( this.bundle, "AliceContinuousReelSpin" + ( i + 1 ) );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
             }
 
@@ -101,25 +101,25 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
             {
                 this.pSamples_CounterLoops[i] = new PhantomSample();
                 this.pSamples_CounterLoops[i].LoadSound( this.bundle, "AliceBangupLv" + ( i + 1 ) + "NEW" );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
 
                 this.pSamples_Stingers[i] = new PhantomSample();
                 this.pSamples_Stingers[i].LoadSound( this.bundle, "AliceBangupLv" + ( i + 1 ) + "NEW_Stinger" );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
             }
 
             this.pSample_ReelStop = new PhantomSample();
             this.pSample_ReelStop.LoadSound( this.bundle, "REEL_STOP_01" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             for( i = 0; i < 3; i++ )
             {
                 this.pSamples_RespinSlowDownMusic[i] = new PhantomSample();
                 this.pSamples_RespinSlowDownMusic[i].LoadSound( this.bundle, "MadHatterRespin" + ( i + 1 ) );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
             }
 
@@ -128,13 +128,13 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
             // RespinLogoDropDown1 is loaded.
             this.pSamples_LogoThrow[0] = new PhantomSample();
             this.pSamples_LogoThrow[0].LoadSound( this.bundle, "RespinLogoDropDown" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             for( i = 1; i < 3; i++ )
             {
                 this.pSamples_LogoThrow[i] = new PhantomSample();
                 this.pSamples_LogoThrow[i].LoadSound( this.bundle, "RespinLogoDropDown" + ( i + 1 ) );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
             }
 
@@ -145,52 +145,52 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
                 this.pSamples_PickATeapotIdle[i] = new PhantomSample();
             }
             this.pSamples_PickATeapotIdle[0].LoadSound( this.bundle, "en_US_MH_PickATeapot_Idle" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSamples_PickATeapotIdle[1].LoadSound( this.bundle, "en_US_MH_PickATeapot2" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_SuperMadRespin = new PhantomSample();
             this.pSample_SuperMadRespin.LoadSound( this.bundle, "en_US_MH_SuperMadRespin" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             // Reads the same asset as pSample_MHTouchItem further down, but into a separate sample
             // object.
             this.pSample_RespinPickemReveal = new PhantomSample();
             this.pSample_RespinPickemReveal.LoadSound( this.bundle, "MadHatterTouchItem" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_LetsRespin = new PhantomSample();
             this.pSample_LetsRespin.LoadSound( this.bundle, "en_US_MH_LetsRespin" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_PickATeapot = new PhantomSample();
             this.pSample_PickATeapot.LoadSound( this.bundle, "en_US_MH_PickATeapot" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_LogoReelOneHighlight = new PhantomSample();
             this.pSample_LogoReelOneHighlight.LoadSound( this.bundle, "ReelOneGlowFX" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_LogoReelHighlight = new PhantomSample();
             this.pSample_LogoReelHighlight.LoadSound( this.bundle, "AliceSymbol" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_PickATeapotLoop = new PhantomSample();
             this.pSample_PickATeapotLoop.LoadSound( this.bundle, "TeapotPickingMusic" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_SMRTeapotsPopIn = new PhantomSample();
             this.pSample_SMRTeapotsPopIn.LoadSound( this.bundle, "EnchantedMirrorsAppear" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
         #region MadHatterSamples
@@ -210,55 +210,55 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
             for( i = 0; i < 7; i++ )
                 this.pSample_MHComments[i] = new PhantomSample();
             this.pSample_MHAppears.LoadSound( this.bundle, "MadHatterAppears" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHTouchItem.LoadSound( this.bundle, "MadHatterTouchItem" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHMusic.LoadSound( this.bundle, "MadHatterMusic" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHPickATeacup.LoadSound( this.bundle, "en_US_MH_PickATeacup" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHGoOnPickATeacup.LoadSound( this.bundle, "en_US_MH_GoOnPickATeaCup" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHClaps.LoadSound( this.bundle, "MadHatterClaps" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHMarchHarePooper.LoadSound( this.bundle, "MadHatterMarchHarePooper" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHPooperTag.LoadSound( this.bundle, "MadHatterPooperTag" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHMinorPooper.LoadSound( this.bundle, "MadHatterMarchHarePooperOld" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHFoundTheWhiteRabbit.LoadSound( this.bundle, "en_US_MH_NowLookAtThatYouFoundTheWhiteRabbit" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHComments[0].LoadSound( this.bundle, "en_US_MH_AbsolutelySplendid" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHComments[1].LoadSound( this.bundle, "en_US_MH_Amazing" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHComments[2].LoadSound( this.bundle, "en_US_MH_ExcellentChoice" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHComments[3].LoadSound( this.bundle, "en_US_MH_Fantastic" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHComments[4].LoadSound( this.bundle, "en_US_MH_HowExciting" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHComments[5].LoadSound( this.bundle, "en_US_MH_Spectacular" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSample_MHComments[6].LoadSound( this.bundle, "en_US_MH_WellDone" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             #endregion
 
@@ -270,21 +270,21 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
             {
                 this.pSamples_QueenCardNoMe[i] = new PhantomSample();
                 this.pSamples_QueenCardNoMe[i].LoadSound( this.bundle, "en_US_Card_NoMe" + ( i + 1 ) + "_MM" );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
             }
             for( i = 0; i < 4; i++ )
             {
                 this.pSamples_QueenCardHere[i] = new PhantomSample();
                 this.pSamples_QueenCardHere[i].LoadSound( this.bundle, "en_US_Card_Here" + ( i + 1 ) + "_MM" );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
             }
             for( i = 0; i < 3; i++ )
             {
                 this.pSamples_QueenCardAhem[i] = new PhantomSample();
                 this.pSamples_QueenCardAhem[i].LoadSound( this.bundle, "en_US_Card_Ahem" + ( i + 1 ) + "_MM" );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
             }
 
@@ -292,92 +292,92 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
             // HushNow, and no Shhh3 is loaded.
             this.pSamples_QueenShhh[0] = new PhantomSample();
             this.pSamples_QueenShhh[0].LoadSound( this.bundle, "en_US_Q_Shhh1_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSamples_QueenShhh[1] = new PhantomSample();
             this.pSamples_QueenShhh[1].LoadSound( this.bundle, "en_US_Q_Shhh2_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSamples_QueenShhh[2] = new PhantomSample();
             this.pSamples_QueenShhh[2].LoadSound( this.bundle, "en_US_Q_Shhh4_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSamples_QueenShhh[3] = new PhantomSample();
             this.pSamples_QueenShhh[3].LoadSound( this.bundle, "en_US_Q_HushNow_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             // Index maps to suit in alphabetical order: 0 clubs, 1 diamonds, 2 hearts, 3 spades.
             this.pSamples_QueenSymbolIsNowWild[0] = new PhantomSample();
             this.pSamples_QueenSymbolIsNowWild[0].LoadSound( this.bundle, "en_US_Q_ClubsAreNowWild_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSamples_QueenSymbolIsNowWild[1] = new PhantomSample();
             this.pSamples_QueenSymbolIsNowWild[1].LoadSound( this.bundle, "en_US_Q_DiamondsAreNowWild_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSamples_QueenSymbolIsNowWild[2] = new PhantomSample();
             this.pSamples_QueenSymbolIsNowWild[2].LoadSound( this.bundle, "en_US_Q_HeartsAreNowWild_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             this.pSamples_QueenSymbolIsNowWild[3] = new PhantomSample();
             this.pSamples_QueenSymbolIsNowWild[3].LoadSound( this.bundle, "en_US_Q_SpadesAreNowWild_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenIntroMusic = new PhantomSample();
             this.pSample_QueenIntroMusic.LoadSound( this.bundle, "QueenOfHeartsMusic_INTRO" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenLoopMusic = new PhantomSample();
             this.pSample_QueenLoopMusic.LoadSound( this.bundle, "QueenOfHeartsMusic_LOOP" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenEnding = new PhantomSample();
             this.pSample_QueenEnding.LoadSound( this.bundle, "QueenOfHeartsEnding" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenTagMusic = new PhantomSample();
             this.pSample_QueenTagMusic.LoadSound( this.bundle, "QueenOfHeartsTag" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenSoldierArmRaiseFlag = new PhantomSample();
             this.pSample_QueenSoldierArmRaiseFlag.LoadSound( this.bundle, "QueenSoldierArmRaiseFlag" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenSoldierArmSwish = new PhantomSample();
             this.pSample_QueenSoldierArmSwish.LoadSound( this.bundle, "QueenSoldierArmSwish" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenSoldierMarchIn = new PhantomSample();
             this.pSample_QueenSoldierMarchIn.LoadSound( this.bundle, "QueenTroopsMarchIn" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenOffWithTheirHeads = new PhantomSample();
             this.pSample_QueenOffWithTheirHeads.LoadSound( this.bundle, "en_US_Q_PickACardAndOffWItsHead_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenExcellent = new PhantomSample();
             this.pSample_QueenExcellent.LoadSound( this.bundle, "en_US_Q_Excellent_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenYouMakeMeProud = new PhantomSample();
             this.pSample_QueenYouMakeMeProud.LoadSound( this.bundle, "en_US_Q_YouMakeMeProud_MM" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_QueenZing = new PhantomSample();
             this.pSample_QueenZing.LoadSound( this.bundle, "QueenZapsMultiplier" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
             #endregion
             // Each pass loads four sounds for the same level, twelve steps in all, so all four
@@ -387,76 +387,76 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
             {
                 this.pSamples_AWFeatureMusic[i] = new PhantomSample();
                 this.pSamples_AWFeatureMusic[i].LoadSound( this.bundle, "AliceFeatureMusicPart" + ( i + 1 ) );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
                 this.pSamples_AWSprinklesLeft[i] = new PhantomSample();
                 this.pSamples_AWSprinklesLeft[i].LoadSound( this.bundle, "AliceSprinklesPotionLeftLevel" + ( i + 1 ) );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
                 this.pSamples_AWSprinklesRight[i] = new PhantomSample();
                 this.pSamples_AWSprinklesRight[i].LoadSound( this.bundle, "AliceSprinklesPotionRightLevel" + ( i + 1 ) );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
                 this.pSamples_AWLevel[i] = new PhantomSample();
                 this.pSamples_AWLevel[i].LoadSound( this.bundle, "AliceWildLevel" + ( i + 1 ) );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
             }
 
             // Indices 0, 1 and 2 hold the first, second and third reveal.
             this.pSample_AWReveal[0] = new PhantomSample();
             this.pSample_AWReveal[0].LoadSound( this.bundle, "AliceFirstReveal" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_AWReveal[1] = new PhantomSample();
             this.pSample_AWReveal[1].LoadSound( this.bundle, "AliceSecondReveal" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_AWReveal[2] = new PhantomSample();
             this.pSample_AWReveal[2].LoadSound( this.bundle, "AliceThirdReveal" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_AWStinger = new PhantomSample();
             this.pSample_AWStinger.LoadSound( this.bundle, "AliceReturnToBaseGameStinger" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_AWGulpFX = new PhantomSample();
             this.pSample_AWGulpFX.LoadSound( this.bundle, "en_US_A_GulpFX2" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_AWOh1 = new PhantomSample();
             this.pSample_AWOh1.LoadSound( this.bundle, "en_US_A_Oh_1" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_AWOh3 = new PhantomSample();
             this.pSample_AWOh3.LoadSound( this.bundle, "en_US_A_Oh_3" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_CatMusicIntro = new PhantomSample();
             this.pSample_CatMusicIntro.LoadSound( this.bundle, "CheshireCatMusic_INTRO" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_CatMusicLoop = new PhantomSample();
             this.pSample_CatMusicLoop.LoadSound( this.bundle, "CheshireCatMusic_LOOP" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_CatMusicEnd = new PhantomSample();
             this.pSample_CatMusicEnd.LoadSound( this.bundle, "CheshireCatMusicEnd" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_CatTailWild = new PhantomSample();
             this.pSample_CatTailWild.LoadSound( this.bundle, "CheshireCatTailWild" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             // BonusTrigger1 to BonusTrigger3 go into indices 0 to 2.
@@ -464,101 +464,101 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
             {
                 this.pSample_FSBonusTrigs[i] = new PhantomSample();
                 this.pSample_FSBonusTrigs[i].LoadSound( this.bundle, "BonusTrigger" + ( i + 1 ) );
-                this.InitCoroutineQueue.Increment();
+                InitCoroutineQueue.Increment();
                 yield return null;
             }
 
             this.pSample_FSBonusTriggered = new PhantomSample();
             this.pSample_FSBonusTriggered.LoadSound( this.bundle, "BonusTriggered" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_FSMadTeaPartyMusicEnding = new PhantomSample();
             this.pSample_FSMadTeaPartyMusicEnding.LoadSound( this.bundle, "MadTeaPartyMusicEnding" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_FSMadTeaPartyFreeSpinMusic = new PhantomSample();
             this.pSample_FSMadTeaPartyFreeSpinMusic.LoadSound( this.bundle, "MadTeaPartyFreeSpinMusic" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_FSMadTeaPartyIntroStinger = new PhantomSample();
             this.pSample_FSMadTeaPartyIntroStinger.LoadSound( this.bundle, "MadTeaPartyIntroStinger" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_FSRetriggerSwell = new PhantomSample();
             this.pSample_FSRetriggerSwell.LoadSound( this.bundle, "RetriggerSwell" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             // Indices 0 and 1 hold the two free-spin teapot intro lines.
             this.pSample_FSIntroPickATeapot[0] = new PhantomSample();
             this.pSample_FSIntroPickATeapot[0].LoadSound( this.bundle, "en_US_MH_WellHelloPickATeaPot" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_FSIntroPickATeapot[1] = new PhantomSample();
             this.pSample_FSIntroPickATeapot[1].LoadSound( this.bundle, "en_US_MH_WelcomeWelcomePickATeaPot" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_FSCurtainComesDown = new PhantomSample();
             this.pSample_FSCurtainComesDown.LoadSound( this.bundle, "CurtainComesDown" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_FSCurtainGoesUp = new PhantomSample();
             this.pSample_FSCurtainGoesUp.LoadSound( this.bundle, "CurtainGoesUp" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_BigWin = new PhantomSample();
             this.pSample_BigWin.LoadSound( this.bundle, "BigWin" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_SuperBigWin = new PhantomSample();
             this.pSample_SuperBigWin.LoadSound( this.bundle, "SuperBigWin" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_FiveOfAKind = new PhantomSample();
             this.pSample_FiveOfAKind.LoadSound( this.bundle, "FiveOfAKind" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_CaterpillarDisappearsStinger = new PhantomSample();
             this.pSample_CaterpillarDisappearsStinger.LoadSound( this.bundle, "CaterpillarDisappearsStinger" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_CaterpillarDrumRoll = new PhantomSample();
             this.pSample_CaterpillarDrumRoll.LoadSound( this.bundle, "CaterpillarDrumRoll" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_CaterpillarHookahBubbles = new PhantomSample();
             this.pSample_CaterpillarHookahBubbles.LoadSound( this.bundle, "CaterpillarHookahBubbles" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_CaterpillarInhaleExhale = new PhantomSample();
             this.pSample_CaterpillarInhaleExhale.LoadSound( this.bundle, "CaterpillarInhaleExhale" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             this.pSample_CaterpillarMultiplier = new PhantomSample();
             this.pSample_CaterpillarMultiplier.LoadSound( this.bundle, "CaterpillarMultiplier" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             // Last load from the bundle. It is unloaded right after this, so any new asset must be
             // loaded above this point.
             this.pSample_CaterpillarMusic = new PhantomSample();
             this.pSample_CaterpillarMusic.LoadSound( this.bundle, "CaterpillarMusic" );
-            this.InitCoroutineQueue.Increment();
+            InitCoroutineQueue.Increment();
             yield return null;
 
             // We finish loading, unload the bundle
@@ -566,7 +566,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 
             // Signals the end of loading. It follows the unload, so every asset has been read by
             // then.
-            this.InitCoroutineQueue.EndInitCoroutine();
+            InitCoroutineQueue.EndInitCoroutine();
         }
 
         /// <summary>

@@ -279,7 +279,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
             }
         }
         protected virtual void StopSmallSet(int iSetID){
-            Hydra.EpicMonopoly.HydraReelSet pReelSet = pListReelSets.At(iSetID);
+            HydraReelSet pReelSet = pListReelSets.At(iSetID);
             // The delay depends on transfer symbols on set 0, not on iSetID. Any transfer symbol
             // there gives every small set the small-set stop delay instead of the base reel stop
             // time.
@@ -296,7 +296,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
         /// <summary>
         /// This maps each set to its payout multiplier delegate; unknown sets get null.
         /// </summary>
-        private Hydra.EpicMonopoly.HydraReelSet.DelegateGetMultiplierForPayout MyMultiplierFunction(int iSet)
+        private HydraReelSet.DelegateGetMultiplierForPayout MyMultiplierFunction(int iSet)
         {
             switch (iSet)
             {
@@ -353,7 +353,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 
         private void SetEpicWildsSymbolTypes(int iSetID, int iReelID)
         {
-            Hydra.EpicMonopoly.HydraReelSet pCurReelSet = pListReelSets.At(iSetID);
+            HydraReelSet pCurReelSet = pListReelSets.At(iSetID);
             Hydra.EpicMonopoly.EpicMonopolyMathModel em = this.mathModel as Hydra.EpicMonopoly.EpicMonopolyMathModel;
             int iSymbolLoop = 0;
             // This applies only under feature 1 and only to reels flagged in the math model's
@@ -519,7 +519,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 
         private void AddBonusTriggerParticles(int iSetID, int iReelID){
             int iSymbolLoop = 0;
-            Hydra.EpicMonopoly.HydraReelSet pCurReelSet = this.GetReelSet(iSetID);
+            HydraReelSet pCurReelSet = this.GetReelSet(iSetID);
             // Rows 1 to NUMBER_OF_REELS-2 are checked; each bonus symbol gets the trigger overlay
             // for its set type and is marked dirty to redraw.
             for (iSymbolLoop = 1; iSymbolLoop < Hydra.EpicMonopoly.EpicMonopolySlotGame.CONST_INT_NUMBER_OF_REELS - 1; iSymbolLoop++) {
@@ -608,7 +608,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
         }
 
         protected virtual void HandleReelLandedEventForSmallSet(int iSetID, int iReelID)  {
-            Hydra.EpicMonopoly.HydraReelSet pReelSet = pListReelSets.At(iSetID);
+            HydraReelSet pReelSet = pListReelSets.At(iSetID);
             bool bFinalReelOfCurSet = iReelID == iNumberOfReels - 1;
             float curTime = PhantomUtil.PhantomGetTimeMS();
             int iSymbolLoop = 0;
@@ -697,7 +697,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 
         protected virtual bool IsBonusPossible(int iSetID, int iReelID){
             int iNumberOfBonusSymbolsOnReelsAnticipatedEarlier =0;
-            Hydra.EpicMonopoly.HydraReelSet pReelSetForReel = pListReelSets.At(iSetID);
+            HydraReelSet pReelSetForReel = pListReelSets.At(iSetID);
             // The last reel has no later reel to anticipate, so it and negative indices always
             // answer false.
             if (iReelID >= (pReelSetForReel.GetNumberOfReels() - 1) || iReelID < 0){
@@ -719,8 +719,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
             int iCount = 0;
             int iReelLoop,iSymbolLoop;
             bool bBonusSymbolFound = false;
-            Hydra.EpicMonopoly.HydraSymbol pSymbol;
-            Hydra.EpicMonopoly.HydraReelSet pReelSetToCheck = pListReelSets.At(iSetID);
+            HydraSymbol pSymbol;
+            HydraReelSet pReelSetToCheck = pListReelSets.At(iSetID);
             for (iReelLoop = 0; iReelLoop <= iReelID; ++iReelLoop) {
                 bBonusSymbolFound = false;
                 for (iSymbolLoop = 1; !bBonusSymbolFound && iSymbolLoop < Hydra.EpicMonopoly.EpicMonopolySlotGame.CONST_INT_NUMBER_OF_REELS - 1; ++iSymbolLoop) {
@@ -752,7 +752,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 
 
         protected void HandlePossibilityOfBonusSymbolLanding(int iSetID, int iReelID) {
-            Hydra.EpicMonopoly.HydraReelSet pReelSetForReel = pListReelSets.At(iSetID);
+            HydraReelSet pReelSetForReel = pListReelSets.At(iSetID);
             bool bFinalReelOfCurSet = iReelID == iNumberOfReels - 1;
 
             if (GetNumberOfBonusSymbolsOnReel(iSetID, iReelID) > 0) {
@@ -792,7 +792,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
         }
 
         protected virtual void StopFirstSpinningReelOnSet(int iSetID){
-            Hydra.EpicMonopoly.HydraReelSet pReelSet = pListReelSets.At(iSetID);
+            HydraReelSet pReelSet = pListReelSets.At(iSetID);
             int iReelLoop;
             for (iReelLoop = 0; iReelLoop < pReelSet.GetNumberOfReels(); ++iReelLoop) {
                 if (!pReelSet.IsReelDoneSpinning(iReelLoop)) {

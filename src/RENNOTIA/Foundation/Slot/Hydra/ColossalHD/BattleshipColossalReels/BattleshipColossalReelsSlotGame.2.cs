@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RENNOTIA.Foundation.Slot.Hydra.SlotGame;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.ColossalHD.BattleshipColossalReels
 {

@@ -227,10 +227,10 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015.BettyBoopOriginalIP
 
 		/// <summary>
 		/// The explicit cast throws InvalidCastException at runtime if the given Atlas does not
-		/// implement fp.ILoader. A null atlas passes through the cast as null.
+		/// implement ILoader. A null atlas passes through the cast as null.
 		/// </summary>
 		public BettyBoopAssetMap(Atlas atlas)
-			: base((fp.ILoader)atlas)
+			: base((ILoader)atlas)
 		{
 		}
 

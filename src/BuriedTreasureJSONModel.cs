@@ -1,0 +1,25 @@
+using Newtonsoft.Json;
+
+/*
+	""prize_vault"" : {
+		""enrolled"" : true,
+		""bet_index"" : 1,
+		""multiplier"" : 1
+	}
+*/
+/// <summary>
+/// The player's side of the prize vault (buried treasure) feature, from player info: whether the player takes part,
+/// the bet level chosen for it, and the award multiplier.
+/// </summary>
+[JsonObject(MemberSerialization = MemberSerialization.OptIn)]
+public class BuriedTreasureJSONModel
+{
+	[JsonProperty("enrolled")]
+	public bool bEnrolled;
+
+	[JsonProperty("bet_index")]
+	public int iBetIndex;
+
+	[JsonProperty("multiplier")]
+	public int iMultiplier;
+}

@@ -1,0 +1,29 @@
+using Newtonsoft.Json;
+
+/*
+	""chip_drop"" : {
+		""progress"" : 40,
+		""max_progress"" : 100,
+		""pickem_ready"" : false,
+		""award"" : 0
+	}
+*/
+/// <summary>
+/// The chip drop meter after a spin: its progress, whether the pick'em is ready, and the credits
+/// awarded by this spin.
+/// </summary>
+[JsonObject(MemberSerialization = MemberSerialization.OptIn)]
+public class ChipDropTrackGameJSONModel
+{
+	[JsonProperty("progress")]
+	public int iProgress;
+
+	[JsonProperty("max_progress")]
+	public int iMaxProgress;
+
+	[JsonProperty("pickem_ready")]
+	public bool bPickemReady;
+
+	[JsonProperty("award")]
+	public long lAward;
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// Broadcast through GameEventDispatcher to change the status line of the loading screen.
+/// </summary>
+public class LoadingScreenTextEvent
+{
+	public string sText;
+
+	public LoadingScreenTextEvent(string sNewText)
+	{
+		sText = sNewText;
+	}
+}

@@ -1,0 +1,18 @@
+// The title data of Eye of Horus (reel strips, pays, art, bonus rounds) is not in the first commit.
+namespace RENNOTIA.Foundation.Slot.EyeOfHorus
+{
+	/// <summary>
+	/// Eye of Horus on the OBDEREL five-reel engine. The title's data is not in the first commit, so this is
+	/// the thinnest class its controller needs: the game loads on its family's base and holds the
+	/// math model the controller hands it, which has no strips to spin.
+	/// </summary>
+	public class EyeOfHorus : OBDERELFiveReelSlotGame
+	{
+		public EyeOfHorusMathClass mathModel;
+
+		public override string GetSlotName()
+		{
+			return "Eye of Horus";
+		}
+	}
+}

@@ -1,0 +1,136 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
+{
+	/// <summary>
+	/// Math base of the G+ games (5x3, 5x4 and Deluxe). Reel set 0 is the base game and reel set
+	/// 1 free spins. A game fills the strips through CreateReelProbs and CreateFreeSpinReelProbs,
+	/// the pays through InitSymbolPays and AddSymbolPay, and may replace clump (mystery) symbols on
+	/// the strips before each spin through SetReelProbs.
+	/// </summary>
+	public abstract class HydraGPlusMathClass : HydraPhantomMathModel
+	{
+		/// <summary>
+		/// The table InitSymbolPays copies the pays into, read back by the reel sets through
+		/// GetHydraSymbolPays.
+		/// </summary>
+		protected int[][] iSlotGameSymbolPays;
+		/// <summary>
+		/// Free spins awarded, index 0 for the smallest trigger (three bonus symbols), one more
+		/// symbol for each next index.
+		/// </summary>
+		protected int[] nFreeSpins;
+
+		protected const int MIN_BONUS_SYMBOLS_TO_TRIGGER = 3;
+
+		protected HydraGPlusMathClass() : base()
+		{
+			m_iNumberOfReels = 5;
+			iReelProbs = new int[2][][];
+			iReelProbsCopy = new int[2][][];
+
+			nFreeSpins = new int[0];
+		}
+
+		/// <summary>
+		/// Loads the tables and strips and lays the strips out for the base game, then the pays.
+		/// </summary>
+		public override void InitMathVars()
+		{
+			base.InitMathVars();
+
+			iSlotGameSymbolPays = new int[MAX_SYMBOL_COUNT][];
+			for (int i = 0; i < MAX_SYMBOL_COUNT; i++)
+			{
+				iSlotGameSymbolPays[i] = new int[m_iNumberOfReels];
+			}
+
+			InitSymbolPays(iSlotGameSymbolPays);
+		}
+
+		/// <summary>
+		/// By default the pays come from pay table 0 of the math data, one row per symbol.
+		/// </summary>
+		public virtual void InitSymbolPays(int[][] slotGameSymbolPays)
+		{
+			if (mathLoader != null)
+			{
+				int[][] symbolPayArray = mathLoader.GetSymbolPayArray(0);
+				for (int i = 0; i < symbolPayArray.Length && i < MAX_SYMBOL_COUNT; i++)
+				{
+					AddSymbolPay(i, symbolPayArray[i]);
+				}
+			}
+
+			for (int i = 0; i < MAX_SYMBOL_COUNT; i++)
+			{
+				for (int j = 0; j < m_iNumberOfReels; j++)
+				{
+					slotGameSymbolPays[i][j] = GetSymbolPay(i, j);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The tables here hold the pay for n of a kind at index n - 1; the symbols read the pay for
+		/// n of a kind at index n, so the row is handed over one place later.
+		/// </summary>
+		public override int[] GetHydraSymbolPays(int iSymbolID)
+		{
+			int[] iPays = new int[m_iNumberOfReels + 1];
+			for (int j = 0; j < m_iNumberOfReels; j++)
+			{
+				iPays[j + 1] = iSlotGameSymbolPays[iSymbolID][j];
+			}
+			return iPays;
+		}
+
+		/// <summary>
+		/// Replaces the clump symbols of a reel set and returns the symbol they became. Without
+		/// clump symbols nothing changes.
+		/// </summary>
+		public virtual int ChangeClumpSymbols(int iReelSetId, int iClumpIndex)
+		{
+			return GetClumpSymbol(iReelSetId, iClumpIndex);
+		}
+
+		protected virtual int GetClumpSymbol(int iReelSetId, int iClumpIndex)
+		{
+			return iClumpIndex;
+		}
+
+		/// <summary>
+		/// Three bonus symbols award nFreeSpins[0], four nFreeSpins[1] and so on; counts past the
+		/// table award its last entry, and fewer than three award none.
+		/// </summary>
+		public override int GetNumberOfInitialFreeSpins(int nBonusSymbols)
+		{
+			int iIndex = nBonusSymbols - MIN_BONUS_SYMBOLS_TO_TRIGGER;
+
+			if (iIndex < 0 || nFreeSpins == null || nFreeSpins.Length == 0)
+			{
+				return 0;
+			}
+
+			if (iIndex >= nFreeSpins.Length)
+			{
+				iIndex = nFreeSpins.Length - 1;
+			}
+
+			return nFreeSpins[iIndex];
+		}
+
+		public override int GetNumberOfRetriggerFreeSpins(int nBonusSymbols)
+		{
+			return GetNumberOfInitialFreeSpins(nBonusSymbols);
+		}
+
+		/// <summary>
+		/// Before each spin the strips are laid out for the mode (SetReelProbs: clump and mystery
+		/// entries drawn, free spins strips restored) and then handed to the reels.
+		/// </summary>
+		protected override int[][][] SetHydraClumpSymbols(bool bDoingFreeSpins)
+		{
+			SetReelProbs(bDoingFreeSpins);
+			return base.SetHydraClumpSymbols(bDoingFreeSpins);
+		}
+	}
+}

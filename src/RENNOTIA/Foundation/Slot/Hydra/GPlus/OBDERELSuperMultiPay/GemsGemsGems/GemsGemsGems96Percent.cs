@@ -1,0 +1,14 @@
+// The reel strips of Gems Gems Gems are not in the first commit (its pays are, in GemsGemsGemsMathClass).
+namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.OBDERELSuperMultiPay.GemsGemsGems
+{
+	/// <summary>
+	/// The 96% math the Gems Gems Gems controller gives its game: the pays of GemsGemsGemsMathClass.
+	/// The strips are not in the first commit, so no loader is set and the reels get none.
+	/// </summary>
+	public class GemsGemsGems96Percent : GemsGemsGemsMathClass
+	{
+		public GemsGemsGems96Percent() : base()
+		{
+		}
+	}
+}

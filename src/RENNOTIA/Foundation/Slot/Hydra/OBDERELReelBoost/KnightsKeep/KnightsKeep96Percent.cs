@@ -1,0 +1,14 @@
+// The title data of Knight's Keep (reel strips, pays, weight tables) is not in the first commit.
+namespace RENNOTIA.Foundation.Slot.Hydra.OBDERELReelBoost.KnightsKeep
+{
+	/// <summary>
+	/// The math model the Knight's Keep controller gives its game. The title's math data is not
+	/// in the first commit, so no loader is set and its tables stay empty.
+	/// </summary>
+	public class KnightsKeep96Percent : HydraPhantomMathModel
+	{
+		public KnightsKeep96Percent() : base()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Asks both tab shelves to close.
+/// </summary>
+public class TabShelfCloseEvent
+{
+	public TabShelfCloseEvent()
+	{
+	}
+}

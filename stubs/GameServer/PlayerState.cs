@@ -1,0 +1,174 @@
+// This is the game's server stand-in (stubs/GameServer): not the game's own server, a plain
+// local server that lets the client run.
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+	/// <summary>
+	/// A running timed promotion of the player.
+	/// </summary>
+	public class Promotion
+	{
+		public string Key;
+		public DateTime Ends;
+		public int DurationSeconds;
+		public int Multiplier;
+		public int LevelModulus;
+		public string Bundle;
+	}
+
+	/// <summary>
+	/// A QA test step result the client reported.
+	/// </summary>
+	public class TestResult
+	{
+		public string TestName;
+		public string Hash;
+		public int ActionId;
+		public string Action;
+		public int GameId;
+		public string Result;
+		public string Description;
+	}
+
+	/// <summary>
+	/// The player kept in memory: bankroll, experience, level, rubies, unlocks, settings and the
+	/// rest of what the client's requests change.
+	/// </summary>
+	public class PlayerState
+	{
+		public const long StartingCredits = 1000000;
+		public const long StartingRubiesMax = 20;
+		public const long UnlockDurationSeconds = 3600;
+
+		public int PlayerId;
+		public string DeviceUuid = string.Empty;
+		public string FacebookId = string.Empty;
+		public DateTime Created;
+
+		public long Credits;
+		public long Experience;
+		public int Level;
+		public int LevelTrack;
+		public int TotalLifetimeSpins;
+		public bool SoundOn;
+
+		public long RubiesTotal;
+		public long RubiesMax;
+		public long LifetimeRubyUnlocks;
+		public long FifoUnlockDuration;
+
+		public int PurchaseCount;
+		public int TotalSpent;
+		public int GiftIdCount;
+
+		public bool CheatsEnabled;
+		public bool ExceptionLog;
+
+		/// <summary>
+		/// Game ID to the end of its timed unlock.
+		/// </summary>
+		public Dictionary<int, DateTime> Unlocks = new Dictionary<int, DateTime>();
+
+		public Dictionary<string, string> Settings = new Dictionary<string, string>();
+		public Dictionary<string, string> AbTests = new Dictionary<string, string>();
+		public Dictionary<string, Promotion> Promotions = new Dictionary<string, Promotion>();
+
+		/// <summary>
+		/// The minimum awards of a level-up pick'em not yet collected; null when none waits.
+		/// </summary>
+		public List<long> PendingPickem;
+
+		/// <summary>
+		/// The tournament the score belongs to, and the score (credits won in it).
+		/// </summary>
+		public long TournamentId = -1;
+		public long TournamentScore;
+
+		public List<TestResult> TestResults = new List<TestResult>();
+
+		/// <summary>
+		/// Analytics events received, newest last (event name and payload).
+		/// </summary>
+		public List<KeyValuePair<string, string>> AnalyticsEvents = new List<KeyValuePair<string, string>>();
+
+		public PlayerState(int playerId, DateTime now)
+		{
+			PlayerId = playerId;
+			Reset(now);
+		}
+
+		/// <summary>
+		/// A new account's state; the IDs that name the player stay.
+		/// </summary>
+		public void Reset(DateTime now)
+		{
+			Created = now;
+			Credits = StartingCredits;
+			Experience = 0;
+			Level = 1;
+			LevelTrack = 0;
+			TotalLifetimeSpins = 0;
+			SoundOn = true;
+			RubiesTotal = 0;
+			RubiesMax = StartingRubiesMax;
+			LifetimeRubyUnlocks = 0;
+			FifoUnlockDuration = UnlockDurationSeconds;
+			PurchaseCount = 0;
+			TotalSpent = 0;
+			GiftIdCount = 0;
+			CheatsEnabled = false;
+			ExceptionLog = false;
+			Unlocks.Clear();
+			Settings.Clear();
+			PendingPickem = null;
+			TournamentId = -1;
+			TournamentScore = 0;
+
+			AbTests.Clear();
+			AbTests["TimedPromotion"] = "A";
+			AbTests["BetTrack"] = "0";
+
+			// A new player starts with an hour of double experience.
+			Promotions.Clear();
+			Promotions["xp_multiplier"] = new Promotion { Key = "xp_multiplier", Ends = now.AddSeconds(3600), DurationSeconds = 3600, Multiplier = 2, LevelModulus = 0, Bundle = "TPSXPMultiplier.unity3d" };
+		}
+
+		public int SecondsOfPlayRemaining(int gameId, DateTime now)
+		{
+			DateTime ends;
+			if(!Unlocks.TryGetValue(gameId, out ends))
+				return 0;
+
+			double seconds = (ends - now).TotalSeconds;
+			return seconds > 0 ? (int)Math.Ceiling(seconds) : 0;
+		}
+
+		/// <summary>
+		/// Drops promotions that have ended.
+		/// </summary>
+		public void ExpirePromotions(DateTime now)
+		{
+			List<string> ended = new List<string>();
+			foreach(KeyValuePair<string, Promotion> entry in Promotions)
+			{
+				if(entry.Value.Ends <= now)
+					ended.Add(entry.Key);
+			}
+			foreach(string key in ended)
+			{
+				Promotions.Remove(key);
+			}
+		}
+
+		public int XpMultiplier(DateTime now)
+		{
+			Promotion promotion;
+			if(Promotions.TryGetValue("xp_multiplier", out promotion) && promotion.Ends > now)
+				return Math.Max(1, promotion.Multiplier);
+
+			return 1;
+		}
+	}
+}

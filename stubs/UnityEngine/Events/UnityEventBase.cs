@@ -1,0 +1,35 @@
+// Part of the engine stand-in (stubs/UnityEngine): base of events with run-time listeners.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+	[Serializable]
+	public abstract class UnityEventBase
+	{
+		internal readonly List<Delegate> m_listeners = new List<Delegate>();
+
+		public int GetPersistentEventCount()
+		{
+			return 0;
+		}
+
+		protected void AddDelegate(Delegate listener)
+		{
+			if (listener != null)
+			{
+				m_listeners.Add(listener);
+			}
+		}
+
+		protected void RemoveDelegate(Delegate listener)
+		{
+			m_listeners.Remove(listener);
+		}
+
+		public void RemoveAllListeners()
+		{
+			m_listeners.Clear();
+		}
+	}
+}

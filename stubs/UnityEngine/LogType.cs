@@ -1,0 +1,12 @@
+// Part of the engine stand-in (stubs/UnityEngine).
+namespace UnityEngine
+{
+	public enum LogType
+	{
+		Error = 0,
+		Assert = 1,
+		Warning = 2,
+		Log = 3,
+		Exception = 4
+	}
+}

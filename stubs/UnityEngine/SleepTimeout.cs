@@ -1,0 +1,9 @@
+// Part of the engine stand-in (stubs/UnityEngine).
+namespace UnityEngine
+{
+	public sealed class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+		public const int SystemSetting = -2;
+	}
+}

@@ -1,0 +1,12 @@
+// Part of the engine stand-in (stubs/UnityEngine).
+namespace UnityEngine
+{
+	public enum TouchPhase
+	{
+		Began = 0,
+		Moved = 1,
+		Stationary = 2,
+		Ended = 3,
+		Canceled = 4
+	}
+}
