@@ -83,6 +83,9 @@ namespace RENNOTIA.Foundation
 
 		private List<PhantomSpriteQueuedAction> actions = new List<PhantomSpriteQueuedAction>();
 
+		private bool bUseTransformObject;
+		private GameObject transformObject;
+
 		#region Constructors
 
 		public PhantomSprite()
@@ -535,6 +538,38 @@ namespace RENNOTIA.Foundation
 		public void SetModifierRenderTransform(RenderTransform transform)
 		{
 			modifierTransform = transform;
+		}
+
+		/// <summary>
+		/// With it on, the sprite keeps a scene object whose Transform follows it on every draw
+		/// (position in target pixels, scale, rotation), for things that follow the sprite.
+		/// </summary>
+		public void SetUseTransformObject(bool bUse)
+		{
+			bUseTransformObject = bUse;
+			if (!bUse && transformObject != null)
+			{
+				Object.Destroy(transformObject);
+				transformObject = null;
+			}
+		}
+
+		public Transform GetTransformObject()
+		{
+			return (transformObject != null) ? transformObject.transform : null;
+		}
+
+		private void UpdateTransformObject(PhantomPoint mid, RenderTransform rt)
+		{
+			if (transformObject == null)
+			{
+				transformObject = new GameObject("PhantomSpriteTransform");
+			}
+			Vector2 screen = DrawUtils.RegionToScreen(mid);
+			Transform t = transformObject.transform;
+			t.localPosition = new Vector3(screen.x, screen.y, 0.0f);
+			t.localScale = new Vector3(rt.globalScale * rt.xScale, rt.globalScale * rt.yScale, 1.0f);
+			t.localRotation = Quaternion.Euler(0.0f, 0.0f, -rt.rotate);
 		}
 
 		#endregion
@@ -1421,6 +1456,10 @@ namespace RENNOTIA.Foundation
 
 			PhantomPoint mid = bModifiedMid ? modifiedMid : midPosition;
 			RenderTransform rt = BuildTransform(fFade);
+			if (bUseTransformObject)
+			{
+				UpdateTransformObject(mid, rt);
+			}
 
 			switch (eContent)
 			{

@@ -80,6 +80,9 @@ namespace RENNOTIA.Foundation.Slot
 		protected PhantomFont pFont_Message;
 		protected PhantomSprite pSprite_Message;
 		protected float fMessageDrawWithinWidth;
+		protected bool bUseCustomMessageColor;
+		protected PhantomColor pColor_CustomMessage;
+		protected bool bMessageTextDisabled;
 		protected RenderTransform pRenderTransform_Symbols;
 
 		public HydraReelSet()
@@ -203,6 +206,23 @@ namespace RENNOTIA.Foundation.Slot
 		public void AttachPaylineRenderer(HydraPaylineRenderer pRenderer)
 		{
 			paylineRenderer = pRenderer;
+		}
+
+		public HydraPaylineRenderer GetPaylineRenderer()
+		{
+			return paylineRenderer;
+		}
+
+		/// <summary>
+		/// Rows (1-based, one per reel) of a payline, or an empty shape for an unknown payline.
+		/// </summary>
+		public int[] GetPaylineShape(int iPaylineIndex)
+		{
+			if (iPaylineIndex < 0 || iPaylineIndex >= pActivePaylinesShapes.Length)
+			{
+				return new int[0];
+			}
+			return pActivePaylinesShapes[iPaylineIndex];
 		}
 
 		public void SetBetPerLine(long lBetPerLine)
@@ -613,6 +633,18 @@ namespace RENNOTIA.Foundation.Slot
 			}
 		}
 
+		/// <summary>
+		/// The reel has landed and stopped bouncing.
+		/// </summary>
+		public bool IsReelDoneSpinning(int iReelID)
+		{
+			if (iReelID < 0 || iReelID >= pListReels.Size())
+			{
+				return true;
+			}
+			return pListReels.At(iReelID).IsDoneSpinning();
+		}
+
 		public bool AnyReelIsSpinning()
 		{
 			for (int i = 0; i < pListReels.Size(); i++)
@@ -726,6 +758,25 @@ namespace RENNOTIA.Foundation.Slot
 			for (int reel = 0; reel < iStops.Length && reel < iCheatReelStops.Length; reel++)
 			{
 				CheatReel(reel, iStops[reel]);
+			}
+		}
+
+		/// <summary>
+		/// The next spin lands on these stops: [reel][0] is the stop of each reel.
+		/// </summary>
+		public void CheatAllReels(int[][] iStops)
+		{
+			if (iStops == null)
+			{
+				return;
+			}
+
+			for (int reel = 0; reel < iStops.Length && reel < iCheatReelStops.Length; reel++)
+			{
+				if (iStops[reel] != null && iStops[reel].Length > 0)
+				{
+					CheatReel(reel, iStops[reel][0]);
+				}
 			}
 		}
 
@@ -953,7 +1004,7 @@ namespace RENNOTIA.Foundation.Slot
 
 			for (int k = 1; k < paylineSymbols.Size(); k++)
 			{
-				if (paylineSymbols[k].GetIndex() == symToCheck.GetIndex() || symToCheck.SymbolIsTallSymbol(paylineSymbols[k].GetIndex()))
+				if (symToCheck.SymbolCountsAsSymbol(paylineSymbols[k].GetIndex()))
 				{
 					normalBalanceWildCount++;
 
@@ -1617,13 +1668,53 @@ namespace RENNOTIA.Foundation.Slot
 
 		public void SetMessageText(string sText, PhantomColor color)
 		{
-			if (pSprite_Message == null)
+			if (pSprite_Message == null || bMessageTextDisabled)
 			{
 				return;
 			}
 
 			pSprite_Message.SetText(sText != null ? sText : string.Empty);
-			pSprite_Message.SetColor(color);
+			pSprite_Message.SetColor(bUseCustomMessageColor ? pColor_CustomMessage : color);
+		}
+
+		/// <summary>
+		/// Line messages are written in this colour instead of their payline's.
+		/// </summary>
+		public void SetUseCustomMessageColor(bool bUse, PhantomColor color)
+		{
+			bUseCustomMessageColor = bUse;
+			pColor_CustomMessage = color;
+		}
+
+		/// <summary>
+		/// The set shows no line messages (another part of the game does).
+		/// </summary>
+		public void DisableMessageText()
+		{
+			if (pSprite_Message != null)
+			{
+				pSprite_Message.SetText(string.Empty);
+			}
+			bMessageTextDisabled = true;
+		}
+
+		/// <summary>
+		/// The game is going: the lines stop showing and the symbols stop animating.
+		/// </summary>
+		public virtual void OnDestroy()
+		{
+			EndPaylineCycle(true);
+			for (int i = 0; i < pListReels.Size(); i++)
+			{
+				HydraSlotReel pReel = pListReels.At(i);
+				for (int row = 0; pReel.slotSymbols != null && row < pReel.slotSymbols.Length; row++)
+				{
+					if (pReel.slotSymbols[row] != null)
+					{
+						pReel.slotSymbols[row].EndAllActions();
+					}
+				}
+			}
 		}
 		#endregion
 

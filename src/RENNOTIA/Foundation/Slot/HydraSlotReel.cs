@@ -46,14 +46,18 @@ namespace RENNOTIA.Foundation.Slot
 		public DelegateReelLanded handleReelLandedEvent;
 
 		protected PhantomRect clipRect;
+		protected PhantomRect secondaryClipRect;
+		protected bool bUseSecondaryClipRect;
 		protected int iCurrentReelPosition;
 		protected float fCurrentYOffset;
-		protected float fSpinPixelsPerSecond;
-		protected float fStandardReelSpinSpeed;
-		protected float fBounceHeight;
-		protected float fBouncePixelsPerSecond;
-		protected bool bBounceDisabled;
-		protected float[] fBounceHeights;
+		public float fSpinPixelsPerSecond;
+		public float fStandardReelSpinSpeed;
+		public float fBouncePixelsPerSecond;
+		public bool bBounceDisabled;
+		/// <summary>
+		/// Heights of the bounces as a reel lands, in rows (up to three; 0 ends the bounce).
+		/// </summary>
+		public float[] fBounceHeight;
 
 		protected int eReelState;
 		protected ReelSpinDirections eSpinDirection;
@@ -98,8 +102,7 @@ namespace RENNOTIA.Foundation.Slot
 			pRenderTransform = new RenderTransform();
 			fStandardReelSpinSpeed = 0.003f;
 			fSpinPixelsPerSecond = fStandardReelSpinSpeed;
-			fBounceHeights = new float[] { 0.15f, 0.0f, 0.0f };
-			fBounceHeight = fBounceHeights[0];
+			fBounceHeight = new float[] { 0.15f, 0.0f, 0.0f };
 			fBouncePixelsPerSecond = 0.0015f;
 			bBounceDisabled = false;
 			bDoesAdjustReelStops = true;
@@ -189,8 +192,7 @@ namespace RENNOTIA.Foundation.Slot
 		/// </summary>
 		public virtual void SetBounceHeight(float fBounceOne, float fBounceTwo, float fBounceThree)
 		{
-			fBounceHeights = new float[] { fBounceOne, fBounceTwo, fBounceThree };
-			fBounceHeight = fBounceOne;
+			fBounceHeight = new float[] { fBounceOne, fBounceTwo, fBounceThree };
 			bBounceDisabled = (fBounceOne <= 0.0f);
 		}
 
@@ -730,7 +732,7 @@ namespace RENNOTIA.Foundation.Slot
 				pSample_ReelStop.Play();
 			}
 
-			if (bBounceDisabled || fBounceHeights[0] <= 0.0f)
+			if (bBounceDisabled || fBounceHeight[0] <= 0.0f)
 			{
 				eReelState = REEL_STATE_IDLE;
 			}
@@ -807,7 +809,7 @@ namespace RENNOTIA.Foundation.Slot
 				}
 				case REEL_STATE_BOUNCING:
 				{
-					float fHeight = fBounceHeights[iBounceStep] * fRowHeight;
+					float fHeight = fBounceHeight[iBounceStep] * fRowHeight;
 					float fStepDuration = (fBouncePixelsPerSecond > 0.0f) ? (2.0f * Math.Max(fHeight, 0.0001f) / fBouncePixelsPerSecond) : 0.0f;
 					float t = (fStepDuration > 0.0f) ? (fNow - fBounceStepStartTime) / fStepDuration : 1.0f;
 
@@ -817,7 +819,7 @@ namespace RENNOTIA.Foundation.Slot
 						fBounceStepStartTime = fNow;
 						fCurrentYOffset = 0.0f;
 
-						if (iBounceStep >= fBounceHeights.Length || fBounceHeights[iBounceStep] <= 0.0f)
+						if (iBounceStep >= fBounceHeight.Length || fBounceHeight[iBounceStep] <= 0.0f)
 						{
 							eReelState = REEL_STATE_IDLE;
 						}
@@ -965,8 +967,17 @@ namespace RENNOTIA.Foundation.Slot
 
 				if (pSymbol.DoesSymbolRenderUnclipped())
 				{
+					// Oversized symbols leave the reel's clip; a secondary clip still bounds them.
 					DrawUtils.UnSetClipRect();
+					if (bUseSecondaryClipRect)
+					{
+						DrawUtils.SetClipRect(secondaryClipRect);
+					}
 					pSymbol.Draw(pTransform);
+					if (bUseSecondaryClipRect)
+					{
+						DrawUtils.UnSetClipRect();
+					}
 					DrawUtils.SetClipRect(GetClippingRectForDraw());
 				}
 				else
@@ -976,6 +987,21 @@ namespace RENNOTIA.Foundation.Slot
 			}
 
 			DrawUtils.UnSetClipRect();
+		}
+
+		/// <summary>
+		/// Clip of the symbols that draw outside the reel (unclipped symbols): without one they
+		/// are not clipped at all.
+		/// </summary>
+		public void SetSecondaryClipRect(PhantomRect rect)
+		{
+			secondaryClipRect = rect;
+			bUseSecondaryClipRect = true;
+		}
+
+		public void ClearSecondaryClipRect()
+		{
+			bUseSecondaryClipRect = false;
 		}
 
 		protected PhantomRect GetClippingRectForDraw()

@@ -55,6 +55,12 @@ namespace RENNOTIA.Foundation.Slot
 		protected float fAnimationStartTime;
 
 		protected PhantomArrayList<int> pList_TallSymbolPieces;
+		protected PhantomArrayList<int> pList_AnyPaySymbols;
+		/// <summary>
+		/// Sprites drawn over the symbol where it stands (trigger glows, transfer marks).
+		/// </summary>
+		protected PhantomArrayList<PhantomSprite> pList_OverlaySprites;
+		protected bool bSymbolIsDirty;
 		protected PhantomArrayList<HydraAction> pQueue_Actions;
 		protected PhantomArrayList<PhantomSprite> pList_AECompAnimations;
 
@@ -103,6 +109,9 @@ namespace RENNOTIA.Foundation.Slot
 			fAnimationStartTime = 0.0f;
 
 			pList_TallSymbolPieces = new PhantomArrayList<int>();
+			pList_AnyPaySymbols = new PhantomArrayList<int>();
+			pList_OverlaySprites = new PhantomArrayList<PhantomSprite>();
+			bSymbolIsDirty = false;
 			pQueue_Actions = new PhantomArrayList<HydraAction>();
 			pList_AECompAnimations = new PhantomArrayList<PhantomSprite>();
 		}
@@ -164,6 +173,11 @@ namespace RENNOTIA.Foundation.Slot
 			for (int i = 0; i < pList_TallSymbolPieces.Size(); i++)
 			{
 				pCopy.pList_TallSymbolPieces.Add(pList_TallSymbolPieces.At(i));
+			}
+
+			for (int i = 0; i < pList_AnyPaySymbols.Size(); i++)
+			{
+				pCopy.pList_AnyPaySymbols.Add(pList_AnyPaySymbols.At(i));
 			}
 
 			for (int i = 0; i < pList_AECompAnimations.Size(); i++)
@@ -415,12 +429,24 @@ namespace RENNOTIA.Foundation.Slot
 		/// </summary>
 		public bool SymbolCountsAsSymbol(int iIndex)
 		{
-			if (iIndex == iSymbolIndex || SymbolIsTallSymbol(iIndex))
+			if (iIndex == iSymbolIndex || SymbolIsTallSymbol(iIndex) || pList_AnyPaySymbols.Contains(iIndex))
 			{
 				return true;
 			}
 
 			return false;
+		}
+
+		/// <summary>
+		/// Puts another symbol in this symbol's any-pay group: a run mixing the group's symbols
+		/// pays as this symbol (the "any bar" pays).
+		/// </summary>
+		public void AddAnyPaySymbol(int iIndex)
+		{
+			if (iIndex != iSymbolIndex && !pList_AnyPaySymbols.Contains(iIndex))
+			{
+				pList_AnyPaySymbols.Add(iIndex);
+			}
 		}
 
 		/// <summary>
@@ -647,6 +673,39 @@ namespace RENNOTIA.Foundation.Slot
 		}
 		#endregion
 
+		#region Overlays
+		/// <summary>
+		/// Draws pSprite over the symbol, kept at the symbol's position, until the overlays are
+		/// cleared.
+		/// </summary>
+		public void AddOverlayAnimationSprite(PhantomSprite pSprite)
+		{
+			if (pSprite != null && !pList_OverlaySprites.Contains(pSprite))
+			{
+				pList_OverlaySprites.Add(pSprite);
+			}
+		}
+
+		public void ClearOverlayAnimationSprites()
+		{
+			pList_OverlaySprites.Clear();
+		}
+
+		/// <summary>
+		/// The symbol's look has changed (overlays, type): it is laid out again before it is next
+		/// drawn.
+		/// </summary>
+		public void SetSymbolAsDirty()
+		{
+			bSymbolIsDirty = true;
+		}
+
+		public bool IsSymbolDirty()
+		{
+			return bSymbolIsDirty;
+		}
+		#endregion
+
 		#region Update and draw
 		public virtual void Update()
 		{
@@ -693,6 +752,7 @@ namespace RENNOTIA.Foundation.Slot
 					pSprite.Update();
 					pSprite.Draw();
 				}
+				DrawOverlays();
 				return;
 			}
 
@@ -700,6 +760,19 @@ namespace RENNOTIA.Foundation.Slot
 			{
 				pAnimation.DrawMid(pPoint_MidPosition, bIsAnimating, pDrawTransform);
 			}
+
+			DrawOverlays();
+		}
+
+		protected void DrawOverlays()
+		{
+			for (int i = 0; i < pList_OverlaySprites.Size(); i++)
+			{
+				PhantomSprite pSprite = pList_OverlaySprites.At(i);
+				pSprite.SetMidPosition(pPoint_MidPosition);
+				pSprite.Draw();
+			}
+			bSymbolIsDirty = false;
 		}
 
 		public void Draw()

@@ -23,9 +23,18 @@ namespace RENNOTIA.Foundation.Slot
 		public override IEnumerator Load()
 		{
 			// The theme loads in the background after it is checked out.
-			while(!theme.bLoaded)
+			while(theme != null && !theme.bLoaded)
 			{
 				yield return null;
+			}
+
+			if(theme == null)
+			{
+				// Without its theme the track shows nothing, but the lobby still loads.
+				PhantomDebug.Log(PhantomDebug.DebugLevelEnum.CRITICAL, "LevelSlotTrackComponent: no \"lobby\" theme.");
+				InitCoroutineQueue.Increment();
+				InitCoroutineQueue.EndInitCoroutine();
+				yield break;
 			}
 
 			trackComponents = theme.GetComponentCollection("level_slot_track");

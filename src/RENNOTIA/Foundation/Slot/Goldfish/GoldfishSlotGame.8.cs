@@ -819,6 +819,10 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 		{
 			base.UpdateBonus();
 
+			// The shared timer the fish rounds wait on (banner, green fish states); no render
+			// updates it.
+			pSprTimer.Update();
+
 			switch(GetCurrentBonusID())
 			{
 				case GOLDFISH_BONUS_FISH_FEATURE_TRIGGERED:

@@ -103,7 +103,21 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		/// </summary>
 		public void ActivateButton(int iDashboard, int iButton, PhantomTexture pTexture, PhantomRect pRect, PhantomPoint pMid)
 		{
-			HydraPhantomButton pButton = new HydraPhantomButton(pRect, pMid, pTexture, pTexture, pTexture, pTexture);
+			ActivateButton(iDashboard, iButton, new PhantomTexture[] { pTexture, pTexture, pTexture, pTexture }, pRect, pMid);
+		}
+
+		/// <summary>
+		/// Adds button iButton to layout iDashboard with its state textures: [0] normal, [1] mouse
+		/// over, [2] pressed, [3] disabled (missing ones are left out).
+		/// </summary>
+		public void ActivateButton(int iDashboard, int iButton, PhantomTexture[] pTextures, PhantomRect pRect, PhantomPoint pMid)
+		{
+			PhantomTexture[] pStates = new PhantomTexture[4];
+			for (int i = 0; pTextures != null && i < pStates.Length && i < pTextures.Length; i++)
+			{
+				pStates[i] = pTextures[i];
+			}
+			HydraPhantomButton pButton = new HydraPhantomButton(pRect, pMid, pStates[0], pStates[1], pStates[2], pStates[3]);
 			pButton.SetEventID(iButton);
 			pButton.buttonEventHandler = HandleButtonEvent;
 			pButtons[iDashboard][iButton] = pButton;

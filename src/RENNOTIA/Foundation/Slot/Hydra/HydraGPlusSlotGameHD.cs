@@ -14,7 +14,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		}
 
 		/// <summary>
-		/// Called when the paytable opens over the game.
+		/// Called once the paytable has opened over the game (SHOW_PAYCHARTS).
 		/// </summary>
 		public virtual void HandleShowPaycharts(SlotEvent e)
 		{
@@ -23,13 +23,13 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		public override void AddSlotEventListeners()
 		{
 			base.AddSlotEventListeners();
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_EXTERNAL, HandleShowPaycharts);
+			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.SHOW_PAYCHARTS, HandleShowPaycharts);
 		}
 
 		public override void RemoveSlotEventListeners()
 		{
 			base.RemoveSlotEventListeners();
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_EXTERNAL, HandleShowPaycharts);
+			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.SHOW_PAYCHARTS, HandleShowPaycharts);
 		}
 	}
 }

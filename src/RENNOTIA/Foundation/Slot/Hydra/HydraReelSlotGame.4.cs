@@ -299,7 +299,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 				return;
 			}
 			bool bRegion = CONFIG_UseHelpScreenSubregion;
-			PhantomRect pSavedRegion = DrawUtils.IsDrawRegionSet() ? DrawUtils.GetDrawRegionRect() : null;
+			bool bHadRegion = DrawUtils.IsDrawRegionSet();
+			PhantomRect pSavedRegion = bHadRegion ? DrawUtils.GetDrawRegionRect() : new PhantomRect(0.0f, 0.0f, 1.0f, 1.0f);
 			if (bRegion)
 			{
 				DrawUtils.SetDrawRegion(CONFIG_HelpScreenSubregion);
@@ -307,7 +308,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			m_pPaychartObject.Draw();
 			if (bRegion)
 			{
-				if (pSavedRegion != null)
+				if (bHadRegion)
 				{
 					DrawUtils.SetDrawRegion(pSavedRegion);
 				}
@@ -393,7 +394,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			{
 				return;
 			}
-			if (pLine.bShowingAll || pLine.currentShowingIndex >= pLine.winningLines.Size() - 1)
+			if (pLine.bShowAllLines || pLine.currentShowingIndex >= pLine.winningLines.Size() - 1)
 			{
 				m_bShownAllWinningPaylines = true;
 			}
@@ -517,7 +518,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			}
 			m_iCredits = pMoney.credits;
 			m_eCurrentDenomination = pMoney.denom;
-			bDreamWorld = pMoney.bDreamWorld;
+			bDreamWorld = pMoney.bDreamWorldOdds;
 			m_bShowAsCash = pMoney.bShowAsCash;
 			BroadcastDashInfo(true);
 		}

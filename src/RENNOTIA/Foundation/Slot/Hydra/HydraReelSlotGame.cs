@@ -52,9 +52,10 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		protected AssetMapManager assetMapManager;
 		protected HydraBaseAssetMap assetMap_HydraBase;
 		/// <summary>
-		/// The math of the game; families keep their own typed reference too.
+		/// The math of the game; families keep their own typed reference too. A host may plug a
+		/// title's math in before the game starts.
 		/// </summary>
-		protected PhantomMathModel mathModel;
+		public PhantomMathModel mathModel;
 		/// <summary>
 		/// The math could not be loaded (its data is not in the first commit): the game shows
 		/// nothing and refuses spins.
@@ -592,7 +593,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		/// </summary>
 		public PhantomRect GetReelPlateDrawRect()
 		{
-			if (pList_HydraBaseCoords != null && pList_HydraBaseCoords.Size() > 0 && pList_HydraBaseCoords.At(0) != null)
+			if (pList_HydraBaseCoords != null && pList_HydraBaseCoords.Size() > 0)
 			{
 				return pList_HydraBaseCoords.At(0);
 			}
@@ -601,7 +602,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 		public PhantomRect GetFreeSpinReelPlateDrawRect()
 		{
-			if (pList_HydraBaseCoords != null && pList_HydraBaseCoords.Size() > 1 && pList_HydraBaseCoords.At(1) != null)
+			if (pList_HydraBaseCoords != null && pList_HydraBaseCoords.Size() > 1)
 			{
 				return pList_HydraBaseCoords.At(1);
 			}

@@ -478,7 +478,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			{
 				string sText = (paylineIndex >= 0) ? ("LINE " + (paylineIndex + 1)) : (currentPayline.winningSymbolCount.ToString() + " OF A KIND");
 				pSprite_LinePayCountText.SetText(sText);
-				if (pRect_LinePayCountCoord != null)
+				if (pRect_LinePayCountCoord.w > 0.0f)
 				{
 					pSprite_LinePayCountText.SetMidPosition(pRect_LinePayCountCoord.Center());
 					pSprite_LinePayCountText.SetDrawWithinWidth(pRect_LinePayCountCoord.w);

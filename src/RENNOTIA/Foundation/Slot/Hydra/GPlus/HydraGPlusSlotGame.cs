@@ -135,14 +135,6 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 			pListReelSets.Add(pReelSet);
 		}
 
-		public override void InitCelebrations()
-		{
-			base.InitCelebrations();
-
-			pSlotCelebrationManager.RemoveSlotEventListeners();
-			pSlotCelebrationManager = new HydraGPlusSlotCelebrations(m_bShowAsCash);
-		}
-
 		#endregion
 
 		#region Reel Sets
@@ -400,12 +392,13 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 		}
 
 		/// <summary>
-		/// Paylines of the active reel set won this spin with a symbol on every reel.
+		/// Paylines of the active reel set that this spin wins with a symbol on every reel. The
+		/// lines are evaluated without paying, so the count is known before the payout.
 		/// </summary>
 		protected int GetNumberOfFiveOfAKindPaylines()
 		{
 			int iCount = 0;
-			PhantomArrayList<WinningLineInfo> pLines = pListReelSets.At(GetAppropriateReelSet()).GetCurrentWinningLines();
+			PhantomArrayList<WinningLineInfo> pLines = pListReelSets.At(GetAppropriateReelSet()).GetDummyPaylines(GetTotalBetAmount(false), m_iBetPerLine, m_bDoingFreeSpins);
 
 			for (int i = 0; i < pLines.Size(); i++)
 			{
@@ -445,7 +438,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 
 		/// <summary>
 		/// After payout: a trigger in the base game starts free spins; the last free spin, unless
-		/// it retriggered, queues the tally and the way back to the base game.
+		/// it retriggered, queues the tally before the way back to the base game.
 		/// </summary>
 		protected override void AddPostPayBonusRoundsToQueue(PhantomArrayList<BonusInformation> theQueue)
 		{
@@ -459,7 +452,6 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 			if (m_bDoingFreeSpins && m_iNumberOfFreeSpins == 0 && !bHasRetriggered)
 			{
 				AddTallyBonusToQueue(theQueue);
-				AddTransOutBonusToQueue(theQueue);
 			}
 		}
 
@@ -508,11 +500,6 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 			AddBonusToQueue(CreateBonusInformation(HydraGPlusSlotEnums.BONUS_TALLY, BonusRoundTasks.BONUS, false), theQueue);
 		}
 
-		protected virtual void AddTransOutBonusToQueue(PhantomArrayList<BonusInformation> theQueue)
-		{
-			AddBonusToQueue(CreateBonusInformation(HydraGPlusSlotEnums.BONUS_TRANS_OUT, BonusRoundTasks.BONUS, false), theQueue);
-		}
-
 		protected virtual void AddFiveOfAKindBonusToQueue(PhantomArrayList<BonusInformation> theQueue)
 		{
 			if (!bInstaSpinsEnabled)
@@ -540,14 +527,24 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 		}
 
 		/// <summary>
-		/// Free spins begin on the free spins reel set.
+		/// Free spins play on the free spins reel set.
 		/// </summary>
-		public override void InitFreeSpinsTriggered()
+		public override void CalibrateFreeSpins()
 		{
-			base.InitFreeSpinsTriggered();
+			base.CalibrateFreeSpins();
 
 			iNumberOfBonusSymbolsLanded = 0;
 			SwitchToReelSet(HydraGPlusSlotEnums.REEL_SET_FREE);
+		}
+
+		/// <summary>
+		/// Back on the base game reels once free spins are over.
+		/// </summary>
+		public override void CalibrateNormalSpins()
+		{
+			base.CalibrateNormalSpins();
+
+			SwitchToReelSet(HydraGPlusSlotEnums.REEL_SET_MAIN);
 		}
 
 		public override void InitBonus()
@@ -567,11 +564,6 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 					break;
 				case HydraGPlusSlotEnums.BONUS_FIVE_OF_A_KIND:
 					InitFiveOfAKind();
-					break;
-				case HydraGPlusSlotEnums.BONUS_TRANS_OUT:
-					// Back on the base game reels; the step has nothing to wait for.
-					SwitchToReelSet(HydraGPlusSlotEnums.REEL_SET_MAIN);
-					CheckPayoutStatus();
 					break;
 			}
 		}
@@ -658,15 +650,6 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 			return 500.0f;
 		}
 
-		protected virtual float GetTransitionOutOfFreeSpinsFadeDuration()
-		{
-			return 500.0f;
-		}
-
-		protected override float GetTransitionOutOfFreeSpinModeDuration()
-		{
-			return GetTransitionOutOfFreeSpinsFadeDuration();
-		}
 
 		#endregion
 

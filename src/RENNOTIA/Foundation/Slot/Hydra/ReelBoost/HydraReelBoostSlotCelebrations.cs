@@ -322,7 +322,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.ReelBoost
 
 			if (pSprite_TallyText != null)
 			{
-				pSprite_TallyText.SetText(PhantomSlotUtil.GetCreditsString(GetCurrentValue(), SlotMachineDenominations.PENNY, m_bShowAsCash, false, GetBetPerLine() < 100, GetBetPerLine()));
+				pSprite_TallyText.SetText(PhantomSlotUtil.GetCreditsString(GetCurrentValue(), SlotMachineDenominations.PENNY, m_bShowWinAsCash, false, GetBetPerLine() < 100, GetBetPerLine()));
 			}
 		}
 

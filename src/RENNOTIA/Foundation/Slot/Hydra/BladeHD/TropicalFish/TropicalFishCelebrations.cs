@@ -1,4 +1,3 @@
-using RENNOTIA.Foundation.Device;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.BladeHD.TropicalFish
 {

@@ -222,7 +222,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 
       ((PlayboyDontStopThePartyCelebrations)pSlotCelebrationManager).KillBigWinExitAnim();
       // Big win animations are turned off during free spins.
-      SetAllowBigWinAnimation(!m_DoingFreeSpins);
+      SetAllowBigWinAnimation(!m_bDoingFreeSpins);
     }
 
     public override void HandleReelLandedEvent(int reelSetID, int reelID)

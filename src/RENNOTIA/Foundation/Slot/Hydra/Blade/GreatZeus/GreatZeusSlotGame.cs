@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.Blade.GreatZeus
+{
+	public class GreatZeusSlotGame : HydraBladeSlotGame
+	{
+	}
+}

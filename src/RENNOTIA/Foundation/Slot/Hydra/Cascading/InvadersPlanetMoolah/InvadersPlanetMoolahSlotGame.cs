@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah
+{
+	public class InvadersPlanetMoolahSlotGame : HydraReelSlotGame
+	{
+	}
+}

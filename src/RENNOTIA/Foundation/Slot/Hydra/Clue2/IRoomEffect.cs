@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.Clue2
+{
+	public interface IRoomEffect
+	{
+	}
+}

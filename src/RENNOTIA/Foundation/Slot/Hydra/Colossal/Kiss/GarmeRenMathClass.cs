@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.Colossal.Kiss
+{
+	public class GarmeRenMathClass : HydraColossalMathClass
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.DashingDolphins
+{
+	public class DashingDolphinsSlotGame : HydraGPlusFiveByFourSlotGame
+	{
+	}
+}

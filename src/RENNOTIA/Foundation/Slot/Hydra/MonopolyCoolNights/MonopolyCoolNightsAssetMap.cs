@@ -1,0 +1,9 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyCoolNights
+{
+	public class MonopolyCoolNightsAssetMap : AssetMap
+	{
+		public MonopolyCoolNightsAssetMap(Atlas atlas) : base(atlas)
+		{
+		}
+	}
+}

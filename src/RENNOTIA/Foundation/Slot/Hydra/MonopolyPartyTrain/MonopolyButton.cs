@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyPartyTrain
+{
+	public class MonopolyButton
+	{
+	}
+}

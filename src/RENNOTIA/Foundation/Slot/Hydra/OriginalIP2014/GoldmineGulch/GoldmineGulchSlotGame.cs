@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014.GoldmineGulch
+{
+	public class GoldmineGulchSlotGame : HydraReelSlotGame
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014.NemosVoyage
+{
+	public class NemosVoyageSlotGame : HydraReelSlotGame
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.RoyalSeries.GameOfDragonsI
+{
+	public class GameOfDragonsISlotGame : HydraRoyalSeriesSlotGameHD
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.ChinaRiver
+{
+	public class ChinaRiverSlotGame : HydraReelSlotGame
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
+{
+	public class PlayboyDontStopThePartyMathModel : HydraPhantomMathModel
+	{
+	}
+}
