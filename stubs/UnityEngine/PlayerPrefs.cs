@@ -201,7 +201,7 @@ namespace UnityEngine
 				}
 				sb.Append(type).Append('\t').Append(Escape(kv.Key)).Append('\t').Append(Escape(value)).Append('\n');
 			}
-			File.WriteAllText(s_sFilePath, sb.ToString(), Encoding.UTF8);
+			File.WriteAllText(s_sFilePath, sb.ToString(), new UTF8Encoding(false));
 		}
 
 		private static string Escape(string s)

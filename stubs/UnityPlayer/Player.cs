@@ -52,7 +52,7 @@ namespace UnityPlayer
 		/// <summary>
 		/// Scene name to its object and components. Slot scenes are added here by name (the game class
 		/// first, then its controller); a slot scene missing from the table falls back to
-		/// "Slot" + name + "GameController" with the game class its Awake casts myGame to, if one is found.
+		/// "Slot" + name + "GameController" with a game class found by name (see SlotSceneFallback).
 		/// </summary>
 		public Dictionary<string, SceneSpec> Scenes
 		{
@@ -276,7 +276,8 @@ namespace UnityPlayer
 
 		/// <summary>
 		/// A slot scene not in the table: its controller, "Slot" + name + "GameController", and (first) the
-		/// game class named name + "SlotGame" if there is one. Null when there is no such controller.
+		/// game class: the first of name + "SlotGame", name + "SlotGameHD" or name itself that is a PhantomGame.
+		/// Null when there is no such controller.
 		/// </summary>
 		private SceneSpec SlotSceneFallback(string sceneName)
 		{
@@ -286,17 +287,33 @@ namespace UnityPlayer
 				return null;
 			}
 			SceneSpec spec = new SceneSpec(sceneName);
-			string game = sceneName + "SlotGame";
-			if (FindGameType(game) != null)
+			foreach (string candidate in new string[] { sceneName + "SlotGame", sceneName + "SlotGameHD", sceneName })
 			{
-				spec.ComponentTypes.Add(game);
+				Type t = FindGameType(candidate);
+				if (t != null && !t.IsAbstract && IsPhantomGame(t))
+				{
+					spec.ComponentTypes.Add(t.FullName);
+					break;
+				}
 			}
-			else
+			if (spec.ComponentTypes.Count == 0)
 			{
-				Debug.LogWarning("[player] scene '" + sceneName + "' is not in the scene table and no '" + game + "' was found: the controller goes alone");
+				Debug.LogWarning("[player] scene '" + sceneName + "' is not in the scene table and its game class was not found: the controller goes alone");
 			}
 			spec.ComponentTypes.Add(controller);
 			return spec;
+		}
+
+		private static bool IsPhantomGame(Type t)
+		{
+			for (Type b = t; b != null; b = b.BaseType)
+			{
+				if (b.Name == "PhantomGame")
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		#endregion

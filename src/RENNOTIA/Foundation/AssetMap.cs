@@ -119,6 +119,9 @@ namespace RENNOTIA.Foundation
 
 		private IEnumerator LoadRoutine()
 		{
+			// Loading always ends on a later frame than the Load call, however few the files.
+			yield return null;
+
 			if (!bConfigsInitialized)
 			{
 				bConfigsInitialized = true;

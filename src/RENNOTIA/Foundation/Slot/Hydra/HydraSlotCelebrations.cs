@@ -81,9 +81,12 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		protected PhantomSample pSample_FreeSpinsBangup;
 		protected PhantomSample pSample_FreeSpinsStinger;
 		/// <summary>
-		/// The looping sound of the count-up running now, or null.
+		/// The music under a count-up that loops until the count ends (IsCounterLoop).
 		/// </summary>
-		protected PhantomSample m_pSlotCounterLoop;
+		protected OBDERELSlotCounterLoop m_pSlotCounterLoop;
+		protected PhantomSample pSample_CounterLoop;
+		protected bool bCounterLoopRunning;
+		protected float fCounterLoopStopTime;
 		/// <summary>
 		/// The bangup played once (not a counter loop) for the count-up running now, or null.
 		/// </summary>
@@ -150,6 +153,9 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			bDoesBangupLoop = false;
 
 			lPrePayOffset = 0;
+			m_pSlotCounterLoop = new OBDERELSlotCounterLoop();
+			bCounterLoopRunning = false;
+			fCounterLoopStopTime = -1.0f;
 			m_Accumulator_winAmount = new CreditAccumulator(null);
 			bCountingUp = false;
 
@@ -447,6 +453,20 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		}
 
 		/// <summary>
+		/// Ends the count-up now: the meter shows its total and the count-up sound ends.
+		/// </summary>
+		public void AwardRemainingCredits()
+		{
+			if (!m_Accumulator_winAmount.IsAdjusting())
+			{
+				return;
+			}
+			m_Accumulator_winAmount.AwardRemainingCredits();
+			UpdateWinAmount();
+			StopCreditCounterLoop();
+		}
+
+		/// <summary>
 		/// A win is still counting up on the meter.
 		/// </summary>
 		public bool IsCountingUp()
@@ -567,8 +587,9 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		}
 
 		/// <summary>
-		/// Starts the sound of the payout: ducks the free spins music, then loops the counter loop
-		/// (or plays the bangup once).
+		/// Starts the sound of the payout: ducks the free spins music, then runs the counter loop
+		/// (the bangup looped until the count ends, its stinger on the stop) or plays the bangup
+		/// once.
 		/// </summary>
 		protected virtual void PlayPayingOutSound(bool m_bDoingFreeSpins)
 		{
@@ -590,13 +611,10 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 			if (IsCounterLoop(iCurrentCelebrationLevel))
 			{
-				if (m_pSlotCounterLoop != null && m_pSlotCounterLoop != pLoop)
-				{
-					m_pSlotCounterLoop.Stop();
-				}
-				m_pSlotCounterLoop = pLoop;
-				pLoop.SetVolume(100.0f);
-				pLoop.Loop();
+				fCounterLoopStopTime = -1.0f;
+				pSample_CounterLoop = pLoop;
+				m_pSlotCounterLoop.Start(pLoop, GetStinger(iCurrentCelebrationLevel), fBangupFadeOutDuration);
+				bCounterLoopRunning = true;
 			}
 			else
 			{
@@ -607,43 +625,39 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		}
 
 		/// <summary>
-		/// Ends the count-up sound: the counter loop stops (or fades out) and the stinger plays at
-		/// the end of its beat, once per count-up; the free spins music comes back up.
+		/// Ends the count-up sound, once per count-up: the counter loop stops with its stinger at the
+		/// end of its beat, or the stinger of a one-shot bangup plays; the free spins music comes
+		/// back up.
 		/// </summary>
 		public virtual void StopCreditCounterLoop()
 		{
 			float fNow = PhantomUtil.PhantomGetTimeMS();
-			float fStingerDelay = 0.0f;
 
-			if (m_pSlotCounterLoop != null)
+			if (bCounterLoopRunning)
 			{
 				float fBeat = GetCounterLoopBeatTime(iCurrentCelebrationLevel);
-				if (fBeat > 0.0f && m_pSlotCounterLoop.IsPlaying())
+				float fDelay = 0.0f;
+				if (fBeat > 0.0f && pSample_CounterLoop != null && pSample_CounterLoop.IsPlaying())
 				{
-					fStingerDelay = fBeat - (m_pSlotCounterLoop.GetCurrentPosMS() % fBeat);
+					fDelay = fBeat - (pSample_CounterLoop.GetCurrentPosMS() % fBeat);
 				}
-				if (fStingerDelay > 0.0f)
+				if (fDelay > 0.0f)
 				{
-					pSprite_Timer.QueueStopSound(fNow + fStingerDelay, m_pSlotCounterLoop);
-				}
-				else if (fBangupFadeOutDuration > 0.0f)
-				{
-					m_pSlotCounterLoop.SetFadeOut(fBangupFadeOutDuration);
+					// The loop stops (and its stinger hits) on the beat; Update does it.
+					fCounterLoopStopTime = fNow + fDelay;
 				}
 				else
 				{
-					m_pSlotCounterLoop.Stop();
+					StopCounterLoopNow();
 				}
-				m_pSlotCounterLoop = null;
 			}
-
-			if (bCountingUp && pSprite_BaseStingersController.ActionsComplete())
+			else if (bCountingUp && pSprite_BaseStingersController.ActionsComplete())
 			{
 				PhantomSample pStinger = GetStinger(iCurrentCelebrationLevel);
 				if (pStinger != null)
 				{
-					pSprite_Timer.QueuePlaySound(fNow + fStingerDelay, pStinger);
-					pSprite_BaseStingersController.QueueDummyAction(fNow, fStingerDelay + pStinger.GetSampleLength());
+					pSprite_Timer.QueuePlaySound(fNow, pStinger);
+					pSprite_BaseStingersController.QueueDummyAction(fNow, pStinger.GetSampleLength());
 				}
 			}
 			bCountingUp = false;
@@ -652,6 +666,13 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			{
 				FadeInFreeSpinMusic(FREE_SPIN_MUSIC_FADE_DURATION);
 			}
+		}
+
+		protected void StopCounterLoopNow()
+		{
+			m_pSlotCounterLoop.Stop();
+			bCounterLoopRunning = false;
+			fCounterLoopStopTime = -1.0f;
 		}
 
 		/// <summary>
@@ -925,12 +946,16 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		/// </summary>
 		public virtual void StopCelebrations()
 		{
-			bool bWasCounting = m_Accumulator_winAmount.IsAdjusting() || m_pSlotCounterLoop != null;
+			bool bWasCounting = m_Accumulator_winAmount.IsAdjusting() || bCounterLoopRunning;
 			m_Accumulator_winAmount.AwardRemainingCredits();
 			UpdateWinAmount();
 			if (bWasCounting)
 			{
 				StopCreditCounterLoop();
+			}
+			if (bCounterLoopRunning)
+			{
+				StopCounterLoopNow();
 			}
 			StopNonCounterLoopSounds();
 			pSprite_MainAreaHoldTimer.ClearActionsQueue();
@@ -957,6 +982,11 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 					pSprite_MainAreaHoldTimer.ClearActionsQueue();
 					pSprite_MainAreaHoldTimer.QueueDummyAction(PhantomUtil.PhantomGetTimeMS(), MAIN_AREA_HOLD_DURATION);
 				}
+			}
+
+			if (bCounterLoopRunning && fCounterLoopStopTime >= 0.0f && PhantomUtil.PhantomGetTimeMS() >= fCounterLoopStopTime)
+			{
+				StopCounterLoopNow();
 			}
 
 			pSprite_MainAreaHoldTimer.Update();

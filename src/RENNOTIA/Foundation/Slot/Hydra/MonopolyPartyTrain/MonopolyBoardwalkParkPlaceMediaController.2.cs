@@ -407,7 +407,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyPartyTrain
 			
 			// The count-up and its sound start one pause (1000 ms) after the flip ends.
 			_pCreditAccumulator.Add(prizeValue, dur, fTime + _PRIZE_DISPLAY_PAUSE_DURATION);
-			_pSlotCelebrations.AddToAccumulator(dur, prizeValue, fTime + _PRIZE_DISPLAY_PAUSE_DURATION);
+			_pSlotCelebrations.AddToAccumulator(prizeValue, dur, fTime + _PRIZE_DISPLAY_PAUSE_DURATION);
 			
 			_pSprite_Timer.QueueDummyAction(fTime, _PRIZE_DISPLAY_PAUSE_DURATION);
 			_pSprite_SoundController.QueuePlaySound(fTime + _PRIZE_DISPLAY_PAUSE_DURATION, _pSample_Countup, true);

@@ -469,7 +469,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyPartyTrain
 			// total-won text starts fading in. The returned span is the count-up length plus that
 			// 1000 ms; for example, 1500 ms gives 2500.
 			_pCreditAccumulator.Add(_totalWinnings,  fDuration,  fTime + _PRIZE_DISPLAY_PAUSE_DURATION );
-			_pSlotCelebrations.AddToAccumulator(fDuration,  _totalWinnings,  fTime + _PRIZE_DISPLAY_PAUSE_DURATION );
+			_pSlotCelebrations.AddToAccumulator(_totalWinnings,  fDuration,  fTime + _PRIZE_DISPLAY_PAUSE_DURATION );
 			
 			_pSprite_Timer.QueueDummyAction(fTime, _PRIZE_DISPLAY_PAUSE_DURATION);
 			_pSprite_SoundController.QueuePlaySound(fTime + _PRIZE_DISPLAY_PAUSE_DURATION, _pSample_Countup, true);

@@ -1,3 +1,5 @@
+using RENNOTIA.Foundation.Slot.Hydra.ReelBoost;
+
 namespace RENNOTIA.Foundation.Slot.Hydra.OBDERELReelBoost
 {
 	/// <summary>

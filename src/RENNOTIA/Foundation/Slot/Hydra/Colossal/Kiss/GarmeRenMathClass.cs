@@ -1,6 +1,45 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.Colossal.Kiss
 {
+	/// <summary>
+	/// Math of KISS (the "GarmeRen" files), read from the title's math data
+	/// (GarmeRenAssetMap.mathLoader_Kiss): the main and colossal strips of the base game and free
+	/// spins, and the pays of pay table 0. The bonus symbols are the two of each area. The math
+	/// data is not in the first commit.
+	/// </summary>
 	public class GarmeRenMathClass : HydraColossalMathClass
 	{
+		public GarmeRenMathClass() : base()
+		{
+		}
+
+		public override void InitSymbolPays(int[][] slotGameSymbolPays)
+		{
+			if (mathLoader != null)
+			{
+				int[][] symbolPayArray = mathLoader.GetSymbolPayArray(0);
+				for (int i = 0; i < symbolPayArray.Length && i < MAX_SYMBOL_COUNT; i++)
+				{
+					AddSymbolPay(i, symbolPayArray[i]);
+				}
+			}
+
+			for (int i = 0; i < MAX_SYMBOL_COUNT; i++)
+			{
+				for (int j = 0; j < m_iNumberOfReels; j++)
+				{
+					slotGameSymbolPays[i][j] = GetSymbolPay(i, j);
+				}
+			}
+		}
+
+		protected override bool IsMainBonusSymbol(int iSymbolID)
+		{
+			return iSymbolID == GarmeRenSlotEnums.MAIN_BONUS_SYMBOL_A || iSymbolID == GarmeRenSlotEnums.MAIN_BONUS_SYMBOL_B;
+		}
+
+		protected override bool IsColossalBonusSymbol(int iSymbolID)
+		{
+			return iSymbolID == GarmeRenSlotEnums.COLOSSAL_BONUS_SYMBOL_A || iSymbolID == GarmeRenSlotEnums.COLOSSAL_BONUS_SYMBOL_B;
+		}
 	}
 }
