@@ -167,6 +167,11 @@ namespace UnityEngine
 				EngineLoop.ReportException(e.InnerException ?? e);
 				return null;
 			}
+			catch (MissingMethodException e)
+			{
+				EngineLoop.ReportException(e);
+				return null;
+			}
 			Serialization.ApplyDefaults(c);
 			c.m_gameObject = go;
 			go.m_components.Add(c);
@@ -478,7 +483,18 @@ namespace UnityEngine
 			{
 				Component comp = (Component)original;
 				GameObject copy = (GameObject)Clone(comp.gameObject, parent);
-				int index = comp.gameObject.m_components.IndexOf(comp);
+				int index = 0;
+				foreach (Component c in comp.gameObject.m_components)
+				{
+					if (ReferenceEquals(c, comp))
+					{
+						break;
+					}
+					if (!c.m_bDestroyed)
+					{
+						index++;
+					}
+				}
 				return copy.m_components[index];
 			}
 			Object asset = original.ShallowCopy();

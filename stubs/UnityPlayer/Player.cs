@@ -243,6 +243,8 @@ namespace UnityPlayer
 
 		/// <summary>
 		/// "Actual Main Camera" with a Camera and the GameRenderer, and one object with the Setup variant.
+		/// The camera outlives the boot scene (only Setup registers its GameRenderer with DrawUtils, and
+		/// every later scene draws through it).
 		/// </summary>
 		private void BuildBootScene()
 		{
@@ -250,6 +252,7 @@ namespace UnityPlayer
 			camera.tag = "MainCamera";
 			camera.AddComponent<Camera>();
 			AddByName(camera, "GameRenderer");
+			UnityEngine.Object.DontDestroyOnLoad(camera);
 			BuildObject(m_sSetupVariant, new List<string> { m_sSetupVariant });
 		}
 

@@ -210,6 +210,18 @@ namespace RENNOTIA.Foundation
 		}
 
 		/// <summary>
+		/// Hides (or shows again) one layer.
+		/// </summary>
+		public void SetLayerDisabled(int iLayer, bool bDisabled)
+		{
+			PhantomAfterEffectsLayer layer = GetLayer(iLayer);
+			if (layer != null)
+			{
+				layer.SetDisabled(bDisabled);
+			}
+		}
+
+		/// <summary>
 		/// When set, sprites put in place of layers start and stop their own animations with the
 		/// composition.
 		/// </summary>

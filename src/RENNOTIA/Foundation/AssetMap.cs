@@ -34,8 +34,8 @@ namespace RENNOTIA.Foundation
 		/// <summary>
 		/// The screen size in pixels the art was laid out for.
 		/// </summary>
-		protected int viewWidth = (int)PhantomTexture.REFERENCE_SCREEN_WIDTH;
-		protected int viewHeight = (int)PhantomTexture.REFERENCE_SCREEN_HEIGHT;
+		public int viewWidth = (int)PhantomTexture.REFERENCE_SCREEN_WIDTH;
+		public int viewHeight = (int)PhantomTexture.REFERENCE_SCREEN_HEIGHT;
 
 		protected ILoader loader;
 		protected Atlas atlas;

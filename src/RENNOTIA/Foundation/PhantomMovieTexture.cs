@@ -10,6 +10,10 @@ namespace RENNOTIA.Foundation
 	{
 		private PhantomMovieTextureMeshRenderable m_renderable;
 		private string m_path;
+		private int m_iStartFrame;
+		private float m_fFPS = 30.0f;
+		private int m_iViewWidth = (int)PhantomTexture.REFERENCE_SCREEN_WIDTH;
+		private int m_iViewHeight = (int)PhantomTexture.REFERENCE_SCREEN_HEIGHT;
 
 		public PhantomMovieTexture(string name)
 		{
@@ -20,6 +24,46 @@ namespace RENNOTIA.Foundation
 		public PhantomMovieTextureMeshRenderable Renderable
 		{
 			get { return m_renderable; }
+		}
+
+		/// <summary>
+		/// The first frame shown, the frame rate, and the screen size its pixels are made for.
+		/// </summary>
+		public void SetPlayback(int iStartFrame, float fFPS, int iViewWidth, int iViewHeight)
+		{
+			m_iStartFrame = iStartFrame;
+			if (fFPS > 0.0f)
+			{
+				m_fFPS = fFPS;
+			}
+			if (iViewWidth > 0 && iViewHeight > 0)
+			{
+				m_iViewWidth = iViewWidth;
+				m_iViewHeight = iViewHeight;
+			}
+		}
+
+		public int GetStartFrame()
+		{
+			return m_iStartFrame;
+		}
+
+		public float GetFPS()
+		{
+			return m_fFPS;
+		}
+
+		/// <summary>
+		/// Draw size in screen units: the video's pixel size over the view size.
+		/// </summary>
+		public float GetWidth()
+		{
+			return (m_renderable != null && m_renderable.MobileMovieTexture != null) ? m_renderable.MobileMovieTexture.Width / (float)m_iViewWidth : 0.0f;
+		}
+
+		public float GetHeight()
+		{
+			return (m_renderable != null && m_renderable.MobileMovieTexture != null) ? m_renderable.MobileMovieTexture.Height / (float)m_iViewHeight : 0.0f;
 		}
 
 		/// <summary>

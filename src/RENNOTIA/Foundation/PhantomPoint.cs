@@ -33,6 +33,14 @@ namespace RENNOTIA.Foundation
 		}
 
 		/// <summary>
+		/// The sum of this point and other (this point is not changed).
+		/// </summary>
+		public PhantomPoint Add(PhantomPoint other)
+		{
+			return new PhantomPoint(x + other.x, y + other.y);
+		}
+
+		/// <summary>
 		/// Returns this point turned by fRadians around center, in plain x/y units.
 		/// </summary>
 		public PhantomPoint RotateAroundPoint(PhantomPoint center, float fRadians)

@@ -21,6 +21,7 @@ namespace RENNOTIA.Foundation
 		private float m_fVolume = 100.0f;
 		private bool m_bLooping = false;
 		private bool m_bLoopOnPlay = false;
+		private int m_iChannel = 0;
 		private bool m_bPlaying = false;
 		private bool m_bPaused = false;
 		private bool m_bPersist = false;
@@ -244,6 +245,27 @@ namespace RENNOTIA.Foundation
 				return false;
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// True while the sound runs on that channel (a sample is on channel 0 until SetChannel).
+		/// </summary>
+		public bool IsPlaying(int iChannel)
+		{
+			return iChannel == m_iChannel && IsPlaying();
+		}
+
+		/// <summary>
+		/// The channel (sound set) the sample belongs to.
+		/// </summary>
+		public void SetChannel(int iChannel)
+		{
+			m_iChannel = iChannel;
+		}
+
+		public int GetChannel()
+		{
+			return m_iChannel;
 		}
 
 		public bool IsLooping()

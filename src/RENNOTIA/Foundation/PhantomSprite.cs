@@ -23,7 +23,8 @@ namespace RENNOTIA.Foundation
 			TILEMAP,
 			ANIMATING_TILEMAP,
 			PARTICLES,
-			TEXT
+			TEXT,
+			MOVIE
 		}
 
 		private ContentType eContent = ContentType.NONE;
@@ -33,6 +34,7 @@ namespace RENNOTIA.Foundation
 		private NewPhantomParticleSystem pParticleSystem;
 		private PhantomText pText;
 		private PhantomFont pFont;
+		private PhantomMovieTexture pMovie;
 		private int iCurrentTile;
 
 		private PhantomPoint midPosition = new PhantomPoint(0.0f, 0.0f);
@@ -163,6 +165,24 @@ namespace RENNOTIA.Foundation
 			eContent = ContentType.TEXT;
 		}
 
+		/// <summary>
+		/// Shows a video (a file in the streaming assets) from iStartFrame at fFPS; its pixel size is
+		/// taken over a iViewWidth x iViewHeight screen.
+		/// </summary>
+		public void CreateFromMovieClip(string sMovieName, int iStartFrame, float fFPS, int iViewWidth, int iViewHeight)
+		{
+			ClearContent();
+			pMovie = new PhantomMovieTexture(sMovieName);
+			pMovie.SetPlayback(iStartFrame, fFPS, iViewWidth, iViewHeight);
+			pMovie.Open(sMovieName, false);
+			eContent = ContentType.MOVIE;
+		}
+
+		public PhantomMovieTexture GetMovieTexture()
+		{
+			return pMovie;
+		}
+
 		private void ClearContent()
 		{
 			pTexture = null;
@@ -170,6 +190,11 @@ namespace RENNOTIA.Foundation
 			pAnimatingTileMap = null;
 			pParticleSystem = null;
 			pText = null;
+			if (pMovie != null)
+			{
+				pMovie.Unload();
+				pMovie = null;
+			}
 			eContent = ContentType.NONE;
 		}
 
@@ -1088,14 +1113,14 @@ namespace RENNOTIA.Foundation
 			Enqueue(action);
 		}
 
-		public void QueueChangeTileMap(float fStartTime, PhantomTileMap newTileMap)
+		public void QueueChangeTilemap(float fStartTime, PhantomTileMap newTileMap)
 		{
 			PhantomSpriteQueuedAction action = new PhantomSpriteQueuedAction();
 			action.InitChangeTilemapAction(fStartTime, newTileMap);
 			Enqueue(action);
 		}
 
-		public void QueueChangeAnimatingTileMap(float fStartTime, AnimatingTileMap newAnimatingTileMap)
+		public void QueueChangeAnimatingTilemap(float fStartTime, AnimatingTileMap newAnimatingTileMap)
 		{
 			PhantomSpriteQueuedAction action = new PhantomSpriteQueuedAction();
 			action.InitChangeAnimatingTilemapAction(fStartTime, newAnimatingTileMap);
@@ -1498,6 +1523,18 @@ namespace RENNOTIA.Foundation
 					{
 						pParticleSystem.SetRenderTransform(rt);
 						pParticleSystem.Draw(mid.x, mid.y);
+					}
+					break;
+
+				case ContentType.MOVIE:
+					if (pMovie != null)
+					{
+						RenderTransform movieTransform = pMovie.GetRenderTransform();
+						if (movieTransform != null)
+						{
+							rt.CopyTo(movieTransform);
+						}
+						pMovie.Draw(DrawUtils.RegionToScreen(mid));
 					}
 					break;
 

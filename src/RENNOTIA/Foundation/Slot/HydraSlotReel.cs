@@ -626,6 +626,14 @@ namespace RENNOTIA.Foundation.Slot
 			bOKToStopSpinning = bVal;
 		}
 
+		/// <summary>
+		/// True once this reel is cleared to stop: a stop has been ordered and is not held back.
+		/// </summary>
+		public virtual bool GetOKToStopSpinning()
+		{
+			return bStopRequested && bOKToStopSpinning;
+		}
+
 		public virtual bool IsSpinning()
 		{
 			return eReelState == REEL_STATE_WAITING_TO_SPIN || eReelState == REEL_STATE_WINDING_UP || eReelState == REEL_STATE_SPINNING;

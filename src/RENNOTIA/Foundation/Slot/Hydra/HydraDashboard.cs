@@ -33,9 +33,11 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		protected int iActiveDashboard;
 
 		/// <summary>
-		/// [layout][button]; null where a layout has no such button.
+		/// [layout][button]; every button exists from the start, but only the ones the game
+		/// activates (bButtonActive) are updated and drawn; the others are never moused over.
 		/// </summary>
 		public HydraPhantomButton[][] pButtons;
+		protected bool[][] bButtonActive;
 		protected PhantomSprite[][] pSprites_Meters;
 		protected bool[][] bMeterAbbreviates;
 
@@ -47,12 +49,19 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			iActiveDashboard = DASHBOARD_BASE;
 
 			pButtons = new HydraPhantomButton[DASHBOARD_COUNT][];
+			bButtonActive = new bool[DASHBOARD_COUNT][];
 			pSprites_Meters = new PhantomSprite[DASHBOARD_COUNT][];
 			bMeterAbbreviates = new bool[DASHBOARD_COUNT][];
 
 			for (int i = 0; i < DASHBOARD_COUNT; i++)
 			{
 				pButtons[i] = new HydraPhantomButton[BUTTON_COUNT];
+				bButtonActive[i] = new bool[BUTTON_COUNT];
+				for (int b = 0; b < BUTTON_COUNT; b++)
+				{
+					pButtons[i][b] = new HydraPhantomButton(new PhantomRect(), new PhantomPoint());
+					pButtons[i][b].SetEventID(b);
+				}
 				pSprites_Meters[i] = new PhantomSprite[METER_COUNT];
 				bMeterAbbreviates[i] = new bool[METER_COUNT];
 			}
@@ -121,6 +130,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			pButton.SetEventID(iButton);
 			pButton.buttonEventHandler = HandleButtonEvent;
 			pButtons[iDashboard][iButton] = pButton;
+			bButtonActive[iDashboard][iButton] = true;
 		}
 
 		public void SetAllButtonSounds(PhantomSample pPressed, PhantomSample pMouseOver, PhantomSample pReleased)
@@ -182,7 +192,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 			for (int b = 0; b < BUTTON_COUNT; b++)
 			{
-				if (pButtons[iActiveDashboard][b] != null)
+				if (bButtonActive[iActiveDashboard][b])
 				{
 					pButtons[iActiveDashboard][b].Update();
 				}
@@ -206,7 +216,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 			for (int b = 0; b < BUTTON_COUNT; b++)
 			{
-				if (pButtons[iActiveDashboard][b] != null)
+				if (bButtonActive[iActiveDashboard][b])
 				{
 					pButtons[iActiveDashboard][b].Draw();
 				}

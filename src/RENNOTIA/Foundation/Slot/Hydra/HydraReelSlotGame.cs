@@ -306,6 +306,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 			doneLoadingAssets = true;
 			SlotEventDispatcher.Broadcast(new SlotEventFinishedLoading());
+			// The host answers with the player's bankroll (SlotEventInsertMoney).
+			SlotEventDispatcher.Broadcast(new SlotEventShowInsertMoney());
 			BroadcastDashInfo(true);
 		}
 

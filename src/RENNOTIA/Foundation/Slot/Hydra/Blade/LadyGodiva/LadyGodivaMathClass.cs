@@ -1,0 +1,13 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.Blade.LadyGodiva
+{
+	/// <summary>
+	/// Math of Lady Godiva. The title's data (reel strips, pays, art) is not in the first commit;
+	/// this is the Blade family math with nothing of its own.
+	/// </summary>
+	public class LadyGodivaMathClass : HydraBladeMathClass
+	{
+		public LadyGodivaMathClass() : base()
+		{
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.WildStampede
+{
+	/// <summary>
+	/// The 96 percent math of Wild Stampede: the pays of WildStampedeMathClass. Its reel strips are
+	/// not in the first commit.
+	/// </summary>
+	public class WildStampede96Percent : WildStampedeMathClass
+	{
+		public WildStampede96Percent() : base()
+		{
+		}
+	}
+}
