@@ -17,7 +17,8 @@ public static class Jackpots
 	private static Dictionary<JackpotTrackGameJSONModel, DateTime> receivedTimes = new Dictionary<JackpotTrackGameJSONModel, DateTime>();
 	
 	/// <summary>
-	/// The pots of the last spin reply, which replace the games list pots of that slot.
+	/// The pots of the last spin reply, which replace the games list pots of that slot while it is
+	/// played.
 	/// </summary>
 	private static List<JackpotTrackGameJSONModel> spinPots = null;
 	private static int iSpinPotsGameID = 0;
@@ -141,7 +142,8 @@ public static class Jackpots
 	{
 		int iIndex = (int)jackpotType;
 		
-		if(spinPots != null && iSpinPotsGameID == iGameID)
+		// Spin pots are for the slot being played; elsewhere the games list has the newer ones.
+		if(spinPots != null && iSpinPotsGameID == iGameID && GoldFishSceneManager.Instance.iCurrentSceneID == iGameID)
 		{
 			return iIndex < spinPots.Count ? spinPots[iIndex] : null;
 		}

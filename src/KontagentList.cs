@@ -22,6 +22,7 @@ public class KontagentList
 	}
 
 	private PacketList packetList;
+	private PersistentMonobehavior packetListOwner;
 
 	/// <summary>
 	/// Events queued since the start, for the log and tests.
@@ -51,8 +52,13 @@ public class KontagentList
 
 		PhantomDebug.Log(PhantomDebug.DebugLevelEnum.TRIVIAL, "Kontagent " + call.sEventName + ": " + sPayload);
 
-		if(packetList == null)
-			packetList = new PacketList(PersistentMonobehavior.instance);
+		// The queue runs on the persistent object; when that was destroyed and made again, a list
+		// on the old one would never send.
+		if(packetList == null || packetListOwner == null)
+		{
+			packetListOwner = PersistentMonobehavior.instance;
+			packetList = new PacketList(packetListOwner);
+		}
 
 		packetList.Add(new KontagentPacket(call.sEventName, sPayload), false);
 		++iCallsQueued;

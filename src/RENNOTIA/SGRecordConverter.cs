@@ -118,7 +118,7 @@ namespace RENNOTIA
 			string serializedValue = JsonConvert.SerializeObject(value, writer.Formatting, Settings);
 			
 			// just write out the json
-			writer.WriteRaw(serializedValue);
+			writer.WriteRawValue(serializedValue);
 		}
 		
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)

@@ -329,7 +329,8 @@ namespace GameServer
 			JObject entry = new JObject
 			{
 				{ "player_id", (long)player.PlayerId },
-				{ "user_id", player.FacebookId },
+				// A guest has no Facebook ID: null, not "", or the client fetches a Facebook picture for it.
+				{ "user_id", string.IsNullOrEmpty(player.FacebookId) ? null : player.FacebookId },
 				{ "score", player.TournamentScore * 100 },
 				{ "position", 1 }
 			};
@@ -397,6 +398,17 @@ namespace GameServer
 						}
 					}
 				};
+
+				JArray pots = JackpotsJson(game.Id);
+				if(pots != null)
+				{
+					JObject jackpots = new JObject { { "min_bet", 0 }, { "max_bet", 0 } };
+					for(int i = 0; i < pots.Count; ++i)
+					{
+						jackpots[i.ToString(CultureInfo.InvariantCulture)] = pots[i];
+					}
+					list[game.Id.ToString(CultureInfo.InvariantCulture)]["features"]["jackpot_slots_v2"] = jackpots;
+				}
 			}
 
 			return new JObject { { "status", "ok" }, { "list", list } };
@@ -460,6 +472,72 @@ namespace GameServer
 		}
 		#endregion
 
+		#region Jackpots
+		private static readonly string[] JackpotNames = new string[] { "Mini", "Major", "Grand" };
+		private static readonly long[] JackpotSeeds = new long[] { 50000, 500000, 5000000 };
+
+		/// <summary>
+		/// Credits of every 1000 bet that go to each pot.
+		/// </summary>
+		private static readonly long[] JackpotSharesPerMille = new long[] { 10, 5, 2 };
+
+		/// <summary>
+		/// The progressive pots, shared by all players, by game: the server runs one progressive,
+		/// on the starting game. A pot starts at its seed, grows by its share of every bet on the
+		/// game (at least a credit a spin) and stops at a hundred times its seed.
+		/// </summary>
+		public readonly Dictionary<int, long[]> Jackpots = new Dictionary<int, long[]>();
+
+		private long[] JackpotPots(int gameId)
+		{
+			if(gameId != GameCatalogue.StartingGameId)
+				return null;
+
+			long[] pots;
+			if(!Jackpots.TryGetValue(gameId, out pots))
+			{
+				pots = (long[])JackpotSeeds.Clone();
+				Jackpots[gameId] = pots;
+			}
+			return pots;
+		}
+
+		private void FeedJackpots(int gameId, long bet)
+		{
+			long[] pots = JackpotPots(gameId);
+			for(int i = 0; pots != null && bet > 0 && i < pots.Length; ++i)
+			{
+				pots[i] = Math.Min(pots[i] + Math.Max(1, bet * JackpotSharesPerMille[i] / 1000), JackpotSeeds[i] * 100);
+			}
+		}
+
+		/// <summary>
+		/// The game's pots, smallest first (JackpotTrackGameJSONModel); null for a game without.
+		/// The amounts change only with bets, so they do not grow between answers.
+		/// </summary>
+		private JArray JackpotsJson(int gameId)
+		{
+			long[] pots = JackpotPots(gameId);
+			if(pots == null)
+				return null;
+
+			JArray json = new JArray();
+			for(int i = 0; i < pots.Length; ++i)
+			{
+				json.Add(new JObject
+				{
+					{ "name", JackpotNames[i] },
+					{ "winner", null },
+					{ "jackpot", pots[i] },
+					{ "velocity", 0 },
+					{ "max_jackpot", JackpotSeeds[i] * 100 },
+					{ "min_jackpot", JackpotSeeds[i] }
+				});
+			}
+			return json;
+		}
+		#endregion
+
 		#region Spins and awards
 		private ApiResponse SubmitSpin(PlayerState player, NameValueCollection query, DateTime now)
 		{
@@ -479,6 +557,7 @@ namespace GameServer
 				return SpinRefused(player, "not enough credits");
 
 			player.Credits = player.Credits - bet + won;
+			FeedJackpots(gameId, bet);
 
 			long rubiesAwarded = 0;
 			if(bet > 0)
@@ -524,6 +603,10 @@ namespace GameServer
 				{ "tournament", tournament },
 				{ "features", new JObject { { "timed_promotions", new JObject { { "promotions", PromotionsJson(player, now) }, { "popups", new JArray() } } } } }
 			};
+
+			JArray spinPots = JackpotsJson(gameId);
+			if(spinPots != null)
+				reply["features"]["jackpot_slots_v2"] = spinPots;
 
 			if(leveledUp)
 			{

@@ -447,15 +447,29 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Destroys every object (each script gets OnDisable and OnDestroy).
+		/// Destroys every object (each script gets OnDisable and OnDestroy), also those that the teardown
+		/// itself makes (an OnDestroy that reaches a singleton's Instance), so none is left half alive.
 		/// </summary>
 		internal static void DestroyAll()
 		{
+			for (int pass = 0; pass < 16 && s_gameObjects.Count > 0; pass++)
+			{
+				foreach (GameObject go in s_gameObjects.ToArray())
+				{
+					if (!go.m_bDestroyed && go.transform.parent == null)
+					{
+						DestroyGameObject(go);
+					}
+				}
+			}
 			foreach (GameObject go in s_gameObjects.ToArray())
 			{
-				if (go.transform.parent == null)
+				// Still made after many passes: gone without messages.
+				go.transform.m_bDestroyed = true;
+				go.m_bDestroyed = true;
+				foreach (Component c in go.m_components)
 				{
-					DestroyGameObject(go);
+					c.m_bDestroyed = true;
 				}
 			}
 			s_gameObjects.Clear();

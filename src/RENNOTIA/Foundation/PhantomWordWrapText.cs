@@ -55,9 +55,10 @@ namespace RENNOTIA.Foundation
 
         public void SetFont(PhantomFont font)
         {
-            // Only marks the text for re-layout and gives the font to the anchor. pFont and the
-            // existing lines keep the old font until the next SetText.
+            // Marks the text for re-layout; the existing lines keep the old font until the next
+            // SetText measures and builds them with this one.
             bNeedToReRenderText = true;
+            pFont = font;
             pRectPosition_Sprite.SetFont(font);
         }
 

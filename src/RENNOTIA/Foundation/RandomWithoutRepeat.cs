@@ -35,7 +35,7 @@ namespace RENNOTIA.Foundation
             do
             {
                 val = UnityEngine.Random.Range(iMinNumber, iNumberItems);
-            } while (val == iLastIndex && iNumberItems > 1);
+            } while (val == iLastIndex && iNumberItems - iMinNumber > 1);
 
             iLastIndex = val;
             return iLastIndex;

@@ -325,6 +325,19 @@ namespace RENNOTIA.Foundation.Slot
 			InitButtons();
 			InitAllOtherAssets();
 			Init();
+			if(slotReels == null)
+			{
+				// A title whose Init makes no reels (its data is not in the first commit) gets empty
+				// ones that show no symbols, so it loads and idles; with no strips it takes no spins
+				// (HasReelStrips).
+				InitSymbolPays();
+				InitReels();
+				for(int i = 0; i < slotReels.Length; i++)
+				{
+					slotReels[i].SetAllSymbolsState(SymbolAnimStates.INVISIBLE);
+				}
+				SetSavedReels();
+			}
 			InitPostAssetVariables();
 			AddSlotEventListeners();
 

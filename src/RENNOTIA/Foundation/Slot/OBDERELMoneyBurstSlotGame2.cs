@@ -635,6 +635,45 @@ namespace RENNOTIA.Foundation.Slot
 		}
 
 		/// <summary>
+		/// The five-reel base marks a shown specific-symbols line (scatters, the free spin trigger)
+		/// on a 5 x 4 highlight grid. Reels 5 and 6 of this cabinet are off that grid, so a line with
+		/// symbols there gets its payboxes only.
+		/// </summary>
+		public override void RenderPaylineLayer()
+		{
+			WinningLineInfo line = null;
+			if(m_eGameState == GameStates.SHOWING_BONUS_TRIGGERED || m_eGameState == GameStates.SHOWING_FREE_SPINS_TRIGGERED)
+			{
+				line = (currentWinningLines.Size() > 0) ? currentWinningLines[0] : null;
+			}
+			else if(m_eGameState == GameStates.SHOWING_PAYOUTS || m_eGameState == GameStates.SHOWING_FIVE_OF_A_KIND)
+			{
+				line = (m_iCurrentWinningLineIndex >= 0 && currentWinningLines.Size() > 0) ? currentWinningLines[m_iCurrentWinningLineIndex] : null;
+			}
+			bool bOffGrid = false;
+			for(int i = 0; line != null && line.winningLineType == WinningLineTypes.SPECIFIC_SYMBOLS && i < line.symbolsOfInterest.Size(); i++)
+			{
+				bOffGrid |= line.symbolsOfInterest[i].reel >= 5 || line.symbolsOfInterest[i].row > 4;
+			}
+			if(!bOffGrid || bInstaSpinsEnabled)
+			{
+				base.RenderPaylineLayer();
+				return;
+			}
+			if(DrawPayboxesAroundSpecificSymbols(line.GetWinningSymbol()))
+			{
+				for(int i = 0; i < line.symbolsOfInterest.Size(); i++)
+				{
+					paylineRenderer.DrawPaybox(line.symbolsOfInterest[i].reel, line.symbolsOfInterest[i].row, line.creditsWon, line.payboxColor);
+				}
+			}
+			if(highlighter != null)
+			{
+				highlighter.Update();
+			}
+		}
+
+		/// <summary>
 		/// While free spins are being won the title's triggered text, when it has one, takes the
 		/// place of the five-reel "BONUS!".
 		/// </summary>

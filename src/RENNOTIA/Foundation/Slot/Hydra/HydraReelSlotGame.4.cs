@@ -458,6 +458,10 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		/// </summary>
 		public virtual void AddSlotEventListeners()
 		{
+			if (pSlotCelebrationManager != null)
+			{
+				pSlotCelebrationManager.AddSlotEventListeners();
+			}
 			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.INSERT_MONEY, HandleInsertMoney);
 			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.SPIN_STARTED, HandleSpinStarted);
 			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.SHOW_WINNING_LINE, HandleShowWinningLine);

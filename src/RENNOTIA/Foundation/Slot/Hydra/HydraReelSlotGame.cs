@@ -255,7 +255,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 		/// <summary>
 		/// Builds the game once its art and math are loaded. A game whose math data is missing
-		/// (not in the first commit) logs it and stays a blank placeholder.
+		/// (not in the first commit) logs it and never finishes loading: its host keeps the
+		/// loading screen and runs none of the title's frame code on objects never built.
 		/// </summary>
 		protected virtual void OnAllAssetMapsLoaded()
 		{
@@ -281,9 +282,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			if (IsMathBlank())
 			{
 				bMathIsBlank = true;
-				Debug.LogWarning(GetSlotName() + ": the math data of this game is not in the first commit; the game stays a blank placeholder");
-				doneLoadingAssets = true;
-				SlotEventDispatcher.Broadcast(new SlotEventFinishedLoading());
+				Debug.LogWarning(GetSlotName() + ": the math data of this game is not in the first commit; the game does not finish loading");
 				return;
 			}
 

@@ -122,7 +122,6 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			m_bShowWinAsCash = showAsCash;
 			InitVariables();
 			InitThresholdLevels();
-			AddSlotEventListeners();
 		}
 
 		#region Set-up

@@ -3,8 +3,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 	/// <summary>
 	/// Base of the Hydra win celebrations: follows the slot events a celebration reacts to
 	/// (payouts, spin starts, free spins starting and ending) and hands them to virtual handlers.
-	/// It listens from construction until RemoveSlotEventListeners (a game that replaces its
-	/// celebrations removes the old one's listeners first).
+	/// It listens once its game calls AddSlotEventListeners (after all the game's Init steps, so a
+	/// manager a layout replaced never listens) until RemoveSlotEventListeners.
 	/// </summary>
 	public class HydraSlotCelebrationsManager
 	{

@@ -72,7 +72,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 			if (bBlank)
 			{
-				Debug.Log("MathLoader: " + sName + ": math data not in the first commit; the game stays a blank placeholder.");
+				Debug.Log("MathLoader: " + sName + ": math data not in the first commit.");
 			}
 		}
 

@@ -254,7 +254,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Clue2
 			pDict_ReelSetIdsToRoomBonuses.Add(Clue2SlotEnums.REELSET_KITCHEN, BonusTypes.ROOM_2_MAIN_ROOM_EFFECT);
 			pDict_ReelSetIdsToRoomBonuses.Add(Clue2SlotEnums.REELSET_DININGROOM, BonusTypes.ROOM_3_MAIN_ROOM_EFFECT);
 
-			// Reel r of the base game holds the symbol (12 + r) that triggers the spin of room r + 1.
+			// Reel r of the base game holds the symbol (12 + r) that triggers the spin of room r +
+			// 1.
 			pDict_TriggeringSymbolIndicesToRoomSpinBonuses.Clear();
 			pDict_ReelIdsToSingleSpinBonusIds.Clear();
 			pDict_ReelIdsToSingleSpinSymbolIndices.Clear();

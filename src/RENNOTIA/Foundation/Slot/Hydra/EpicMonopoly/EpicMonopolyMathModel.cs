@@ -1,13 +1,13 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 {
 	/// <summary>
-	/// Math of Epic Monopoly, read from the title's math data (EpicMonopolyAssetMap.ml_EpicMonopoly):
-	/// the five reel sets (EpicMonopolyGameIDs.SET_*), the wheel (twelve stops, each with a prize:
-	/// credits, or a code for board rolls, a chance card, free spins or a wheel multiplier), the
-	/// chance card prizes, and the on-reel feature of a spin (Epic Wild Reels with the reels they
-	/// make wild, or Epic Monopoly Money with a multiplier per reel set).
-	/// The math data is not in the first commit, so every table is empty and the game stays a
-	/// blank placeholder.
+	/// Math of Epic Monopoly, read from the title's math data
+	/// (EpicMonopolyAssetMap.ml_EpicMonopoly): the five reel sets (EpicMonopolyGameIDs.SET_*), the
+	/// wheel (twelve stops, each with a prize: credits, or a code for board rolls, a chance card,
+	/// free spins or a wheel multiplier), the chance card prizes, and the on-reel feature of a spin
+	/// (Epic Wild Reels with the reels they make wild, or Epic Monopoly Money with a multiplier per
+	/// reel set). The math data is not in the first commit, so every table is empty and the game
+	/// stays a blank placeholder.
 	/// </summary>
 	public class EpicMonopolyMathModel : HydraPhantomMathModel
 	{

@@ -254,18 +254,27 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 			assetMapManager.Add(assetMap_EpicMonopoly);
 
 			// The removable art loads with the game; the paycharts and the board load later in
-			// place of it, each through its own manager.
+			// place of it, each through its own manager. A map reports to one manager only, so the
+			// removable art joins its own manager once the game has loaded (OnAllAssetMapsLoaded).
 			assetMap_EpicMonopolyRemovables = new EpicMonopolyRemovablesAssetMap(atlas);
 			assetMapManager.Add(assetMap_EpicMonopolyRemovables);
 
 			assetManagerRemovables = new AssetMapManager(OnManagerLoaded);
-			assetManagerRemovables.Add(assetMap_EpicMonopolyRemovables);
 
 			assetManagerPaycharts = new AssetMapManager(OnManagerLoaded);
 
 			assetMap_EpicMonopolyAroundTheBoard = new EpicMonopolyAroundTheBoardAssetMap(atlas);
 			assetManagerAroundTheBoard = new AssetMapManager(OnManagerLoaded);
 			assetManagerAroundTheBoard.Add(assetMap_EpicMonopolyAroundTheBoard);
+		}
+
+		protected override void OnAllAssetMapsLoaded()
+		{
+			if (!bAssetsInitialized)
+			{
+				assetManagerRemovables.Add(assetMap_EpicMonopolyRemovables);
+			}
+			base.OnAllAssetMapsLoaded();
 		}
 
 		private void OnManagerLoaded()

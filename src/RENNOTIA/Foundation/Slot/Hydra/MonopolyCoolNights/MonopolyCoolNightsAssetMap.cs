@@ -2,9 +2,9 @@ namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyCoolNights
 {
 	/// <summary>
 	/// Art, sounds and coordinates of Super Monopoly Cool Nights that its community chest bonus
-	/// reads: the wheel bonus meters and stars with their fonts, the chest sounds and voice lines, and
-	/// the coordinates (coordLoader_MCN). The art is not in the first commit: missing files load as
-	/// blanks.
+	/// reads: the wheel bonus meters and stars with their fonts, the chest sounds and voice lines,
+	/// and the coordinates (coordLoader_MCN). The art is not in the first commit: missing files
+	/// load as blanks.
 	/// </summary>
 	public class MonopolyCoolNightsAssetMap : AssetMap
 	{
@@ -23,7 +23,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyCoolNights
 		public PhantomSample pSample_PICK_SOUND_1;
 
 		/// <summary>
-		/// Voice lines of the community chest: the instructions and the awards by size, each set played without repeats.
+		/// Voice lines of the community chest: the instructions and the awards by size, each set
+		/// played without repeats.
 		/// </summary>
 		public PhantomSample[] pSamples_Chest_Instructions;
 		public PhantomSample[] pSamples_ChestAward_Small;

@@ -1,7 +1,8 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.AllThatGlitters
 {
 	/// <summary>
-	/// Colour of the gem being carved; indexes the carved-stage and shatter animation arrays of AllThatGlittersAssetMap (four slots).
+	/// Colour of the gem being carved; indexes the carved-stage and shatter animation arrays of
+	/// AllThatGlittersAssetMap (four slots).
 	/// </summary>
 	public enum Carver
 	{

@@ -1,7 +1,8 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.AllThatGlitters
 {
 	/// <summary>
-	/// Colour of the Necklace1 jewel part; indexes its animation arrays in AllThatGlittersAssetMap (four slots).
+	/// Colour of the Necklace1 jewel part; indexes its animation arrays in AllThatGlittersAssetMap
+	/// (four slots).
 	/// </summary>
 	public enum Necklace1Colour
 	{

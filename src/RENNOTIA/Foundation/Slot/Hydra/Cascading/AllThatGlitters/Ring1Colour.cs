@@ -1,7 +1,8 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.AllThatGlitters
 {
 	/// <summary>
-	/// Colour of the Ring1 jewel part; indexes its animation arrays in AllThatGlittersAssetMap (four slots).
+	/// Colour of the Ring1 jewel part; indexes its animation arrays in AllThatGlittersAssetMap
+	/// (four slots).
 	/// </summary>
 	public enum Ring1Colour
 	{

@@ -3,12 +3,13 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OBDERELReelBoost.KnightsKeep
 {
 	/// <summary>
 	/// The math model the Knight's Keep controller gives its game. The title's math data is not
-	/// in the first commit, so no loader is set and its tables stay empty.
+	/// in the first commit, so its loader is a blank one (no text) and its tables stay empty.
 	/// </summary>
 	public class KnightsKeep96Percent : HydraPhantomMathModel
 	{
 		public KnightsKeep96Percent() : base()
 		{
+			SetMathLoader(new MathLoader(null));
 		}
 	}
 }

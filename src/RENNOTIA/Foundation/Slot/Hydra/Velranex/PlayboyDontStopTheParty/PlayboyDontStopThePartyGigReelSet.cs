@@ -4,7 +4,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 	/// One reel set of a gig: three mechanical reels drawn over their own reel frame (the Super
 	/// Gig's big set over an animated frame, every other set over its gig's frame texture). With
 	/// EvaluatePayoutsInMathModel its stops come from its own math model, which knows which gig
-	/// strips the set spins on (PlayboyDontStopThePartyMathModel.SetReelStopSubstituteForGigReelset).
+	/// strips the set spins on
+	/// (PlayboyDontStopThePartyMathModel.SetReelStopSubstituteForGigReelset).
 	/// </summary>
 	public class PlayboyDontStopThePartyGigReelSet : HydraGigReelSet
 	{

@@ -20,6 +20,25 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SamuraiMaster
 		private const int MATH_SYMBOL_BONUS = 42;
 		private const int MATH_SYMBOL_FIRST_PAYING = 8;
 		private const int NUMBER_OF_PAYLINES = 40;
+		/// <summary>
+		/// How long the free spins total stays up before the game goes on (ms).
+		/// </summary>
+		private const float TALLY_DURATION = 3000.0f;
+		private const float TALLY_FADE_DURATION = 250.0f;
+
+		/// <summary>
+		/// The free spins award ("Free spins awarded" and the number of spins), shown over the
+		/// reels with the click to continue prompt.
+		/// </summary>
+		protected PhantomSprite pSprite_FreeSpinsAwardedText;
+		protected PhantomSprite pSprite_FreeSpinsAwardedNumbers;
+		/// <summary>
+		/// The free spins total: its frame and the credits won in it.
+		/// </summary>
+		protected PhantomSprite pSprite_TallyFrame;
+		protected PhantomSprite pSprite_TallyCredits;
+		protected PhantomSprite pSprite_TallyTimer = new PhantomSprite();
+		protected bool bTallyDone;
 
 		public SamuraiMasterSlotGame()
 		{
@@ -132,6 +151,33 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SamuraiMaster
 				pMath.GetReelProbsForSet(HydraGPlusSlotEnums.REEL_SET_FREE));
 		}
 
+		/// <summary>
+		/// The award and tally sprites sit over the middle of the reels, the award's number under
+		/// its text.
+		/// </summary>
+		public override void InitPhantomSprites()
+		{
+			base.InitPhantomSprites();
+
+			PhantomPoint pReelsMid = GetRectForAllReels(HydraGPlusSlotEnums.REEL_SET_MAIN).Center();
+
+			pSprite_FreeSpinsAwardedText = new PhantomSprite(assetMap_SamuraiMaster.pTileMap_FreeSpinsAwardedText);
+			pSprite_FreeSpinsAwardedText.SetMidPosition(pReelsMid);
+			pSprite_FreeSpinsAwardedText.SetFadeLevel(0.0f);
+
+			pSprite_FreeSpinsAwardedNumbers = new PhantomSprite(assetMap_SamuraiMaster.pTileMap_FreeSpinsAwardedNumbers);
+			pSprite_FreeSpinsAwardedNumbers.SetMidPosition(new PhantomPoint(pReelsMid.x, pReelsMid.y + pSprite_FreeSpinsAwardedText.GetHeight()));
+			pSprite_FreeSpinsAwardedNumbers.SetFadeLevel(0.0f);
+
+			pSprite_TallyFrame = new PhantomSprite(assetMap_SamuraiMaster.pTileMap_CreditsWon);
+			pSprite_TallyFrame.SetMidPosition(pReelsMid);
+			pSprite_TallyFrame.SetFadeLevel(0.0f);
+
+			pSprite_TallyCredits = new PhantomSprite(string.Empty, assetMap_SamuraiMaster.pFont_CreditsWonFont);
+			pSprite_TallyCredits.SetMidPosition(pReelsMid);
+			pSprite_TallyCredits.SetFadeLevel(0.0f);
+		}
+
 		public override void InitCelebrations()
 		{
 			base.InitCelebrations();
@@ -148,6 +194,104 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SamuraiMaster
 			if (!bInstaSpinsEnabled && !bHasRetriggered)
 			{
 				assetMap_SamuraiMaster.pSample_GoldenSamuraiFreespinIntro.Play();
+			}
+		}
+
+		/// <summary>
+		/// The number tile follows the award: 0 for three bonus symbols' award, 1 for four's, 2 for
+		/// five's.
+		/// </summary>
+		protected override void ShowFreeSpinsAwardedText(float fTime)
+		{
+			base.ShowFreeSpinsAwardedText(fTime);
+
+			int iTile = 0;
+			if (m_iNumberOfFreeSpins >= mathModel.GetNumberOfInitialFreeSpins(5))
+			{
+				iTile = 2;
+			}
+			else if (m_iNumberOfFreeSpins >= mathModel.GetNumberOfInitialFreeSpins(4))
+			{
+				iTile = 1;
+			}
+			pSprite_FreeSpinsAwardedNumbers.SetCurrentTile(iTile);
+
+			pSprite_FreeSpinsAwardedText.ClearActionsQueue();
+			pSprite_FreeSpinsAwardedText.QueueFade(fTime, 0.0f, 1.0f, TALLY_FADE_DURATION);
+			pSprite_FreeSpinsAwardedNumbers.ClearActionsQueue();
+			pSprite_FreeSpinsAwardedNumbers.QueueFade(fTime, 0.0f, 1.0f, TALLY_FADE_DURATION);
+		}
+
+		protected override void FadeFreeSpinsAwardedText(float fTime)
+		{
+			base.FadeFreeSpinsAwardedText(fTime);
+
+			pSprite_FreeSpinsAwardedText.ClearActionsQueue();
+			pSprite_FreeSpinsAwardedText.QueueFadeFromCurrent(fTime, 0.0f, TALLY_FADE_DURATION);
+			pSprite_FreeSpinsAwardedNumbers.ClearActionsQueue();
+			pSprite_FreeSpinsAwardedNumbers.QueueFadeFromCurrent(fTime, 0.0f, TALLY_FADE_DURATION);
+		}
+
+		/// <summary>
+		/// The free spins total comes up in its frame with the tally sound.
+		/// </summary>
+		protected override void InitFSTallyBonus()
+		{
+			base.InitFSTallyBonus();
+
+			float fNow = PhantomUtil.PhantomGetTimeMS();
+			bTallyDone = false;
+			pSprite_TallyCredits.SetText(PhantomSlotUtil.GetCreditsString(m_i64FreeSpinWinAmount, (SlotMachineDenominations)m_eCurrentDenomination, m_bShowAsCash, false, m_iBetPerLine < 100, m_iBetPerLine));
+
+			pSprite_TallyTimer.ClearActionsQueue();
+			if (bInstaSpinsEnabled)
+			{
+				return;
+			}
+
+			pSprite_TallyFrame.ClearActionsQueue();
+			pSprite_TallyFrame.QueueFade(fNow, 0.0f, 1.0f, TALLY_FADE_DURATION);
+			pSprite_TallyCredits.ClearActionsQueue();
+			pSprite_TallyCredits.QueueFade(fNow, 0.0f, 1.0f, TALLY_FADE_DURATION);
+			pSprite_TallyTimer.QueuePlaySound(fNow, assetMap_SamuraiMaster.pSample_Bonus_Tally);
+			pSprite_TallyTimer.QueueDummyAction(fNow, TALLY_DURATION);
+		}
+
+		/// <summary>
+		/// The total stays up for its time (a click cuts it short), then fades as the game goes on.
+		/// </summary>
+		protected override void UpdateFSTallyBonus()
+		{
+			base.UpdateFSTallyBonus();
+
+			if (bTallyDone)
+			{
+				return;
+			}
+
+			if (pSprite_TallyTimer.ActionsComplete() || PhantomUtil.IsMouseButtonUp())
+			{
+				float fNow = PhantomUtil.PhantomGetTimeMS();
+				bTallyDone = true;
+				pSprite_TallyTimer.ClearActionsQueue();
+				pSprite_TallyFrame.ClearActionsQueue();
+				pSprite_TallyFrame.QueueFadeFromCurrent(fNow, 0.0f, TALLY_FADE_DURATION);
+				pSprite_TallyCredits.ClearActionsQueue();
+				pSprite_TallyCredits.QueueFadeFromCurrent(fNow, 0.0f, TALLY_FADE_DURATION);
+				CheckPayoutStatus();
+			}
+		}
+
+		public override void RenderGameOverlay()
+		{
+			base.RenderGameOverlay();
+
+			pSprite_TallyTimer.Update();
+			PhantomSprite[] pSprites = { pSprite_FreeSpinsAwardedText, pSprite_FreeSpinsAwardedNumbers, pSprite_TallyFrame, pSprite_TallyCredits };
+			for (int i = 0; i < pSprites.Length; i++)
+			{
+				pSprites[i].Update();
+				pSprites[i].Draw();
 			}
 		}
 

@@ -3,12 +3,14 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.OBDERELSuperMultiPay.GemsGemsGems
 {
 	/// <summary>
 	/// The 96% math the Gems Gems Gems controller gives its game: the pays of GemsGemsGemsMathClass.
-	/// The strips are not in the first commit, so no loader is set and the reels get none.
+	/// The strips are not in the first commit, so its loader is a blank one (no text) and the
+	/// reels get none.
 	/// </summary>
 	public class GemsGemsGems96Percent : GemsGemsGemsMathClass
 	{
 		public GemsGemsGems96Percent() : base()
 		{
+			SetMathLoader(new MathLoader(null));
 		}
 	}
 }
