@@ -4,7 +4,7 @@ using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot;
 
 /// <summary>
-/// The lobby scene's game: its lobby components (the level track of slot launchers), loaded once
+/// The lobby scene's game: its lobby components (the level and preview tracks of slot launchers), loaded once
 /// the player and the games list are known. It sits on the "ParentObject" next to the
 /// LobbyGameController, which drives it.
 /// </summary>
@@ -21,7 +21,11 @@ public class MobileLobby : PhantomGame
 	{
 		base.Awake();
 
+		// The lobby draws and takes input without subregions; a slot scene leaves its own set.
+		DrawUtils.UnSetDrawRegion();
+
 		componentManager.Add(new LevelSlotTrackComponent());
+		componentManager.Add(new PreviewSlotTrackComponent());
 	}
 
 	public override void Start()

@@ -31,6 +31,7 @@ public abstract class Popup
 	public void Open()
 	{
 		bOpened = true;
+		PhantomDebug.Log(PhantomDebug.DebugLevelEnum.MINOR, "Popup opened: " + GetType().Name);
 		
 		theme = ThemeManager.Instance.CheckOutTheme(sThemeKey);
 		if(theme == null)
@@ -66,6 +67,7 @@ public abstract class Popup
 		}
 		
 		bClosed = true;
+		PhantomDebug.Log(PhantomDebug.DebugLevelEnum.MINOR, "Popup closed: " + GetType().Name);
 		OnClose();
 		
 		ThemeManager.Instance.ReturnTheme(theme);

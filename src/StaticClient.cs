@@ -472,6 +472,10 @@ public static class StaticClient
 
 			// Spins made are counted, so the player is no longer new once one went through.
 			bNewPlayer = false;
+
+			// A level-up offers its pick'em.
+			if(spinReturn.leveledUp && spinReturn.levelUpPickemItemsJSONModel != null)
+				PopupManager.AddPopup(new PopupLevelUpPickem(spinReturn.levelUpPickemItemsJSONModel));
 		}
 
 		GameEventDispatcher.Broadcast(new SpinReturnEvent(spinReturn));
@@ -506,7 +510,12 @@ public static class StaticClient
 	{
 		abTests = newABTests != null ? new Dictionary<string, string>(newABTests) : new Dictionary<string, string>();
 
+		// Entering the testing group brings up the QA panel (AutomatedTestGUI draws it while
+		// isShowingGUI; its close button and a started test put it away, a finished test back).
+		bool bWasAutoTestEnabled = abTestData.autoTestEnabled;
 		abTestData.autoTestEnabled = IsPlayerInABTestGroup("TestingSystem");
+		if(abTestData.autoTestEnabled && !bWasAutoTestEnabled)
+			StaticAutomatedTestData.Instance.isShowingGUI = true;
 
 		int iBetTrack = 0;
 		string sBetTrack;

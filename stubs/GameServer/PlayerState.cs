@@ -2,6 +2,8 @@
 // local server that lets the client run.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
 
 namespace GameServer
 {
@@ -86,6 +88,21 @@ namespace GameServer
 		public long TournamentId = -1;
 		public long TournamentScore;
 
+		/// <summary>
+		/// The promo (preview) slot offer: its game (0 until the server picks one), its end, the
+		/// player's status in it ("not_enrolled", "enrolled", "completed") and the spins made on it.
+		/// </summary>
+		public int PromoGameId;
+		public DateTime PromoEnds;
+		public string PromoStatus = "not_enrolled";
+		public int PromoSpins;
+
+		/// <summary>
+		/// The buried treasure ("prize_vault") and chip drop meters on the starting game.
+		/// </summary>
+		public int BuriedTreasureProgress;
+		public int ChipDropProgress;
+
 		public List<TestResult> TestResults = new List<TestResult>();
 
 		/// <summary>
@@ -125,6 +142,11 @@ namespace GameServer
 			PendingPickem = null;
 			TournamentId = -1;
 			TournamentScore = 0;
+			PromoGameId = 0;
+			PromoStatus = "not_enrolled";
+			PromoSpins = 0;
+			BuriedTreasureProgress = 0;
+			ChipDropProgress = 0;
 
 			AbTests.Clear();
 			AbTests["TimedPromotion"] = "A";
@@ -133,6 +155,27 @@ namespace GameServer
 			// A new player starts with an hour of double experience.
 			Promotions.Clear();
 			Promotions["xp_multiplier"] = new Promotion { Key = "xp_multiplier", Ends = now.AddSeconds(3600), DurationSeconds = 3600, Multiplier = 2, LevelModulus = 0, Bundle = "TPSXPMultiplier.unity3d" };
+		}
+
+		/// <summary>
+		/// Sets a public field of simple type from its text (e.g. "FifoUnlockDuration", "20"); false
+		/// when there is no such field or the text does not fit it.
+		/// </summary>
+		public bool Set(string field, string value)
+		{
+			FieldInfo info = GetType().GetField(field, BindingFlags.Public | BindingFlags.Instance);
+			if(info == null)
+				return false;
+
+			try
+			{
+				info.SetValue(this, Convert.ChangeType(value, info.FieldType, CultureInfo.InvariantCulture));
+				return true;
+			}
+			catch(Exception)
+			{
+				return false;
+			}
 		}
 
 		public int SecondsOfPlayRemaining(int gameId, DateTime now)

@@ -63,6 +63,11 @@ namespace GameServer
 
 		public readonly List<PlayerState> Players = new List<PlayerState>();
 
+		/// <summary>
+		/// Run on each new player, right after it is made (e.g. the player's --ab and --cheats options).
+		/// </summary>
+		public Action<PlayerState> NewPlayerSetup;
+
 		private byte[] packedBundle;
 
 		public const int FirstPlayerId = 1001;
@@ -154,6 +159,8 @@ namespace GameServer
 		{
 			PlayerState player = new PlayerState(FirstPlayerId + Players.Count, now);
 			Players.Add(player);
+			if(NewPlayerSetup != null)
+				NewPlayerSetup(player);
 			return player;
 		}
 
@@ -270,8 +277,8 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The features the server runs: the player's flags, the QA tests, the tournament and the
-		/// timed promotions. Features it does not run are left out, as the client expects.
+		/// The features the server runs: the player's flags, the QA tests, the tournament, the promo
+		/// slot and the timed promotions. Features it does not run are left out, as the client expects.
 		/// </summary>
 		private JObject Features(PlayerState player, DateTime now)
 		{
@@ -287,8 +294,51 @@ namespace GameServer
 				{ "flags", new JObject { { "cheats_enabled", player.CheatsEnabled }, { "exception_log", player.ExceptionLog } } },
 				{ "test_system", tests },
 				{ "tournament", Tournament(player, now) },
+				{ "promo_slots", PromoSlot(player, now) },
+				{ "prize_vault", MeterEnrollment() },
+				{ "chip_drop", MeterEnrollment() },
 				{ "timed_promotions", new JObject { { "promotions", PromotionsJson(player, now) }, { "popups", new JArray() } } }
 			};
+		}
+
+		public const int PromoSeconds = 86400;
+		public const int PromoSpinsRequired = 10;
+		public const long PromoAward = 100000;
+
+		/// <summary>
+		/// The promo (preview) slot (PromoSlotsJSONModel): the first game above the player's level when
+		/// first asked, offered for a day in the preview location. Unlocking it (games/unlock) enrolls the
+		/// player; PromoSpinsRequired paid spins on it then complete the offer and pay PromoAward.
+		/// </summary>
+		private JObject PromoSlot(PlayerState player, DateTime now)
+		{
+			for(int i = 0; player.PromoGameId == 0 && i < Catalogue.Games.Count; ++i)
+			{
+				if(Catalogue.RequiredLevel(Catalogue.Games[i].Id) > player.Level)
+				{
+					player.PromoGameId = Catalogue.Games[i].Id;
+					player.PromoEnds = now.AddSeconds(PromoSeconds);
+				}
+			}
+
+			int secondsRemaining = PromoSecondsRemaining(player, now);
+			if(secondsRemaining <= 0)
+				return new JObject { { "status", "inactive" } };
+
+			return new JObject
+			{
+				{ "status", player.PromoStatus },
+				{ "game_id", player.PromoGameId },
+				{ "seconds_remaining", secondsRemaining },
+				{ "spins_required", PromoSpinsRequired },
+				{ "spins_completed", player.PromoSpins },
+				{ "award", PromoAward }
+			};
+		}
+
+		private static int PromoSecondsRemaining(PlayerState player, DateTime now)
+		{
+			return player.PromoGameId == 0 ? 0 : Math.Max(0, (int)Math.Ceiling((player.PromoEnds - now).TotalSeconds));
 		}
 
 		private JObject PromotionsJson(PlayerState player, DateTime now)
@@ -376,16 +426,18 @@ namespace GameServer
 			JObject list = new JObject();
 			foreach(GameEntry game in Catalogue.Games)
 			{
+				// The running promo slot is shown in the preview location too, until its offer ends.
+				bool promo = game.Id == player.PromoGameId && PromoSecondsRemaining(player, now) > 0;
 				list[game.Id.ToString(CultureInfo.InvariantCulture)] = new JObject
 				{
 					{ "name", game.Name },
 					{ "folder", game.Folder },
 					{ "bet_lines", 0 },
 					{ "locked", false },
-					{ "locations", new JArray("level", "quick_spin") },
+					{ "locations", promo ? new JArray("level", "quick_spin", "preview") : new JArray("level", "quick_spin") },
 					{ "level", Catalogue.RequiredLevel(game.Id) },
 					{ "flags", game.Id == GameCatalogue.StartingGameId ? new JArray() : new JArray("premium") },
-					{ "seconds_until_expiration", 0 },
+					{ "seconds_until_expiration", promo ? PromoSecondsRemaining(player, now) : 0 },
 					{ "seconds_of_play_remaining", player.SecondsOfPlayRemaining(game.Id, now) },
 					{ "features", new JObject
 						{
@@ -398,6 +450,12 @@ namespace GameServer
 						}
 					}
 				};
+
+				if(game.Id == GameCatalogue.StartingGameId)
+				{
+					list[game.Id.ToString(CultureInfo.InvariantCulture)]["features"]["prize_vault"] = MeterGameFeature(BuriedTreasureMeterSize);
+					list[game.Id.ToString(CultureInfo.InvariantCulture)]["features"]["chip_drop"] = MeterGameFeature(ChipDropMeterSize);
+				}
 
 				JArray pots = JackpotsJson(game.Id);
 				if(pots != null)
@@ -433,6 +491,8 @@ namespace GameServer
 				from = running;
 
 			player.Unlocks[gameId] = from.AddSeconds(player.FifoUnlockDuration);
+			if(gameId == player.PromoGameId && player.PromoStatus == "not_enrolled" && PromoSecondsRemaining(player, now) > 0)
+				player.PromoStatus = "enrolled";
 			player.RubiesTotal = 0;
 			player.RubiesMax += 5;
 			player.LifetimeRubyUnlocks += 1;
@@ -538,6 +598,46 @@ namespace GameServer
 		}
 		#endregion
 
+		#region Buried treasure and chip drop
+		/// <summary>
+		/// The qualifying total bets of the two meter features, by bet index.
+		/// </summary>
+		public static readonly long[] MeterBets = new long[] { 25, 125, 250 };
+		public const int BuriedTreasureMeterSize = 10;
+		public const int ChipDropMeterSize = 20;
+
+		/// <summary>
+		/// The two meter features (buried treasure, sent as "prize_vault", and chip drop) run on the
+		/// starting game. Every player takes part at bet index 0 (BuriedTreasureJSONModel /
+		/// ChipDropJSONModel).
+		/// </summary>
+		private static JObject MeterEnrollment()
+		{
+			return new JObject { { "enrolled", true }, { "bet_index", 0 }, { "multiplier", 1 } };
+		}
+
+		/// <summary>
+		/// A game's side of a meter feature in the games list (*TrackGameFeatureJSONModel).
+		/// </summary>
+		private static JObject MeterGameFeature(int size)
+		{
+			return new JObject { { "bets", new JArray(MeterBets) }, { "max_progress", size } };
+		}
+
+		/// <summary>
+		/// The meter after a spin (*TrackGameJSONModel): each spin on the game that bets at least
+		/// the qualifying bet adds one, up to the meter's size; a full meter is ready for its
+		/// pick'em, and stays full until one is played.
+		/// </summary>
+		private static JObject MeterAfterSpin(ref int progress, int size, long bet)
+		{
+			if(bet >= MeterBets[0])
+				progress = Math.Min(progress + 1, size);
+
+			return new JObject { { "progress", progress }, { "max_progress", size }, { "pickem_ready", progress >= size }, { "award", 0 } };
+		}
+		#endregion
+
 		#region Spins and awards
 		private ApiResponse SubmitSpin(PlayerState player, NameValueCollection query, DateTime now)
 		{
@@ -567,6 +667,17 @@ namespace GameServer
 				{
 					rubiesAwarded = 1;
 					player.RubiesTotal += 1;
+				}
+
+				// A paid spin on the promo slot counts toward its offer while the player is enrolled.
+				if(gameId == player.PromoGameId && player.PromoStatus == "enrolled" && PromoSecondsRemaining(player, now) > 0)
+				{
+					player.PromoSpins += 1;
+					if(player.PromoSpins >= PromoSpinsRequired)
+					{
+						player.PromoStatus = "completed";
+						player.Credits += PromoAward;
+					}
 				}
 			}
 
@@ -601,12 +712,19 @@ namespace GameServer
 				{ "total_lifetime_spins", player.TotalLifetimeSpins },
 				{ "abtests", JObject.FromObject(player.AbTests) },
 				{ "tournament", tournament },
+				{ "promo_slots", PromoSlot(player, now) },
 				{ "features", new JObject { { "timed_promotions", new JObject { { "promotions", PromotionsJson(player, now) }, { "popups", new JArray() } } } } }
 			};
 
 			JArray spinPots = JackpotsJson(gameId);
 			if(spinPots != null)
 				reply["features"]["jackpot_slots_v2"] = spinPots;
+
+			if(gameId == GameCatalogue.StartingGameId)
+			{
+				reply["features"]["prize_vault"] = MeterAfterSpin(ref player.BuriedTreasureProgress, BuriedTreasureMeterSize, bet);
+				reply["features"]["chip_drop"] = MeterAfterSpin(ref player.ChipDropProgress, ChipDropMeterSize, bet);
+			}
 
 			if(leveledUp)
 			{

@@ -7,10 +7,5 @@ namespace UnityEngine
 		{
 			return 0;
 		}
-
-		public static int DetachCurrentThread()
-		{
-			return 0;
-		}
 	}
 }

@@ -36,11 +36,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal string ClassName
-		{
-			get { return m_sClassName; }
-		}
-
 		public FieldType Get<FieldType>(string fieldName)
 		{
 			object value;
@@ -52,11 +47,6 @@ namespace UnityEngine
 			return default(FieldType);
 		}
 
-		public void Set<FieldType>(string fieldName, FieldType val)
-		{
-			m_fields[fieldName] = val;
-		}
-
 		public FieldType GetStatic<FieldType>(string fieldName)
 		{
 			if (m_sClassName == "com.unity3d.player.UnityPlayer" && fieldName == "currentActivity")
@@ -64,11 +54,6 @@ namespace UnityEngine
 				return (FieldType)(object)new AndroidJavaObject("android.app.Activity");
 			}
 			return Get<FieldType>(fieldName);
-		}
-
-		public void SetStatic<FieldType>(string fieldName, FieldType val)
-		{
-			Set(fieldName, val);
 		}
 
 		public void Call(string methodName, params object[] args)
@@ -88,16 +73,6 @@ namespace UnityEngine
 				return (ReturnType)r;
 			}
 			return (ReturnType)Convert.ChangeType(r, typeof(ReturnType));
-		}
-
-		public void CallStatic(string methodName, params object[] args)
-		{
-			Invoke(methodName, args);
-		}
-
-		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
-		{
-			return Call<ReturnType>(methodName, args);
 		}
 
 		private object Invoke(string methodName, object[] args)

@@ -12,9 +12,7 @@ namespace UnityEngine
 	public sealed class Application
 	{
 		internal static string s_sLoadedLevelName = string.Empty;
-		internal static int s_iLoadedLevel = -1;
 		internal static string s_sPersistentDataPath = Path.Combine(Path.GetTempPath(), "unity-standin", "persistent");
-		internal static string s_sTemporaryCachePath = Path.Combine(Path.GetTempPath(), "unity-standin", "cache");
 		internal static string s_sDataPath = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
 		internal static NetworkReachability s_eInternetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		internal static RuntimePlatform s_ePlatform = RuntimePlatform.IPhonePlayer;
@@ -26,29 +24,12 @@ namespace UnityEngine
 		/// </summary>
 		public static event LogCallback logMessageReceived;
 
-		private static LogCallback s_registeredLogCallback;
-
-		public static void RegisterLogCallback(LogCallback handler)
-		{
-			s_registeredLogCallback = handler;
-		}
-
-		public static void RegisterLogCallbackThreaded(LogCallback handler)
-		{
-			s_registeredLogCallback = handler;
-		}
-
 		internal static void RaiseLog(string condition, string stackTrace, LogType type)
 		{
 			LogCallback a = logMessageReceived;
 			if (a != null)
 			{
 				a(condition, stackTrace, type);
-			}
-			LogCallback b = s_registeredLogCallback;
-			if (b != null)
-			{
-				b(condition, stackTrace, type);
 			}
 		}
 
@@ -73,40 +54,9 @@ namespace UnityEngine
 			EngineWorld.RequestLoadLevel(EngineLoop.SceneNames[index]);
 		}
 
-		public static AsyncOperation LoadLevelAsync(string name)
-		{
-			LoadLevel(name);
-			AsyncOperation op = new AsyncOperation();
-			op.m_bDone = true;
-			return op;
-		}
-
-		public static AsyncOperation LoadLevelAsync(int index)
-		{
-			LoadLevel(index);
-			AsyncOperation op = new AsyncOperation();
-			op.m_bDone = true;
-			return op;
-		}
-
 		public static string loadedLevelName
 		{
 			get { return s_sLoadedLevelName; }
-		}
-
-		public static int loadedLevel
-		{
-			get { return s_iLoadedLevel; }
-		}
-
-		public static int levelCount
-		{
-			get { return EngineLoop.SceneNames.Count; }
-		}
-
-		public static bool isLoadingLevel
-		{
-			get { return EngineWorld.LevelLoadPending; }
 		}
 
 		#endregion
@@ -122,22 +72,12 @@ namespace UnityEngine
 			}
 		}
 
-		public static string temporaryCachePath
-		{
-			get { return s_sTemporaryCachePath; }
-		}
-
 		/// <summary>
 		/// The folder that holds the Resources folder.
 		/// </summary>
 		public static string dataPath
 		{
 			get { return s_sDataPath; }
-		}
-
-		public static string streamingAssetsPath
-		{
-			get { return Path.Combine(s_sDataPath, "StreamingAssets"); }
 		}
 
 		public static NetworkReachability internetReachability
@@ -155,16 +95,6 @@ namespace UnityEngine
 			get { return false; }
 		}
 
-		public static bool isPlaying
-		{
-			get { return true; }
-		}
-
-		public static bool isMobilePlatform
-		{
-			get { return s_ePlatform == RuntimePlatform.Android || s_ePlatform == RuntimePlatform.IPhonePlayer; }
-		}
-
 		public static string unityVersion
 		{
 			get { return "4.6.9f1"; }
@@ -175,15 +105,6 @@ namespace UnityEngine
 			get { return "1.0"; }
 		}
 
-		public static string bundleIdentifier
-		{
-			get { return "com.standin.game"; }
-		}
-
-		public static bool runInBackground { get; set; }
-
-		public static int targetFrameRate { get; set; }
-
 		#endregion
 
 		/// <summary>
@@ -192,18 +113,6 @@ namespace UnityEngine
 		public static void Quit()
 		{
 			EngineWorld.RequestQuit();
-		}
-
-		/// <summary>
-		/// The stand-in has no browser: the address is logged.
-		/// </summary>
-		public static void OpenURL(string url)
-		{
-			Debug.Log("Application.OpenURL: " + url);
-		}
-
-		public static void ExternalCall(string functionName, params object[] args)
-		{
 		}
 	}
 }

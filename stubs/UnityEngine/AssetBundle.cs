@@ -65,11 +65,6 @@ namespace UnityEngine
 
 		#region Opening
 
-		public static AssetBundle CreateFromFile(string path)
-		{
-			return LoadFromFile(path);
-		}
-
 		public static AssetBundle LoadFromFile(string path)
 		{
 			if (!File.Exists(path))
@@ -78,26 +73,6 @@ namespace UnityEngine
 				return null;
 			}
 			return FromBytes(File.ReadAllBytes(path), Path.GetFileName(path));
-		}
-
-		public static AssetBundle CreateFromMemoryImmediate(byte[] binary)
-		{
-			return FromBytes(binary, "memory");
-		}
-
-		public static AssetBundle LoadFromMemory(byte[] binary)
-		{
-			return FromBytes(binary, "memory");
-		}
-
-		public static AssetBundleCreateRequest CreateFromMemory(byte[] binary)
-		{
-			return new AssetBundleCreateRequest(FromBytes(binary, "memory"));
-		}
-
-		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary)
-		{
-			return CreateFromMemory(binary);
 		}
 
 		#endregion
@@ -162,16 +137,6 @@ namespace UnityEngine
 			return !m_bUnloaded && FindEntry(name, null) != null;
 		}
 
-		public Object mainAsset
-		{
-			get { return null; }
-		}
-
-		public Object Load(string name)
-		{
-			return Load(name, typeof(Object));
-		}
-
 		public Object Load(string name, Type type)
 		{
 			if (!CheckLoaded())
@@ -182,38 +147,6 @@ namespace UnityEngine
 			return entry != null ? LoadEntry(entry) : null;
 		}
 
-		public T Load<T>(string name) where T : Object
-		{
-			return (T)Load(name, typeof(T));
-		}
-
-		public AssetBundleRequest LoadAsync(string name, Type type)
-		{
-			return new AssetBundleRequest(Load(name, type), null);
-		}
-
-		public Object[] LoadAll()
-		{
-			return LoadAll(typeof(Object));
-		}
-
-		public Object[] LoadAll(Type type)
-		{
-			List<Object> ret = new List<Object>();
-			if (!CheckLoaded())
-			{
-				return ret.ToArray();
-			}
-			foreach (string entry in m_entryNames)
-			{
-				if (AssetFactory.Matches(Path.GetExtension(entry), type))
-				{
-					ret.Add(LoadEntry(entry));
-				}
-			}
-			return ret.ToArray();
-		}
-
 		public Object LoadAsset(string name)
 		{
 			return Load(name, typeof(Object));
@@ -222,39 +155,6 @@ namespace UnityEngine
 		public Object LoadAsset(string name, Type type)
 		{
 			return Load(name, type);
-		}
-
-		public T LoadAsset<T>(string name) where T : Object
-		{
-			return (T)Load(name, typeof(T));
-		}
-
-		public AssetBundleRequest LoadAssetAsync(string name, Type type)
-		{
-			return LoadAsync(name, type);
-		}
-
-		public Object[] LoadAllAssets()
-		{
-			return LoadAll(typeof(Object));
-		}
-
-		public Object[] LoadAllAssets(Type type)
-		{
-			return LoadAll(type);
-		}
-
-		/// <summary>
-		/// The entry paths in lower case, as Unity gives asset paths.
-		/// </summary>
-		public string[] GetAllAssetNames()
-		{
-			string[] ret = new string[m_entryNames.Count];
-			for (int i = 0; i < ret.Length; i++)
-			{
-				ret[i] = m_entryNames[i].ToLowerInvariant();
-			}
-			return ret;
 		}
 
 		/// <summary>

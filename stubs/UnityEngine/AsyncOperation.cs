@@ -12,14 +12,5 @@ namespace UnityEngine
 		{
 			get { return m_bDone; }
 		}
-
-		public float progress
-		{
-			get { return m_bDone ? 1.0f : 0.0f; }
-		}
-
-		public int priority { get; set; }
-
-		public bool allowSceneActivation { get; set; }
 	}
 }

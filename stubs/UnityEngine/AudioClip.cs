@@ -45,21 +45,6 @@ namespace UnityEngine
 			return clip;
 		}
 
-		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
-		{
-			AudioClip clip = new AudioClip();
-			clip.name = name;
-			clip.m_iSamples = lengthSamples;
-			clip.m_iChannels = channels;
-			clip.m_iFrequency = frequency;
-			return clip;
-		}
-
-		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream)
-		{
-			return Create(name, lengthSamples, channels, frequency, stream);
-		}
-
 		/// <summary>
 		/// Length in seconds.
 		/// </summary>
@@ -68,34 +53,9 @@ namespace UnityEngine
 			get { return m_iFrequency > 0 ? (float)m_iSamples / m_iFrequency : 0f; }
 		}
 
-		public int samples
-		{
-			get { return m_iSamples; }
-		}
-
-		public int channels
-		{
-			get { return m_iChannels; }
-		}
-
 		public int frequency
 		{
 			get { return m_iFrequency; }
-		}
-
-		public bool isReadyToPlay
-		{
-			get { return true; }
-		}
-
-		public bool LoadAudioData()
-		{
-			return true;
-		}
-
-		public bool UnloadAudioData()
-		{
-			return true;
 		}
 	}
 }

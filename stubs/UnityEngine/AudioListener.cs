@@ -10,7 +10,5 @@ namespace UnityEngine
 			get { return s_fVolume; }
 			set { s_fVolume = value; }
 		}
-
-		public static bool pause { get; set; }
 	}
 }

@@ -22,25 +22,9 @@ namespace UnityEngine
 			set { m_fVolume = Mathf.Clamp01(value); }
 		}
 
-		public float pitch
-		{
-			get { return m_fPitch; }
-			set { m_fPitch = value; }
-		}
-
 		public bool loop { get; set; }
 
-		public bool mute { get; set; }
-
 		public bool playOnAwake { get; set; }
-
-		public int priority { get; set; }
-
-		public float panStereo { get; set; }
-
-		public bool ignoreListenerVolume { get; set; }
-
-		public bool ignoreListenerPause { get; set; }
 
 		private float Elapsed
 		{
@@ -111,18 +95,6 @@ namespace UnityEngine
 			m_fStartTime = Time.time;
 		}
 
-		public void Play(ulong delay)
-		{
-			Play();
-			m_fStartTime += delay / 44100f;
-		}
-
-		public void PlayDelayed(float delay)
-		{
-			Play();
-			m_fStartTime += delay;
-		}
-
 		public void Stop()
 		{
 			m_bPlaying = false;
@@ -151,18 +123,6 @@ namespace UnityEngine
 		/// A one-shot sound does not change this source's state.
 		/// </summary>
 		public void PlayOneShot(AudioClip clip)
-		{
-		}
-
-		public void PlayOneShot(AudioClip clip, float volumeScale)
-		{
-		}
-
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
-		{
-		}
-
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)
 		{
 		}
 	}

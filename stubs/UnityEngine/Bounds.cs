@@ -14,54 +14,6 @@ namespace UnityEngine
 			m_Extents = size * 0.5f;
 		}
 
-		public Vector3 center
-		{
-			get { return m_Center; }
-			set { m_Center = value; }
-		}
-
-		public Vector3 size
-		{
-			get { return m_Extents * 2f; }
-			set { m_Extents = value * 0.5f; }
-		}
-
-		public Vector3 extents
-		{
-			get { return m_Extents; }
-			set { m_Extents = value; }
-		}
-
-		public Vector3 min
-		{
-			get { return m_Center - m_Extents; }
-		}
-
-		public Vector3 max
-		{
-			get { return m_Center + m_Extents; }
-		}
-
-		public bool Contains(Vector3 point)
-		{
-			Vector3 lo = min;
-			Vector3 hi = max;
-			return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
-		}
-
-		public void Encapsulate(Vector3 point)
-		{
-			Vector3 lo = Vector3.Min(min, point);
-			Vector3 hi = Vector3.Max(max, point);
-			m_Center = (lo + hi) * 0.5f;
-			m_Extents = (hi - lo) * 0.5f;
-		}
-
-		public bool Intersects(Bounds bounds)
-		{
-			return min.x <= bounds.max.x && max.x >= bounds.min.x && min.y <= bounds.max.y && max.y >= bounds.min.y && min.z <= bounds.max.z && max.z >= bounds.min.z;
-		}
-
 		public override string ToString()
 		{
 			return string.Format(CultureInfo.InvariantCulture, "Center: {0}, Extents: {1}", m_Center, m_Extents);

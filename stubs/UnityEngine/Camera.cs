@@ -1,5 +1,4 @@
 // Part of the engine stand-in (stubs/UnityEngine): a camera with real projection maths; renders nothing.
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -23,74 +22,7 @@ namespace UnityEngine
 			cullingMask = -1;
 		}
 
-		/// <summary>
-		/// The first enabled camera tagged "MainCamera", else the first enabled camera.
-		/// </summary>
-		public static Camera main
-		{
-			get
-			{
-				Camera[] all = allCameras;
-				foreach (Camera c in all)
-				{
-					if (c.CompareTag("MainCamera"))
-					{
-						return c;
-					}
-				}
-				return all.Length > 0 ? all[0] : null;
-			}
-		}
-
-		public static Camera current
-		{
-			get { return main; }
-		}
-
-		public static Camera[] allCameras
-		{
-			get
-			{
-				List<Camera> ret = new List<Camera>();
-				foreach (Object o in FindObjectsOfType(typeof(Camera)))
-				{
-					Camera c = (Camera)o;
-					if (c.enabled)
-					{
-						ret.Add(c);
-					}
-				}
-				return ret.ToArray();
-			}
-		}
-
 		public bool orthographic { get; set; }
-
-		public float orthographicSize
-		{
-			get { return m_fOrthographicSize; }
-			set { m_fOrthographicSize = value; }
-		}
-
-		public float fieldOfView
-		{
-			get { return m_fFieldOfView; }
-			set { m_fFieldOfView = value; }
-		}
-
-		public float nearClipPlane
-		{
-			get { return m_fNear; }
-			set { m_fNear = value; }
-		}
-
-		public float farClipPlane
-		{
-			get { return m_fFar; }
-			set { m_fFar = value; }
-		}
-
-		public float depth { get; set; }
 
 		public int cullingMask { get; set; }
 
@@ -98,39 +30,16 @@ namespace UnityEngine
 
 		public Color backgroundColor { get; set; }
 
-		public RenderTexture targetTexture { get; set; }
-
-		public Rect rect
-		{
-			get { return m_rect; }
-			set { m_rect = value; }
-		}
-
 		public Rect pixelRect
 		{
 			get { return new Rect(m_rect.x * Screen.width, m_rect.y * Screen.height, m_rect.width * Screen.width, m_rect.height * Screen.height); }
 			set { m_rect = new Rect(value.x / Screen.width, value.y / Screen.height, value.width / Screen.width, value.height / Screen.height); }
 		}
 
-		public int pixelWidth
-		{
-			get { return (int)pixelRect.width; }
-		}
-
-		public int pixelHeight
-		{
-			get { return (int)pixelRect.height; }
-		}
-
 		public float aspect
 		{
 			get { return m_fAspect > 0f ? m_fAspect : (pixelRect.height > 0f ? pixelRect.width / pixelRect.height : 1f); }
 			set { m_fAspect = value; }
-		}
-
-		public void ResetAspect()
-		{
-			m_fAspect = -1f;
 		}
 
 		public Matrix4x4 worldToCameraMatrix
@@ -170,41 +79,6 @@ namespace UnityEngine
 			Vector3 v = WorldToViewportPoint(position);
 			Rect p = pixelRect;
 			return new Vector3(p.x + v.x * p.width, p.y + v.y * p.height, v.z);
-		}
-
-		public Vector3 ViewportToWorldPoint(Vector3 position)
-		{
-			Matrix4x4 inv = (projectionMatrix * worldToCameraMatrix).inverse;
-			float ndcX = position.x * 2f - 1f;
-			float ndcY = position.y * 2f - 1f;
-			// The depth in clip space for a point position.z in front of the camera.
-			Vector4 camPoint = new Vector4(0f, 0f, -position.z, 1f);
-			Vector4 clip = projectionMatrix * camPoint;
-			float w = orthographic ? 1f : clip.w;
-			Vector4 world = inv * new Vector4(ndcX * w, ndcY * w, clip.z, w);
-			return new Vector3(world.x / world.w, world.y / world.w, world.z / world.w);
-		}
-
-		public Vector3 ScreenToWorldPoint(Vector3 position)
-		{
-			Rect p = pixelRect;
-			return ViewportToWorldPoint(new Vector3((position.x - p.x) / p.width, (position.y - p.y) / p.height, position.z));
-		}
-
-		public Vector3 ScreenToViewportPoint(Vector3 position)
-		{
-			Rect p = pixelRect;
-			return new Vector3((position.x - p.x) / p.width, (position.y - p.y) / p.height, position.z);
-		}
-
-		public Vector3 ViewportToScreenPoint(Vector3 position)
-		{
-			Rect p = pixelRect;
-			return new Vector3(p.x + position.x * p.width, p.y + position.y * p.height, position.z);
-		}
-
-		public void Render()
-		{
 		}
 	}
 }

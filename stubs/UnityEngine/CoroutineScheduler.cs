@@ -1,8 +1,7 @@
-// Part of the engine stand-in (stubs/UnityEngine): runs coroutines and delayed invokes frame by frame.
+// Part of the engine stand-in (stubs/UnityEngine): runs coroutines frame by frame.
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -24,16 +23,7 @@ namespace UnityEngine
 			Async
 		}
 
-		private class InvokeEntry
-		{
-			public MonoBehaviour owner;
-			public string methodName;
-			public float time;
-			public float repeatRate;
-		}
-
 		private static readonly List<Coroutine> s_running = new List<Coroutine>();
-		private static readonly List<InvokeEntry> s_invokes = new List<InvokeEntry>();
 
 		internal static void Clear()
 		{
@@ -42,7 +32,6 @@ namespace UnityEngine
 				c.m_bStopped = true;
 			}
 			s_running.Clear();
-			s_invokes.Clear();
 		}
 
 		internal static int RunningCount
@@ -210,10 +199,6 @@ namespace UnityEngine
 					Step(c);
 				}
 			}
-			if (!endOfFrame)
-			{
-				TickInvokes();
-			}
 		}
 
 		internal static void Stop(MonoBehaviour owner, IEnumerator routine)
@@ -262,67 +247,5 @@ namespace UnityEngine
 			c.m_bStopped = true;
 			s_running.Remove(c);
 		}
-
-		#region Invoke
-
-		internal static void AddInvoke(MonoBehaviour owner, string methodName, float time, float repeatRate)
-		{
-			InvokeEntry e = new InvokeEntry();
-			e.owner = owner;
-			e.methodName = methodName;
-			e.time = Time.time + time;
-			e.repeatRate = repeatRate;
-			s_invokes.Add(e);
-		}
-
-		internal static void CancelInvoke(MonoBehaviour owner, string methodName)
-		{
-			s_invokes.RemoveAll(delegate(InvokeEntry e) { return ReferenceEquals(e.owner, owner) && (methodName == null || e.methodName == methodName); });
-		}
-
-		internal static bool IsInvoking(MonoBehaviour owner, string methodName)
-		{
-			foreach (InvokeEntry e in s_invokes)
-			{
-				if (ReferenceEquals(e.owner, owner) && (methodName == null || e.methodName == methodName))
-				{
-					return true;
-				}
-			}
-			return false;
-		}
-
-		private static void TickInvokes()
-		{
-			foreach (InvokeEntry e in s_invokes.ToArray())
-			{
-				if (e.owner == null)
-				{
-					s_invokes.Remove(e);
-					continue;
-				}
-				if (Time.time < e.time)
-				{
-					continue;
-				}
-				if (e.repeatRate > 0)
-				{
-					e.time += e.repeatRate;
-				}
-				else
-				{
-					s_invokes.Remove(e);
-				}
-				MethodInfo m = ScriptMessages.FindMethod(e.owner.GetType(), e.methodName, 0);
-				if (m == null)
-				{
-					Debug.LogError("Trying to Invoke method: " + e.owner.GetType().Name + "." + e.methodName + " couldn't be called.");
-					continue;
-				}
-				ScriptMessages.Invoke(e.owner, m, null);
-			}
-		}
-
-		#endregion
 	}
 }

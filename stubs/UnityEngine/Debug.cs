@@ -11,26 +11,9 @@ namespace UnityEngine
 	{
 		private static readonly object s_lock = new object();
 
-		public static bool isDebugBuild
-		{
-			get { return true; }
-		}
-
-		public static bool developerConsoleVisible { get; set; }
-
 		public static void Log(object message)
 		{
 			Write(LogType.Log, message, null);
-		}
-
-		public static void Log(object message, Object context)
-		{
-			Write(LogType.Log, message, null);
-		}
-
-		public static void LogFormat(string format, params object[] args)
-		{
-			Write(LogType.Log, string.Format(format, args), null);
 		}
 
 		public static void LogWarning(object message)
@@ -38,39 +21,14 @@ namespace UnityEngine
 			Write(LogType.Warning, message, null);
 		}
 
-		public static void LogWarning(object message, Object context)
-		{
-			Write(LogType.Warning, message, null);
-		}
-
-		public static void LogWarningFormat(string format, params object[] args)
-		{
-			Write(LogType.Warning, string.Format(format, args), null);
-		}
-
 		public static void LogError(object message)
 		{
 			Write(LogType.Error, message, null);
 		}
 
-		public static void LogError(object message, Object context)
-		{
-			Write(LogType.Error, message, null);
-		}
-
-		public static void LogErrorFormat(string format, params object[] args)
-		{
-			Write(LogType.Error, string.Format(format, args), null);
-		}
-
 		public static void LogException(Exception exception)
 		{
 			Write(LogType.Exception, exception.GetType().FullName + ": " + exception.Message, exception.StackTrace);
-		}
-
-		public static void LogException(Exception exception, Object context)
-		{
-			LogException(exception);
 		}
 
 		/// <summary>
@@ -79,18 +37,6 @@ namespace UnityEngine
 		public static void Break()
 		{
 			Write(LogType.Log, "Debug.Break()", null);
-		}
-
-		public static void DrawLine(Vector3 start, Vector3 end)
-		{
-		}
-
-		public static void DrawLine(Vector3 start, Vector3 end, Color color)
-		{
-		}
-
-		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration)
-		{
 		}
 
 		private static void Write(LogType type, object message, string stackTrace)

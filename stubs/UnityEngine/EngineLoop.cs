@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 
 namespace UnityEngine
@@ -18,7 +17,6 @@ namespace UnityEngine
 		private static readonly List<Exception> s_exceptions = new List<Exception>();
 		private static readonly List<string> s_sceneNames = new List<string>();
 		private static bool s_bQuit;
-		private static int s_iMainThreadId = Thread.CurrentThread.ManagedThreadId;
 
 		#region Settings
 
@@ -29,7 +27,7 @@ namespace UnityEngine
 		public static Func<string, bool> SceneLoader { get; set; }
 
 		/// <summary>
-		/// Scene names in build order, for Application.LoadLevel(int) and Application.loadedLevel.
+		/// Scene names in build order, for Application.LoadLevel(int) and OnLevelWasLoaded(index).
 		/// </summary>
 		public static IList<string> SceneNames
 		{
@@ -71,15 +69,6 @@ namespace UnityEngine
 				Application.s_sPersistentDataPath = value;
 				Directory.CreateDirectory(value);
 			}
-		}
-
-		/// <summary>
-		/// Application.temporaryCachePath.
-		/// </summary>
-		public static string TemporaryCachePath
-		{
-			get { return Application.s_sTemporaryCachePath; }
-			set { Application.s_sTemporaryCachePath = value; }
 		}
 
 		/// <summary>
@@ -159,14 +148,12 @@ namespace UnityEngine
 		/// </summary>
 		public static void Reset()
 		{
-			s_iMainThreadId = Thread.CurrentThread.ManagedThreadId;
 			EngineWorld.Reset();
 			Time.Reset();
 			Input.Reset();
 			GUI.Reset();
 			Random.InitState(0);
 			Application.s_sLoadedLevelName = string.Empty;
-			Application.s_iLoadedLevel = -1;
 			s_bQuit = false;
 			lock (s_exceptions)
 			{
@@ -337,11 +324,6 @@ namespace UnityEngine
 			s_bQuit = true;
 		}
 
-		internal static bool OnMainThread
-		{
-			get { return Thread.CurrentThread.ManagedThreadId == s_iMainThreadId; }
-		}
-
 		internal static int SceneIndexOf(string name)
 		{
 			for (int i = 0; i < s_sceneNames.Count; i++)
@@ -368,43 +350,6 @@ namespace UnityEngine
 			{
 				throw new Exception("Exception in game code: " + e.Message, e);
 			}
-		}
-
-		/// <summary>
-		/// A type by full or plain name from the loaded assemblies.
-		/// </summary>
-		internal static Type FindType(string name)
-		{
-			Type found = null;
-			foreach (Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
-			{
-				Type t = asm.GetType(name, false);
-				if (t != null)
-				{
-					return t;
-				}
-				if (found == null)
-				{
-					Type[] types;
-					try
-					{
-						types = asm.GetTypes();
-					}
-					catch (ReflectionTypeLoadException e)
-					{
-						types = e.Types;
-					}
-					foreach (Type c in types)
-					{
-						if (c != null && c.Name == name)
-						{
-							found = c;
-							break;
-						}
-					}
-				}
-			}
-			return found;
 		}
 
 		#endregion

@@ -37,23 +37,6 @@ namespace UnityEngine
 			return s_gameObjects.ToArray();
 		}
 
-		internal static int RootIndex(Transform t)
-		{
-			int index = 0;
-			foreach (GameObject go in s_gameObjects)
-			{
-				if (go.transform == t)
-				{
-					return index;
-				}
-				if (go.transform.parent == null)
-				{
-					index++;
-				}
-			}
-			return -1;
-		}
-
 		internal static GameObject Find(string name)
 		{
 			if (string.IsNullOrEmpty(name))
@@ -341,7 +324,6 @@ namespace UnityEngine
 			PendingDestroy p = new PendingDestroy();
 			p.obj = obj;
 			p.time = Time.time + Math.Max(0.0f, t);
-			obj.m_bDestroyPending = true;
 			s_destroyQueue.Add(p);
 		}
 
@@ -437,7 +419,6 @@ namespace UnityEngine
 					ScriptMessages.Send(mb, "OnDestroy");
 				}
 				CoroutineScheduler.StopAll(mb);
-				CoroutineScheduler.CancelInvoke(mb, null);
 			}
 			c.m_bDestroyed = true;
 			if (removeFromObject && c.m_gameObject != null)
@@ -478,81 +459,6 @@ namespace UnityEngine
 
 		#endregion
 
-		#region Instantiate
-
-		internal static Object Clone(Object original, Transform parent)
-		{
-			if (ReferenceEquals(original, null) || original.m_bDestroyed)
-			{
-				Debug.LogError("The Object you want to instantiate is null.");
-				return null;
-			}
-			if (original is GameObject)
-			{
-				GameObject copy = null;
-				BuildDeferred(delegate { copy = CloneGameObject((GameObject)original, parent, true); });
-				return copy;
-			}
-			if (original is Component)
-			{
-				Component comp = (Component)original;
-				GameObject copy = (GameObject)Clone(comp.gameObject, parent);
-				int index = 0;
-				foreach (Component c in comp.gameObject.m_components)
-				{
-					if (ReferenceEquals(c, comp))
-					{
-						break;
-					}
-					if (!c.m_bDestroyed)
-					{
-						index++;
-					}
-				}
-				return copy.m_components[index];
-			}
-			Object asset = original.ShallowCopy();
-			asset.name = original.name + "(Clone)";
-			return asset;
-		}
-
-		private static GameObject CloneGameObject(GameObject original, Transform parent, bool top)
-		{
-			GameObject copy = new GameObject(top ? original.name + "(Clone)" : original.name);
-			copy.tag = original.tag;
-			copy.layer = original.layer;
-			copy.m_bActiveSelf = original.m_bActiveSelf;
-			copy.transform.SetParent(parent, false);
-			copy.transform.localPosition = original.transform.localPosition;
-			copy.transform.localRotation = original.transform.localRotation;
-			copy.transform.localScale = original.transform.localScale;
-			foreach (Component c in original.m_components)
-			{
-				if (c is Transform || c.m_bDestroyed)
-				{
-					continue;
-				}
-				Component cc = (Component)c.ShallowCopy();
-				cc.m_gameObject = copy;
-				MonoBehaviour mb = cc as MonoBehaviour;
-				if (!ReferenceEquals(mb, null))
-				{
-					mb.m_bAwoken = false;
-					mb.m_bStarted = false;
-					mb.m_bEnabledState = false;
-					s_deferredAwake.Add(mb);
-				}
-				copy.m_components.Add(cc);
-			}
-			foreach (Transform child in original.transform.ChildList)
-			{
-				CloneGameObject(child.gameObject, copy.transform, false);
-			}
-			return copy;
-		}
-
-		#endregion
-
 		#region Frame
 
 		internal static void RequestLoadLevel(string name)
@@ -587,7 +493,6 @@ namespace UnityEngine
 
 			int index = EngineLoop.SceneIndexOf(name);
 			Application.s_sLoadedLevelName = name;
-			Application.s_iLoadedLevel = index;
 			Time.OnLevelLoaded();
 
 			bool found = false;

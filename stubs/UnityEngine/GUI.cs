@@ -109,110 +109,13 @@ namespace UnityEngine
 		{
 		}
 
-		public static void Label(Rect position, Texture image)
-		{
-		}
-
-		public static void Label(Rect position, GUIContent content)
-		{
-		}
-
 		public static void Label(Rect position, string text, GUIStyle style)
-		{
-		}
-
-		public static void Label(Rect position, Texture image, GUIStyle style)
-		{
-		}
-
-		public static void Label(Rect position, GUIContent content, GUIStyle style)
-		{
-		}
-
-		public static void Box(Rect position, string text)
-		{
-		}
-
-		public static void Box(Rect position, GUIContent content)
-		{
-		}
-
-		public static void Box(Rect position, string text, GUIStyle style)
-		{
-		}
-
-		public static void DrawTexture(Rect position, Texture image)
-		{
-		}
-
-		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode)
-		{
-		}
-
-		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend)
-		{
-		}
-
-		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend, float imageAspect)
-		{
-		}
-
-		public static void DrawTextureWithTexCoords(Rect position, Texture image, Rect texCoords)
-		{
-		}
-
-		public static void DrawTextureWithTexCoords(Rect position, Texture image, Rect texCoords, bool alphaBlend)
 		{
 		}
 
 		public static bool Button(Rect position, string text)
 		{
 			return Clicked(position);
-		}
-
-		public static bool Button(Rect position, Texture image)
-		{
-			return Clicked(position);
-		}
-
-		public static bool Button(Rect position, GUIContent content)
-		{
-			return Clicked(position);
-		}
-
-		public static bool Button(Rect position, string text, GUIStyle style)
-		{
-			return Clicked(position);
-		}
-
-		public static bool Button(Rect position, Texture image, GUIStyle style)
-		{
-			return Clicked(position);
-		}
-
-		public static bool Button(Rect position, GUIContent content, GUIStyle style)
-		{
-			return Clicked(position);
-		}
-
-		public static bool RepeatButton(Rect position, string text)
-		{
-			return Clicked(position);
-		}
-
-		public static bool Toggle(Rect position, bool value, string text)
-		{
-			return Toggle(position, value, text, skin.toggle);
-		}
-
-		public static bool Toggle(Rect position, bool value, Texture image)
-		{
-			return Toggle(position, value, string.Empty, skin.toggle);
-		}
-
-		public static bool Toggle(Rect position, bool value, GUIContent content)
-		{
-			return Toggle(position, value, string.Empty, skin.toggle);
 		}
 
 		public static bool Toggle(Rect position, bool value, string text, GUIStyle style)
@@ -225,72 +128,8 @@ namespace UnityEngine
 			return value;
 		}
 
-		public static bool Toggle(Rect position, bool value, GUIContent content, GUIStyle style)
-		{
-			return Toggle(position, value, string.Empty, style);
-		}
-
-		public static string TextField(Rect position, string text)
-		{
-			return text;
-		}
-
-		public static string TextField(Rect position, string text, int maxLength)
-		{
-			return text;
-		}
-
-		public static string TextField(Rect position, string text, GUIStyle style)
-		{
-			return text;
-		}
-
-		public static string TextArea(Rect position, string text)
-		{
-			return text;
-		}
-
-		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
-		{
-			return value;
-		}
-
-		public static float VerticalSlider(Rect position, float value, float topValue, float bottomValue)
-		{
-			return value;
-		}
-
-		public static void SetNextControlName(string name)
-		{
-		}
-
-		public static string GetNameOfFocusedControl()
-		{
-			return string.Empty;
-		}
-
-		public static void FocusControl(string name)
-		{
-		}
-
 		#endregion
-
 		#region Areas
-
-		public static void BeginGroup(Rect position)
-		{
-			s_offsets.Add(position.position);
-		}
-
-		public static void BeginGroup(Rect position, GUIStyle style)
-		{
-			BeginGroup(position);
-		}
-
-		public static void EndGroup()
-		{
-			Pop();
-		}
 
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
@@ -298,17 +137,7 @@ namespace UnityEngine
 			return scrollPosition;
 		}
 
-		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect, bool alwaysShowHorizontal, bool alwaysShowVertical)
-		{
-			return BeginScrollView(position, scrollPosition, viewRect);
-		}
-
 		public static void EndScrollView()
-		{
-			Pop();
-		}
-
-		public static void EndScrollView(bool handleScrollWheel)
 		{
 			Pop();
 		}
@@ -330,29 +159,7 @@ namespace UnityEngine
 			return clientRect;
 		}
 
-		public static Rect Window(int id, Rect clientRect, WindowFunction func, GUIContent content)
-		{
-			return Window(id, clientRect, func, content != null ? content.text : string.Empty);
-		}
-
-		public static Rect Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style)
-		{
-			return Window(id, clientRect, func, text);
-		}
-
 		public static void DragWindow()
-		{
-		}
-
-		public static void DragWindow(Rect position)
-		{
-		}
-
-		public static void BringWindowToFront(int windowID)
-		{
-		}
-
-		public static void FocusWindow(int windowID)
 		{
 		}
 

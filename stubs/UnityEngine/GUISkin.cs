@@ -7,61 +7,31 @@ namespace UnityEngine
 	{
 		public GUISkin()
 		{
-			box = Named("box");
-			button = Named("button");
-			toggle = Named("toggle");
-			label = Named("label");
-			textField = Named("textfield");
-			textArea = Named("textarea");
-			window = Named("window");
-			horizontalSlider = Named("horizontalslider");
-			horizontalSliderThumb = Named("horizontalsliderthumb");
-			verticalSlider = Named("verticalslider");
-			verticalSliderThumb = Named("verticalsliderthumb");
-			horizontalScrollbar = Named("horizontalscrollbar");
-			verticalScrollbar = Named("verticalscrollbar");
-			scrollView = Named("scrollview");
-			customStyles = new GUIStyle[0];
-			label.normal.textColor = Color.white;
-			button.normal.textColor = Color.white;
-			toggle.normal.textColor = Color.white;
-			button.alignment = TextAnchor.MiddleCenter;
+			box = Named("box", TextAnchor.UpperCenter);
+			button = Named("button", TextAnchor.MiddleCenter);
+			toggle = Named("toggle", TextAnchor.UpperLeft);
+			label = Named("label", TextAnchor.UpperLeft);
+			window = Named("window", TextAnchor.UpperCenter);
 		}
 
-		private static GUIStyle Named(string name)
+		private static GUIStyle Named(string name, TextAnchor alignment)
 		{
 			GUIStyle s = new GUIStyle();
 			s.name = name;
+			s.alignment = alignment;
+			s.normal.textColor = Color.white;
 			return s;
 		}
 
-		public Font font { get; set; }
 		public GUIStyle box { get; set; }
 		public GUIStyle button { get; set; }
 		public GUIStyle toggle { get; set; }
 		public GUIStyle label { get; set; }
-		public GUIStyle textField { get; set; }
-		public GUIStyle textArea { get; set; }
 		public GUIStyle window { get; set; }
-		public GUIStyle horizontalSlider { get; set; }
-		public GUIStyle horizontalSliderThumb { get; set; }
-		public GUIStyle verticalSlider { get; set; }
-		public GUIStyle verticalSliderThumb { get; set; }
-		public GUIStyle horizontalScrollbar { get; set; }
-		public GUIStyle verticalScrollbar { get; set; }
-		public GUIStyle scrollView { get; set; }
-		public GUIStyle[] customStyles { get; set; }
 
 		public GUIStyle FindStyle(string styleName)
 		{
-			foreach (GUIStyle s in new GUIStyle[] { box, button, toggle, label, textField, textArea, window, horizontalSlider, horizontalSliderThumb, verticalSlider, verticalSliderThumb, horizontalScrollbar, verticalScrollbar, scrollView })
-			{
-				if (string.Equals(s.name, styleName, StringComparison.OrdinalIgnoreCase))
-				{
-					return s;
-				}
-			}
-			foreach (GUIStyle s in customStyles)
+			foreach (GUIStyle s in new GUIStyle[] { box, button, toggle, label, window })
 			{
 				if (s != null && string.Equals(s.name, styleName, StringComparison.OrdinalIgnoreCase))
 				{
@@ -80,7 +50,7 @@ namespace UnityEngine
 			if (s == null)
 			{
 				Debug.LogWarning("Unable to find style '" + styleName + "' in skin '" + name + "'");
-				return GUIStyle.none;
+				return new GUIStyle();
 			}
 			return s;
 		}

@@ -31,16 +31,6 @@ namespace UnityEngine
 			get { return s_mousePosition; }
 		}
 
-		public static Vector2 mouseScrollDelta
-		{
-			get { return Vector2.zero; }
-		}
-
-		public static bool mousePresent
-		{
-			get { return true; }
-		}
-
 		public static bool GetMouseButton(int button)
 		{
 			return button >= 0 && button < 3 && s_buttonHeld[button];
@@ -65,28 +55,9 @@ namespace UnityEngine
 			get { return s_touches.Length; }
 		}
 
-		public static Touch[] touches
-		{
-			get { return (Touch[])s_touches.Clone(); }
-		}
-
 		public static Touch GetTouch(int index)
 		{
 			return s_touches[index];
-		}
-
-		public static bool multiTouchEnabled { get; set; }
-
-		public static bool simulateMouseWithTouches { get; set; }
-
-		public static bool touchSupported
-		{
-			get { return true; }
-		}
-
-		public static Vector3 acceleration
-		{
-			get { return new Vector3(0, 0, -1); }
 		}
 
 		#endregion
@@ -123,51 +94,12 @@ namespace UnityEngine
 			return GetKeyUp(KeyFromName(name));
 		}
 
-		public static bool anyKey
-		{
-			get { return s_keysHeld.Count > 0 || s_buttonHeld[0] || s_buttonHeld[1] || s_buttonHeld[2]; }
-		}
-
-		public static bool anyKeyDown
-		{
-			get { return s_keysDown.Count > 0 || s_buttonDown[0] || s_buttonDown[1] || s_buttonDown[2]; }
-		}
-
 		/// <summary>
 		/// The characters typed this frame.
 		/// </summary>
 		public static string inputString
 		{
 			get { return s_sInputString; }
-		}
-
-		public static float GetAxis(string axisName)
-		{
-			return 0.0f;
-		}
-
-		public static float GetAxisRaw(string axisName)
-		{
-			return 0.0f;
-		}
-
-		public static bool GetButton(string buttonName)
-		{
-			return false;
-		}
-
-		public static bool GetButtonDown(string buttonName)
-		{
-			return false;
-		}
-
-		public static bool GetButtonUp(string buttonName)
-		{
-			return false;
-		}
-
-		public static void ResetInputAxes()
-		{
 		}
 
 		/// <summary>

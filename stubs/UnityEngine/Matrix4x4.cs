@@ -97,35 +97,9 @@ namespace UnityEngine
 			}
 		}
 
-		public bool isIdentity
-		{
-			get { return this == identity; }
-		}
-
 		public Vector4 GetColumn(int i)
 		{
 			return new Vector4(this[0, i], this[1, i], this[2, i], this[3, i]);
-		}
-
-		public Vector4 GetRow(int i)
-		{
-			return new Vector4(this[i, 0], this[i, 1], this[i, 2], this[i, 3]);
-		}
-
-		public void SetColumn(int i, Vector4 v)
-		{
-			this[0, i] = v.x;
-			this[1, i] = v.y;
-			this[2, i] = v.z;
-			this[3, i] = v.w;
-		}
-
-		public void SetRow(int i, Vector4 v)
-		{
-			this[i, 0] = v.x;
-			this[i, 1] = v.y;
-			this[i, 2] = v.z;
-			this[i, 3] = v.w;
 		}
 
 		public static Matrix4x4 operator *(Matrix4x4 lhs, Matrix4x4 rhs)
@@ -168,20 +142,6 @@ namespace UnityEngine
 			return !(lhs == rhs);
 		}
 
-		public Vector3 MultiplyPoint(Vector3 v)
-		{
-			Vector3 r;
-			r.x = m00 * v.x + m01 * v.y + m02 * v.z + m03;
-			r.y = m10 * v.x + m11 * v.y + m12 * v.z + m13;
-			r.z = m20 * v.x + m21 * v.y + m22 * v.z + m23;
-			float w = m30 * v.x + m31 * v.y + m32 * v.z + m33;
-			w = 1f / w;
-			r.x *= w;
-			r.y *= w;
-			r.z *= w;
-			return r;
-		}
-
 		public Vector3 MultiplyPoint3x4(Vector3 v)
 		{
 			Vector3 r;
@@ -189,31 +149,6 @@ namespace UnityEngine
 			r.y = m10 * v.x + m11 * v.y + m12 * v.z + m13;
 			r.z = m20 * v.x + m21 * v.y + m22 * v.z + m23;
 			return r;
-		}
-
-		public Vector3 MultiplyVector(Vector3 v)
-		{
-			Vector3 r;
-			r.x = m00 * v.x + m01 * v.y + m02 * v.z;
-			r.y = m10 * v.x + m11 * v.y + m12 * v.z;
-			r.z = m20 * v.x + m21 * v.y + m22 * v.z;
-			return r;
-		}
-
-		public Matrix4x4 transpose
-		{
-			get
-			{
-				Matrix4x4 r = new Matrix4x4();
-				for (int row = 0; row < 4; row++)
-				{
-					for (int col = 0; col < 4; col++)
-					{
-						r[row, col] = this[col, row];
-					}
-				}
-				return r;
-			}
 		}
 
 		public Matrix4x4 inverse
@@ -334,11 +269,6 @@ namespace UnityEngine
 		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
 		{
 			return Translate(pos) * Rotate(q) * Scale(s);
-		}
-
-		public void SetTRS(Vector3 pos, Quaternion q, Vector3 s)
-		{
-			this = TRS(pos, q, s);
 		}
 
 		public static Matrix4x4 Ortho(float left, float right, float bottom, float top, float zNear, float zFar)

@@ -1,14 +1,13 @@
 // Part of the engine stand-in (stubs/UnityEngine): the script base class. The player loop (EngineWorld)
 // finds its messages (Awake, OnEnable, Start, Update, LateUpdate, OnGUI, OnDisable, OnDestroy,
 // OnApplicationFocus/Pause/Quit) by reflection, public or not, as Unity does.
-using System;
 using System.Collections;
 using System.Reflection;
 
 namespace UnityEngine
 {
 	/// <summary>
-	/// Base class for scripts: messages, coroutines and delayed invokes.
+	/// Base class for scripts: messages and coroutines.
 	/// </summary>
 	public class MonoBehaviour : Behaviour
 	{
@@ -19,8 +18,6 @@ namespace UnityEngine
 		public MonoBehaviour()
 		{
 		}
-
-		public bool useGUILayout { get; set; }
 
 		#region Coroutines
 
@@ -62,11 +59,6 @@ namespace UnityEngine
 			return CoroutineScheduler.Start(this, routine, methodName);
 		}
 
-		public Coroutine StartCoroutine_Auto(IEnumerator routine)
-		{
-			return StartCoroutine(routine);
-		}
-
 		public void StopCoroutine(IEnumerator routine)
 		{
 			CoroutineScheduler.Stop(this, routine);
@@ -88,44 +80,5 @@ namespace UnityEngine
 		}
 
 		#endregion
-
-		#region Invoke
-
-		public void Invoke(string methodName, float time)
-		{
-			CoroutineScheduler.AddInvoke(this, methodName, time, -1.0f);
-		}
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate)
-		{
-			CoroutineScheduler.AddInvoke(this, methodName, time, repeatRate);
-		}
-
-		public void CancelInvoke()
-		{
-			CoroutineScheduler.CancelInvoke(this, null);
-		}
-
-		public void CancelInvoke(string methodName)
-		{
-			CoroutineScheduler.CancelInvoke(this, methodName);
-		}
-
-		public bool IsInvoking()
-		{
-			return CoroutineScheduler.IsInvoking(this, null);
-		}
-
-		public bool IsInvoking(string methodName)
-		{
-			return CoroutineScheduler.IsInvoking(this, methodName);
-		}
-
-		#endregion
-
-		public static void print(object message)
-		{
-			Debug.Log(message);
-		}
 	}
 }

@@ -1,6 +1,5 @@
 // Part of the engine stand-in (stubs/UnityEngine): Unity's base object, with Unity's "destroyed equals null" rule.
 using System;
-using System.Collections.Generic;
 using System.Threading;
 
 namespace UnityEngine
@@ -13,10 +12,9 @@ namespace UnityEngine
 	{
 		private static int s_iNextInstanceID = 0;
 
-		internal int m_iInstanceID;
+		private readonly int m_iInstanceID;
 		private string m_sName = string.Empty;
 		internal bool m_bDestroyed;
-		internal bool m_bDestroyPending;
 
 		public Object()
 		{
@@ -30,20 +28,6 @@ namespace UnityEngine
 		{
 			get { return m_sName; }
 			set { m_sName = value ?? string.Empty; }
-		}
-
-		public HideFlags hideFlags { get; set; }
-
-		/// <summary>
-		/// A field-by-field copy with its own instance ID (used by Instantiate for assets and components).
-		/// </summary>
-		internal Object ShallowCopy()
-		{
-			Object copy = (Object)MemberwiseClone();
-			copy.m_iInstanceID = Interlocked.Increment(ref s_iNextInstanceID);
-			copy.m_bDestroyed = false;
-			copy.m_bDestroyPending = false;
-			return copy;
 		}
 
 		public int GetInstanceID()
@@ -136,16 +120,6 @@ namespace UnityEngine
 			EngineWorld.DestroyNow(obj);
 		}
 
-		public static void DestroyObject(Object obj)
-		{
-			Destroy(obj);
-		}
-
-		public static void DestroyObject(Object obj, float t)
-		{
-			Destroy(obj, t);
-		}
-
 		/// <summary>
 		/// Keeps a root game object (or the game object of a component) alive across level loads.
 		/// </summary>
@@ -175,55 +149,6 @@ namespace UnityEngine
 		public static T FindObjectOfType<T>() where T : Object
 		{
 			return (T)FindObjectOfType(typeof(T));
-		}
-
-		public static Object[] FindObjectsOfType(Type type)
-		{
-			return EngineWorld.FindObjectsOfType(type, false);
-		}
-
-		public static T[] FindObjectsOfType<T>() where T : Object
-		{
-			Object[] found = FindObjectsOfType(typeof(T));
-			T[] ret = new T[found.Length];
-			for (int i = 0; i < found.Length; i++)
-			{
-				ret[i] = (T)found[i];
-			}
-			return ret;
-		}
-
-		/// <summary>
-		/// Copies a game object (with its components' field values) or an asset.
-		/// </summary>
-		public static Object Instantiate(Object original)
-		{
-			return EngineWorld.Clone(original, null);
-		}
-
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			Object copy = EngineWorld.Clone(original, null);
-			Transform t = null;
-			if (copy is GameObject)
-			{
-				t = ((GameObject)copy).transform;
-			}
-			else if (copy is Component)
-			{
-				t = ((Component)copy).transform;
-			}
-			if (t != null)
-			{
-				t.position = position;
-				t.rotation = rotation;
-			}
-			return copy;
-		}
-
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			return (T)EngineWorld.Clone(original, null);
 		}
 	}
 }

@@ -1,5 +1,4 @@
 // Part of the engine stand-in (stubs/UnityEngine): player preferences kept in a text file.
-using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;

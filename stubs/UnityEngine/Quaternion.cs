@@ -1,5 +1,4 @@
 // Part of the engine stand-in (stubs/UnityEngine): rotations, with Unity's Euler order (Z, then X, then Y).
-using System;
 using System.Globalization;
 
 namespace UnityEngine
@@ -69,12 +68,6 @@ namespace UnityEngine
 			return new Quaternion(-rotation.x / n, -rotation.y / n, -rotation.z / n, rotation.w / n);
 		}
 
-		public static float Angle(Quaternion a, Quaternion b)
-		{
-			float dot = Mathf.Min(Mathf.Abs(Dot(a, b)), 1f);
-			return dot > 0.999999f ? 0f : Mathf.Acos(dot) * 2f * Mathf.Rad2Deg;
-		}
-
 		public static Quaternion AngleAxis(float angle, Vector3 axis)
 		{
 			Vector3 n = axis.normalized;
@@ -89,81 +82,6 @@ namespace UnityEngine
 		public static Quaternion Euler(float x, float y, float z)
 		{
 			return AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
-		}
-
-		public static Quaternion Euler(Vector3 euler)
-		{
-			return Euler(euler.x, euler.y, euler.z);
-		}
-
-		public Vector3 eulerAngles
-		{
-			get
-			{
-				// Inverse of Euler(): R = Ry * Rx * Rz.
-				float sinX = 2f * (w * x - y * z);
-				float ex;
-				float ey;
-				float ez;
-				if (Mathf.Abs(sinX) >= 0.9999f)
-				{
-					ex = Mathf.Sign(sinX) * 90f;
-					ey = Mathf.Atan2(2f * (w * y - x * z), 1f - 2f * (y * y + z * z)) * Mathf.Rad2Deg;
-					ez = 0f;
-				}
-				else
-				{
-					ex = Mathf.Asin(sinX) * Mathf.Rad2Deg;
-					ey = Mathf.Atan2(2f * (x * z + w * y), 1f - 2f * (x * x + y * y)) * Mathf.Rad2Deg;
-					ez = Mathf.Atan2(2f * (x * y + w * z), 1f - 2f * (x * x + z * z)) * Mathf.Rad2Deg;
-				}
-				return new Vector3(Mathf.Repeat(ex, 360f), Mathf.Repeat(ey, 360f), Mathf.Repeat(ez, 360f));
-			}
-			set { this = Euler(value); }
-		}
-
-		public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
-		{
-			return LerpUnclamped(a, b, Mathf.Clamp01(t));
-		}
-
-		public static Quaternion LerpUnclamped(Quaternion a, Quaternion b, float t)
-		{
-			if (Dot(a, b) < 0f)
-			{
-				b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
-			}
-			Quaternion q = new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t);
-			return Normalize(q);
-		}
-
-		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-		{
-			t = Mathf.Clamp01(t);
-			float cos = Dot(a, b);
-			if (cos < 0f)
-			{
-				b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
-				cos = -cos;
-			}
-			if (cos > 0.9995f)
-			{
-				return LerpUnclamped(a, b, t);
-			}
-			float angle = Mathf.Acos(cos);
-			float sa = Mathf.Sin((1f - t) * angle) / Mathf.Sin(angle);
-			float sb = Mathf.Sin(t * angle) / Mathf.Sin(angle);
-			return new Quaternion(a.x * sa + b.x * sb, a.y * sa + b.y * sb, a.z * sa + b.z * sb, a.w * sa + b.w * sb);
-		}
-
-		private static Quaternion Normalize(Quaternion q)
-		{
-			float m = Mathf.Sqrt(Dot(q, q));
-			if (m < Mathf.Epsilon)
-			{
-				return identity;
-			}
-			return new Quaternion(q.x / m, q.y / m, q.z / m, q.w / m);
 		}
 
 		public override bool Equals(object other)

@@ -1,5 +1,4 @@
 // Part of the engine stand-in (stubs/UnityEngine): Unity's xorshift128 random numbers, seedable so runs repeat.
-using System;
 
 namespace UnityEngine
 {
@@ -82,37 +81,6 @@ namespace UnityEngine
 				return (int)(min + (long)(Next() % (ulong)((long)max - min)));
 			}
 			return (int)(min - (long)(Next() % (ulong)((long)min - max)));
-		}
-
-		public static Vector2 insideUnitCircle
-		{
-			get
-			{
-				float angle = Range(0f, Mathf.PI * 2f);
-				float radius = Mathf.Sqrt(value);
-				return new Vector2(Mathf.Cos(angle) * radius, Mathf.Sin(angle) * radius);
-			}
-		}
-
-		public static Vector3 onUnitSphere
-		{
-			get
-			{
-				float z = Range(-1f, 1f);
-				float angle = Range(0f, Mathf.PI * 2f);
-				float r = Mathf.Sqrt(1f - z * z);
-				return new Vector3(Mathf.Cos(angle) * r, Mathf.Sin(angle) * r, z);
-			}
-		}
-
-		public static Vector3 insideUnitSphere
-		{
-			get { return onUnitSphere * Mathf.Pow(value, 1f / 3f); }
-		}
-
-		public static Quaternion rotation
-		{
-			get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); }
 		}
 	}
 }

@@ -21,11 +21,6 @@ namespace UnityEngine
 			return Load(path, typeof(Object));
 		}
 
-		public static T Load<T>(string path) where T : Object
-		{
-			return (T)Load(path, typeof(T));
-		}
-
 		public static Object Load(string path, Type systemTypeInstance)
 		{
 			if (path == null)
@@ -54,31 +49,9 @@ namespace UnityEngine
 			return asset;
 		}
 
-		public static ResourceRequest LoadAsync(string path)
-		{
-			return LoadAsync(path, typeof(Object));
-		}
-
-		public static ResourceRequest LoadAsync(string path, Type type)
-		{
-			ResourceRequest r = new ResourceRequest(Load(path, type));
-			return r;
-		}
-
 		public static Object[] LoadAll(string path)
 		{
 			return LoadAll(path, typeof(Object));
-		}
-
-		public static T[] LoadAll<T>(string path) where T : Object
-		{
-			Object[] all = LoadAll(path, typeof(T));
-			T[] ret = new T[all.Length];
-			for (int i = 0; i < all.Length; i++)
-			{
-				ret[i] = (T)all[i];
-			}
-			return ret;
 		}
 
 		/// <summary>

@@ -11,7 +11,6 @@ namespace UnityEngine
 		internal static float s_fDpi = 132.0f;
 		private static ScreenOrientation s_eOrientation = ScreenOrientation.LandscapeLeft;
 		private static int s_iSleepTimeout = SleepTimeout.SystemSetting;
-		private static bool s_bFullScreen = true;
 
 		public static int width
 		{
@@ -34,35 +33,16 @@ namespace UnityEngine
 			set { s_eOrientation = value; }
 		}
 
-		public static bool autorotateToPortrait { get; set; }
-		public static bool autorotateToPortraitUpsideDown { get; set; }
-		public static bool autorotateToLandscapeLeft { get; set; }
-		public static bool autorotateToLandscapeRight { get; set; }
-
 		public static int sleepTimeout
 		{
 			get { return s_iSleepTimeout; }
 			set { s_iSleepTimeout = value; }
 		}
 
-		public static bool fullScreen
-		{
-			get { return s_bFullScreen; }
-			set { s_bFullScreen = value; }
-		}
-
-		public static bool showCursor { get; set; }
-
 		public static void SetResolution(int width, int height, bool fullscreen)
 		{
 			s_iWidth = width;
 			s_iHeight = height;
-			s_bFullScreen = fullscreen;
-		}
-
-		public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate)
-		{
-			SetResolution(width, height, fullscreen);
 		}
 	}
 }

@@ -59,11 +59,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal static bool Has(object target, string name)
-		{
-			return FindMethod(target.GetType(), name, 0) != null;
-		}
-
 		/// <summary>
 		/// Calls a message without arguments. Returns what it returned (Start may be a coroutine).
 		/// </summary>

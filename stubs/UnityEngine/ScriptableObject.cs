@@ -29,12 +29,6 @@ namespace UnityEngine
 			return so;
 		}
 
-		public static ScriptableObject CreateInstance(string className)
-		{
-			Type type = EngineLoop.FindType(className);
-			return CreateInstance(type);
-		}
-
 		public static T CreateInstance<T>() where T : ScriptableObject
 		{
 			return (T)CreateInstance(typeof(T));

@@ -2,7 +2,6 @@
 // [Serializable] and [NonSerialized] are what Unity reads, obsolete in .NET or not.
 #pragma warning disable SYSLIB0050
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 

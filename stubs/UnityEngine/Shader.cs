@@ -6,7 +6,6 @@ namespace UnityEngine
 	public sealed class Shader : Object
 	{
 		private static readonly Dictionary<string, Shader> s_shaders = new Dictionary<string, Shader>();
-		private static readonly Dictionary<string, int> s_propertyIds = new Dictionary<string, int>();
 
 		private Shader()
 		{
@@ -32,30 +31,6 @@ namespace UnityEngine
 				}
 				return s;
 			}
-		}
-
-		public static int PropertyToID(string name)
-		{
-			lock (s_propertyIds)
-			{
-				int id;
-				if (!s_propertyIds.TryGetValue(name, out id))
-				{
-					id = s_propertyIds.Count + 1;
-					s_propertyIds[name] = id;
-				}
-				return id;
-			}
-		}
-
-		public bool isSupported
-		{
-			get { return true; }
-		}
-
-		public int renderQueue
-		{
-			get { return 2000; }
 		}
 	}
 }

@@ -43,45 +43,5 @@ namespace UnityEngine
 		{
 			get { return "UnityPlayer stand-in"; }
 		}
-
-		public static string deviceName
-		{
-			get { return Environment.MachineName; }
-		}
-
-		public static DeviceType deviceType
-		{
-			get { return DeviceType.Handheld; }
-		}
-
-		public static int systemMemorySize
-		{
-			get { return 2048; }
-		}
-
-		public static int graphicsMemorySize
-		{
-			get { return 512; }
-		}
-
-		public static int processorCount
-		{
-			get { return Environment.ProcessorCount; }
-		}
-
-		public static string graphicsDeviceName
-		{
-			get { return "none"; }
-		}
-
-		public static int maxTextureSize
-		{
-			get { return 4096; }
-		}
-
-		public static bool SupportsTextureFormat(TextureFormat format)
-		{
-			return true;
-		}
 	}
 }

@@ -10,11 +10,6 @@ namespace UnityEngine
 	{
 		private byte[] m_bytes;
 
-		public TextAsset()
-		{
-			m_bytes = new byte[0];
-		}
-
 		internal TextAsset(string name, byte[] bytes)
 		{
 			this.name = name;

@@ -17,18 +17,5 @@ namespace UnityEngine
 			get { return m_iHeight; }
 			set { m_iHeight = value; }
 		}
-
-		public FilterMode filterMode { get; set; }
-
-		public TextureWrapMode wrapMode { get; set; }
-
-		public int anisoLevel { get; set; }
-
-		public float mipMapBias { get; set; }
-
-		public Vector2 texelSize
-		{
-			get { return new Vector2(m_iWidth > 0 ? 1f / m_iWidth : 0f, m_iHeight > 0 ? 1f / m_iHeight : 0f); }
-		}
 	}
 }

@@ -9,12 +9,9 @@ namespace UnityEngine
 		private static float s_fTime;
 		private static float s_fDeltaTime;
 		private static float s_fUnscaledTime;
-		private static float s_fUnscaledDeltaTime;
 		private static float s_fLevelLoadTime;
 		private static float s_fTimeScale = 1.0f;
 		private static int s_iFrameCount;
-		private static float s_fFixedDeltaTime = 0.02f;
-		private static float s_fMaximumDeltaTime = 0.3333333f;
 
 		public static float time
 		{
@@ -26,21 +23,6 @@ namespace UnityEngine
 			get { return s_fDeltaTime; }
 		}
 
-		public static float smoothDeltaTime
-		{
-			get { return s_fDeltaTime; }
-		}
-
-		public static float unscaledTime
-		{
-			get { return s_fUnscaledTime; }
-		}
-
-		public static float unscaledDeltaTime
-		{
-			get { return s_fUnscaledDeltaTime; }
-		}
-
 		public static float realtimeSinceStartup
 		{
 			get { return s_fUnscaledTime; }
@@ -49,23 +31,6 @@ namespace UnityEngine
 		public static float timeSinceLevelLoad
 		{
 			get { return s_fTime - s_fLevelLoadTime; }
-		}
-
-		public static float fixedTime
-		{
-			get { return s_fTime; }
-		}
-
-		public static float fixedDeltaTime
-		{
-			get { return s_fFixedDeltaTime; }
-			set { s_fFixedDeltaTime = value; }
-		}
-
-		public static float maximumDeltaTime
-		{
-			get { return s_fMaximumDeltaTime; }
-			set { s_fMaximumDeltaTime = value; }
 		}
 
 		public static float timeScale
@@ -79,17 +44,9 @@ namespace UnityEngine
 			get { return s_iFrameCount; }
 		}
 
-		public static int renderedFrameCount
-		{
-			get { return s_iFrameCount; }
-		}
-
-		public static int captureFramerate { get; set; }
-
 		internal static void BeginFrame(float dt)
 		{
 			s_iFrameCount++;
-			s_fUnscaledDeltaTime = dt;
 			s_fUnscaledTime += dt;
 			s_fDeltaTime = dt * s_fTimeScale;
 			s_fTime += s_fDeltaTime;
@@ -105,7 +62,6 @@ namespace UnityEngine
 			s_fTime = 0;
 			s_fDeltaTime = 0;
 			s_fUnscaledTime = 0;
-			s_fUnscaledDeltaTime = 0;
 			s_fLevelLoadTime = 0;
 			s_fTimeScale = 1.0f;
 			s_iFrameCount = 0;

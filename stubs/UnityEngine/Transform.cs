@@ -1,5 +1,4 @@
 // Part of the engine stand-in (stubs/UnityEngine): position, rotation, scale and the parent/child tree.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -41,12 +40,6 @@ namespace UnityEngine
 			set { m_localScale = value; }
 		}
 
-		public Vector3 localEulerAngles
-		{
-			get { return m_localRotation.eulerAngles; }
-			set { m_localRotation = Quaternion.Euler(value); }
-		}
-
 		#endregion
 
 		#region World values
@@ -61,12 +54,6 @@ namespace UnityEngine
 		{
 			get { return m_parent == null ? m_localRotation : m_parent.rotation * m_localRotation; }
 			set { m_localRotation = m_parent == null ? value : Quaternion.Inverse(m_parent.rotation) * value; }
-		}
-
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
 		}
 
 		public Vector3 lossyScale
@@ -86,91 +73,6 @@ namespace UnityEngine
 		public Matrix4x4 worldToLocalMatrix
 		{
 			get { return localToWorldMatrix.inverse; }
-		}
-
-		public Vector3 right
-		{
-			get { return rotation * Vector3.right; }
-		}
-
-		public Vector3 up
-		{
-			get { return rotation * Vector3.up; }
-		}
-
-		public Vector3 forward
-		{
-			get { return rotation * Vector3.forward; }
-		}
-
-		public Vector3 TransformPoint(Vector3 position)
-		{
-			return localToWorldMatrix.MultiplyPoint3x4(position);
-		}
-
-		public Vector3 TransformPoint(float x, float y, float z)
-		{
-			return TransformPoint(new Vector3(x, y, z));
-		}
-
-		public Vector3 InverseTransformPoint(Vector3 position)
-		{
-			return worldToLocalMatrix.MultiplyPoint3x4(position);
-		}
-
-		public Vector3 TransformDirection(Vector3 direction)
-		{
-			return rotation * direction;
-		}
-
-		public Vector3 InverseTransformDirection(Vector3 direction)
-		{
-			return Quaternion.Inverse(rotation) * direction;
-		}
-
-		public void Translate(Vector3 translation)
-		{
-			Translate(translation, Space.Self);
-		}
-
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			if (relativeTo == Space.World)
-			{
-				position += translation;
-			}
-			else
-			{
-				position += TransformDirection(translation);
-			}
-		}
-
-		public void Translate(float x, float y, float z)
-		{
-			Translate(new Vector3(x, y, z), Space.Self);
-		}
-
-		public void Rotate(Vector3 eulerAngles)
-		{
-			Rotate(eulerAngles, Space.Self);
-		}
-
-		public void Rotate(Vector3 eulerAngles, Space relativeTo)
-		{
-			Quaternion q = Quaternion.Euler(eulerAngles);
-			if (relativeTo == Space.Self)
-			{
-				m_localRotation = m_localRotation * q;
-			}
-			else
-			{
-				rotation = q * rotation;
-			}
-		}
-
-		public void Rotate(float xAngle, float yAngle, float zAngle)
-		{
-			Rotate(new Vector3(xAngle, yAngle, zAngle), Space.Self);
 		}
 
 		#endregion
@@ -298,57 +200,6 @@ namespace UnityEngine
 				current = next;
 			}
 			return current;
-		}
-
-		public Transform FindChild(string name)
-		{
-			return Find(name);
-		}
-
-		public bool IsChildOf(Transform parent)
-		{
-			for (Transform t = this; t != null; t = t.m_parent)
-			{
-				if (t == parent)
-				{
-					return true;
-				}
-			}
-			return false;
-		}
-
-		public void DetachChildren()
-		{
-			foreach (Transform child in m_children.ToArray())
-			{
-				child.SetParent(null, true);
-			}
-		}
-
-		public int GetSiblingIndex()
-		{
-			return m_parent == null ? EngineWorld.RootIndex(this) : m_parent.m_children.IndexOf(this);
-		}
-
-		public void SetSiblingIndex(int index)
-		{
-			if (m_parent == null)
-			{
-				return;
-			}
-			m_parent.m_children.Remove(this);
-			index = Math.Max(0, Math.Min(index, m_parent.m_children.Count));
-			m_parent.m_children.Insert(index, this);
-		}
-
-		public void SetAsFirstSibling()
-		{
-			SetSiblingIndex(0);
-		}
-
-		public void SetAsLastSibling()
-		{
-			SetSiblingIndex(int.MaxValue);
 		}
 
 		internal void RemoveChildOnDestroy(Transform child)

@@ -1,9 +1,7 @@
 // Part of the engine stand-in (stubs/UnityEngine): web requests over HttpClient, and file:// reads.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading;
@@ -12,9 +10,9 @@ using System.Threading.Tasks;
 namespace UnityEngine
 {
 	/// <summary>
-	/// Starts the request when made (GET, or POST when there is post data or a form) and finishes in the
-	/// background (a file:// address is read at once); isDone turns true when the answer is in. error is null on success, else "404 Not Found"
-	/// or the failure's message. A coroutine that yields a WWW waits until it is done.
+	/// Starts a GET when made and finishes it in the background (a file:// address is read at once); isDone
+	/// turns true when the answer is in. error is null on success, else "404 Not Found" or the failure's
+	/// message. A coroutine that yields a WWW waits until it is done.
 	/// </summary>
 	public sealed class WWW : IDisposable
 	{
@@ -32,26 +30,6 @@ namespace UnityEngine
 		private bool m_bAssetBundleRead;
 
 		public WWW(string url)
-			: this(url, null, (Dictionary<string, string>)null)
-		{
-		}
-
-		public WWW(string url, WWWForm form)
-			: this(url, form.data, form.headers)
-		{
-		}
-
-		public WWW(string url, byte[] postData)
-			: this(url, postData, (Dictionary<string, string>)null)
-		{
-		}
-
-		public WWW(string url, byte[] postData, Hashtable headers)
-			: this(url, postData, ToDictionary(headers))
-		{
-		}
-
-		public WWW(string url, byte[] postData, Dictionary<string, string> headers)
 		{
 			m_sUrl = url;
 			Uri uri;
@@ -61,21 +39,7 @@ namespace UnityEngine
 				ReadFile(uri.LocalPath);
 				return;
 			}
-			Task.Run(delegate { return Run(postData, headers); });
-		}
-
-		private static Dictionary<string, string> ToDictionary(Hashtable headers)
-		{
-			if (headers == null)
-			{
-				return null;
-			}
-			Dictionary<string, string> d = new Dictionary<string, string>();
-			foreach (DictionaryEntry e in headers)
-			{
-				d[e.Key.ToString()] = e.Value == null ? string.Empty : e.Value.ToString();
-			}
-			return d;
+			Task.Run(delegate { return Run(); });
 		}
 
 		private void ReadFile(string path)
@@ -92,7 +56,7 @@ namespace UnityEngine
 			m_bDone = true;
 		}
 
-		private async Task Run(byte[] postData, Dictionary<string, string> headers)
+		private async Task Run()
 		{
 			try
 			{
@@ -102,31 +66,7 @@ namespace UnityEngine
 					m_sError = "Malformed URL: " + m_sUrl;
 					return;
 				}
-				HttpRequestMessage request = new HttpRequestMessage(postData != null ? HttpMethod.Post : HttpMethod.Get, uri);
-				if (postData != null)
-				{
-					request.Content = new ByteArrayContent(postData);
-				}
-				string contentType = "application/x-www-form-urlencoded";
-				if (headers != null)
-				{
-					foreach (KeyValuePair<string, string> h in headers)
-					{
-						if (string.Equals(h.Key, "Content-Type", StringComparison.OrdinalIgnoreCase))
-						{
-							contentType = h.Value;
-						}
-						else if (!request.Headers.TryAddWithoutValidation(h.Key, h.Value) && request.Content != null)
-						{
-							request.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
-						}
-					}
-				}
-				if (request.Content != null)
-				{
-					request.Content.Headers.TryAddWithoutValidation("Content-Type", contentType);
-				}
-
+				HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Get, uri);
 				using (HttpResponseMessage response = await s_client.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, m_cancel.Token))
 				{
 					Dictionary<string, string> rh = new Dictionary<string, string>();
@@ -177,11 +117,6 @@ namespace UnityEngine
 			}
 		}
 
-		public string url
-		{
-			get { return m_sUrl; }
-		}
-
 		public bool isDone
 		{
 			get { return m_bDone; }
@@ -206,11 +141,6 @@ namespace UnityEngine
 				long expected = Interlocked.Read(ref m_lExpected);
 				return expected > 0 ? Mathf.Clamp01((float)Interlocked.Read(ref m_lReceived) / expected) : 0.0f;
 			}
-		}
-
-		public float uploadProgress
-		{
-			get { return m_bDone ? 1.0f : 0.0f; }
 		}
 
 		public int bytesDownloaded
@@ -264,29 +194,6 @@ namespace UnityEngine
 			get { return texture; }
 		}
 
-		public void LoadImageIntoTexture(Texture2D tex)
-		{
-			if (m_bDone)
-			{
-				tex.LoadImage(m_bytes);
-			}
-		}
-
-		public AudioClip audioClip
-		{
-			get { return GetAudioClip(true); }
-		}
-
-		public AudioClip GetAudioClip(bool threeD)
-		{
-			return AudioClip.FromFile(Path.GetFileNameWithoutExtension(m_sUrl), m_bDone ? m_bytes : null);
-		}
-
-		public AudioClip GetAudioClip(bool threeD, bool stream)
-		{
-			return GetAudioClip(threeD);
-		}
-
 		/// <summary>
 		/// The answer read as an asset bundle (a zip archive), once; null if it is not one.
 		/// </summary>
@@ -309,39 +216,6 @@ namespace UnityEngine
 			{
 				m_cancel.Cancel();
 			}
-		}
-
-		/// <summary>
-		/// The stand-in has no download cache: this is a plain request.
-		/// </summary>
-		public static WWW LoadFromCacheOrDownload(string url, int version)
-		{
-			return new WWW(url);
-		}
-
-		public static WWW LoadFromCacheOrDownload(string url, int version, uint crc)
-		{
-			return new WWW(url);
-		}
-
-		public static string EscapeURL(string s)
-		{
-			return WebUtility.UrlEncode(s);
-		}
-
-		public static string EscapeURL(string s, Encoding e)
-		{
-			return WebUtility.UrlEncode(s);
-		}
-
-		public static string UnEscapeURL(string s)
-		{
-			return WebUtility.UrlDecode(s);
-		}
-
-		public static string UnEscapeURL(string s, Encoding e)
-		{
-			return WebUtility.UrlDecode(s);
 		}
 	}
 }

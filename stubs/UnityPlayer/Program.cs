@@ -28,7 +28,9 @@ options:
   --prefs FILE        PlayerPrefs file
   --fresh             delete the persistent data and PlayerPrefs first
   --seed N            UnityEngine.Random seed (default 0)
-  --no-server         do not start the server stand-in";
+  --no-server         do not start the server stand-in
+  --ab NAME=GROUP     A/B test group of the server's new players (repeatable; e.g. TestingSystem=1)
+  --player F=VALUE    a field of the server's new players (repeatable; e.g. CheatsEnabled=true)";
 
 		public static int Main(string[] args)
 		{
@@ -43,6 +45,8 @@ options:
 			bool fresh = false;
 			bool server = true;
 			int seed = 0;
+			List<KeyValuePair<string, string>> abTests = new List<KeyValuePair<string, string>>();
+			List<KeyValuePair<string, string>> playerFields = new List<KeyValuePair<string, string>>();
 
 			try
 			{
@@ -65,6 +69,8 @@ options:
 						case "--fresh": fresh = true; break;
 						case "--seed": seed = int.Parse(args[++i], CultureInfo.InvariantCulture); break;
 						case "--no-server": server = false; break;
+						case "--ab": abTests.Add(NameValue(args[++i])); break;
+						case "--player": playerFields.Add(NameValue(args[++i])); break;
 						case "--list": return List();
 						case "--pack-bundle":
 							BundlePacker.Pack(args[i + 1], args[i + 2], args.Length > i + 3 ? int.Parse(args[i + 3], CultureInfo.InvariantCulture) : 0);
@@ -121,6 +127,23 @@ options:
 					{
 						gameServer = GameServer.Server.Start();
 						Console.WriteLine("[player] server stand-in at " + gameServer.BaseUrl);
+						if (abTests.Count > 0 || playerFields.Count > 0)
+						{
+							gameServer.Api.NewPlayerSetup = delegate(GameServer.PlayerState p)
+							{
+								foreach (KeyValuePair<string, string> ab in abTests)
+								{
+									p.AbTests[ab.Key] = ab.Value;
+								}
+								foreach (KeyValuePair<string, string> f in playerFields)
+								{
+									if (!p.Set(f.Key, f.Value))
+									{
+										Console.WriteLine("[player] the server's player has no field " + f.Key + " taking '" + f.Value + "'");
+									}
+								}
+							};
+						}
 						Player.PointClientAt(gameServer.BaseUrl);
 					}
 					player.Boot();
@@ -161,6 +184,16 @@ options:
 					+ scene + "; " + EngineLoop.Exceptions.Count + " exception(s) logged");
 			}
 			return 0;
+		}
+
+		private static KeyValuePair<string, string> NameValue(string spec)
+		{
+			int eq = spec.IndexOf('=');
+			if (eq <= 0)
+			{
+				throw new ArgumentException("expected NAME=VALUE, not '" + spec + "'");
+			}
+			return new KeyValuePair<string, string>(spec.Substring(0, eq), spec.Substring(eq + 1));
 		}
 
 		private static void SetScreen(string spec)

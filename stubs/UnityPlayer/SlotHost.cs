@@ -1,62 +1,51 @@
-// The start (stubs/UnityPlayer): the few-line host shell an embedded slot (SGSlotGameController<T>) is
-// handed as its SlotInterface. The interface is found by reflection, so this compiles whatever Games holds.
-using System;
-using System.Reflection;
+// The start (stubs/UnityPlayer): the few-line host shell an embedded slot (SGSlotGameController<T>) is handed
+// as its SlotInterface.
+using RENNOTIA.Foundation.Slot;
 using UnityEngine;
 
 namespace UnityPlayer
 {
 	/// <summary>
-	/// Answers the slot's ISGSlotGameControllerInterface: Enabled, Visible and ShouldSlotHandleInput()
-	/// from the fields below (all true by default).
+	/// Tells the slot each frame whether it runs, takes input and is drawn, and answers its request for money
+	/// with Credits (the embedded path has no bankroll of its own; 0 = no answer).
 	/// </summary>
-	public class SlotHost
+	public class SlotHost : ISGSlotGameControllerInterface
 	{
-		public bool Enabled = true;
-		public bool Visible = true;
-		public bool HandleInput = true;
-
-		/// <summary>
-		/// The object handed to the controller (an ISGSlotGameControllerInterface), once attached.
-		/// </summary>
-		public object Interface { get; private set; }
-
-		/// <summary>
-		/// Makes the interface and sets it as the controller's SlotInterface.
-		/// </summary>
-		public void Attach(MonoBehaviour controller)
+		public SlotHost()
 		{
-			PropertyInfo slotInterface = controller.GetType().GetProperty("SlotInterface", BindingFlags.Public | BindingFlags.Instance);
-			if (slotInterface == null || !slotInterface.PropertyType.IsInterface)
-			{
-				throw new ArgumentException(controller.GetType().Name + " has no SlotInterface to hand a host to");
-			}
-			object proxy = DispatchProxy.Create(slotInterface.PropertyType, typeof(HostProxy));
-			((HostProxy)proxy).Host = this;
-			slotInterface.SetValue(controller, proxy, null);
-			Interface = proxy;
+			Enabled = true;
+			Visible = true;
+			HandleInput = true;
+			Credits = 10000;
+		}
+
+		public bool Enabled { get; set; }
+
+		public bool Visible { get; set; }
+
+		public bool HandleInput { get; set; }
+
+		public long Credits { get; set; }
+
+		public bool ShouldSlotHandleInput()
+		{
+			return HandleInput;
 		}
 
 		/// <summary>
-		/// Turns the interface's calls into the host's answers; members it does not know give their default.
+		/// Hands this host to the controller as its SlotInterface and starts answering the slot's money request.
 		/// </summary>
-		public class HostProxy : DispatchProxy
+		public void Attach(MonoBehaviour controller)
 		{
-			internal SlotHost Host;
+			((ISGSlotGameController)controller).SlotInterface = this;
+			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.SHOW_INSERT_MONEY, OnShowInsertMoney);
+		}
 
-			protected override object Invoke(MethodInfo targetMethod, object[] args)
+		private void OnShowInsertMoney(SlotEvent e)
+		{
+			if (Credits > 0)
 			{
-				switch (targetMethod.Name)
-				{
-					case "get_Enabled":
-						return Host.Enabled;
-					case "get_Visible":
-						return Host.Visible;
-					case "ShouldSlotHandleInput":
-						return Host.HandleInput;
-				}
-				Type r = targetMethod.ReturnType;
-				return r.IsValueType && r != typeof(void) ? Activator.CreateInstance(r) : null;
+				SlotEventDispatcher.Broadcast(new SlotEventInsertMoney(Credits, 0, false, false));
 			}
 		}
 	}

@@ -9,19 +9,11 @@ using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Goldfish;
 
 /// <summary>
-/// Issue 9: the small packets, each sent to the server stand-in with its reply landing in the
-/// client's state, and the error path of a request that gets no answer.
+/// Issue 9: the small packets, each sent by the client's own caller to the server stand-in with
+/// its reply landing in the client's state, and the error path of a request that gets no answer.
 /// </summary>
 public class ServerPacketTests
 {
-	/// <summary>
-	/// The first commit's packet classes are internal to the game's assembly: made by name.
-	/// </summary>
-	private static Packet Make(string sPacketClass, params object[] args)
-	{
-		return (Packet)Activator.CreateInstance(Player.FindGameType(sPacketClass), args);
-	}
-
 	private static void Send(ClientRun run, Packet packet)
 	{
 		PersistentMonobehavior.instance.packetList.Add(packet, false);
@@ -78,28 +70,36 @@ public class ServerPacketTests
 	}
 
 	[Fact]
-	public void LevelUpPickemAwardIsPaidOnce()
+	public void LevelUpSpinOpensThePickemAndPaysThePick()
 	{
 		using(ClientRun run = new ClientRun())
 		{
-			run.RunToLobby();
-			// The server offers a pick'em, as it does after a level-up.
-			run.server.WithState(delegate(GameServer.ServerApi api) { api.Players[0].PendingPickem = new List<long> { 2000, 6000, 20000 }; });
-			long lBefore = StaticClient.GetPlayerBankroll();
+			GoldfishSlotGame game = run.LaunchGoldfish();
+			// One experience point short of level 2: the next spin levels up.
+			run.server.WithState(delegate(GameServer.ServerApi api) { api.Players[0].Experience = GameServer.Levels.MaxXp(1) - 1; });
 			bool bCreditsEvent = false;
 			GameEventDispatcher.EventHandler onCredits = delegate(object e) { bCreditsEvent = true; };
-			GameEventDispatcher.AddGameEventListener(typeof(CreditsChangeEvent), onCredits);
 			try
 			{
-				Send(run, Make("SubmitLevelUpPickemAwardPacket", 6000L));
-				Assert.Equal(lBefore + 6000, StaticClient.GetPlayerBankroll());
-				Assert.Equal(lBefore + 6000, run.server.Player.Credits);
-				Assert.True(bCreditsEvent);
+				game.bInstaSpinsEnabled = true;
+				run.Tap(1226 + 65, 674 + 44);
+				Assert.True(run.RunUntil(delegate { return PopupManager.NumberOfPopupsInQueue() == 1; }, 30.0f), "no pick'em after the level-up");
+				run.Settle();
+				Assert.Equal(2, StaticClient.GetPlayerLevel());
+				List<long> offered = new List<long>(run.server.Player.PendingPickem);
+				long lBefore = StaticClient.GetPlayerBankroll();
+				Assert.Equal(run.server.Player.Credits, lBefore);
 
-				// The pick'em is spent: a second award is refused and the credits stay.
-				Send(run, Make("SubmitLevelUpPickemAwardPacket", 6000L));
-				Assert.Equal(lBefore + 6000, StaticClient.GetPlayerBankroll());
-				Assert.Equal(lBefore + 6000, run.server.Player.Credits);
+				// The first pick (393,290 180x150) pays one of the offered awards, once.
+				GameEventDispatcher.AddGameEventListener(typeof(CreditsChangeEvent), onCredits);
+				run.RunFor(0.2f);
+				run.Tap(393 + 90, 290 + 75);
+				run.Settle();
+				Assert.Equal(0, PopupManager.NumberOfPopupsInQueue());
+				Assert.Contains(run.server.Player.Credits - lBefore, offered);
+				Assert.Null(run.server.Player.PendingPickem);
+				Assert.Equal(run.server.Player.Credits, StaticClient.GetPlayerBankroll());
+				Assert.True(bCreditsEvent);
 			}
 			finally
 			{
@@ -109,27 +109,45 @@ public class ServerPacketTests
 		}
 	}
 
+	/// <summary>
+	/// The lobby's preview tile (placeholder slot1 of the preview track at 1008,200, its icon at
+	/// 5,0 280x280), then the unlock button (533,500 300x70) of the popup a locked tile opens.
+	/// </summary>
+	private static void TapPreviewTileThenUnlock(ClientRun run)
+	{
+		run.Tap(1008 + 5 + 140, 200 + 140);
+		run.RunFor(0.2f);
+		Assert.Equal(1, PopupManager.NumberOfPopupsInQueue());
+		run.Tap(533 + 150, 500 + 35);
+		run.Settle();
+	}
+
 	[Fact]
-	public void TimedUnlockNeedsAFullRubyMeterAndResetsIt()
+	public void TimedUnlockFromThePreviewTileNeedsAFullRubyMeterAndResetsIt()
 	{
 		using(ClientRun run = new ClientRun())
 		{
 			run.RunToLobby();
-			SlotGameInfo garmeRen = GameListManager.Instance.GetSlotGameInfo(35);
+			// The promo slot is on offer, shown in the preview location.
+			SlotGameInfo promo = GameListManager.Instance.GetSlotGameInfo(PromoSlots.iGameID);
+			Assert.True(promo.IsInLocation(SlotGameInfo.Locations.Preview));
 			long lRubiesMax = StaticClient.rubies_max;
 			Assert.True(lRubiesMax > 0);
 			Assert.Equal(0L, StaticClient.rubies_total);
 
-			// Refused while the meter is not full: no unlock.
-			Send(run, Make("SubmitFIFOGameUnlockPacket", 35));
-			Assert.Equal(TimeSpan.Zero, garmeRen.timeRemainingToPlay);
+			// While the meter is not full the popup offers no unlock.
+			TapPreviewTileThenUnlock(run);
+			Assert.Equal(TimeSpan.Zero, promo.timeRemainingToPlay);
+			Assert.Equal(1, PopupManager.NumberOfPopupsInQueue());
+			PopupManager.Clear();
 
 			// The QA tool fills the meter; the player info it asks for shows it full.
 			Send(run, new PlayerDataSetupPacket("fill_ruby_meter"));
 			Assert.Equal(lRubiesMax, StaticClient.rubies_total);
 
-			Send(run, Make("SubmitFIFOGameUnlockPacket", 35));
-			double fSeconds = garmeRen.timeRemainingToPlay.TotalSeconds;
+			TapPreviewTileThenUnlock(run);
+			Assert.Equal(0, PopupManager.NumberOfPopupsInQueue());
+			double fSeconds = promo.timeRemainingToPlay.TotalSeconds;
 			Assert.InRange(fSeconds, run.server.Player.FifoUnlockDuration - 5, run.server.Player.FifoUnlockDuration);
 			Assert.Equal(0L, StaticClient.rubies_total);
 			Assert.Equal(run.server.Player.RubiesMax, StaticClient.rubies_max);
@@ -144,7 +162,7 @@ public class ServerPacketTests
 		using(ClientRun run = new ClientRun())
 		{
 			run.RunToLobby();
-			PopupManager.AddPopup(new PopupLockedSlotInfo());
+			Send(run, new PlayerDataSetupPacket("fill_ruby_meter"));
 
 			// A server that takes the connection and never answers.
 			TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
@@ -154,7 +172,12 @@ public class ServerPacketTests
 			try
 			{
 				Player.PointClientAt("http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/");
-				PersistentMonobehavior.instance.packetList.Add(Make("SubmitFIFOGameUnlockPacket", 35), false);
+				// The preview tile's popup sends the unlock; the popup closes with it.
+				run.Tap(1008 + 5 + 140, 200 + 140);
+				run.RunFor(0.2f);
+				run.Tap(533 + 150, 500 + 35);
+				Assert.True(PersistentMonobehavior.instance.packetList.HasPacketOfType(Player.FindGameType("SubmitFIFOGameUnlockPacket")));
+				PopupManager.AddPopup(new PopupLockedSlotInfo());
 
 				// Three attempts of 30 s each: game time, run without waiting for the wall clock.
 				Assert.True(run.RunUntil(delegate { return EngineLoop.LoadedSceneName == "LostConnection" && !EngineLoop.SceneLoadPending; }, 120.0f, ClientRun.Pace.Never));

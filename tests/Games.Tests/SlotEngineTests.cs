@@ -7,6 +7,7 @@ using Xunit;
 using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Goldfish;
+using RENNOTIA.Foundation.Slot.Hydra;
 using RENNOTIA.Foundation.Slot.JungleWildII;
 
 /// <summary>
@@ -25,20 +26,25 @@ internal class SlotSession : IDisposable
 
 	private static readonly int[] RECORDED = new int[] { SlotEventTypes.SPIN_STARTED, SlotEventTypes.REEL_LANDED,
 		SlotEventTypes.PAYOUT, SlotEventTypes.READY_FOR_NEW_SPIN, SlotEventTypes.INSUFFICIENT_FUNDS_BET,
-		SlotEventTypes.FREE_SPINS_STARTED, SlotEventTypes.FREE_SPINS_ENDED, SlotEventTypes.FINISHED_LOADING };
+		SlotEventTypes.FREE_SPINS_STARTED, SlotEventTypes.FREE_SPINS_ENDED };
 
 	/// <summary>
 	/// Boots, logs in and enters the slot scene of gameID; prepare changes the server's player before the slot opens.
+	/// Returns once the game has loaded (or, a Hydra game whose math data is missing, found it blank).
 	/// </summary>
 	public static SlotSession Open(int gameID, Action<GameServer.PlayerState> prepare)
 	{
 		SlotSession session = new SlotSession();
+		// A fresh folder for each session; it is left in place, as the client keeps the first path it saw.
 		string dir = Path.Combine(Path.GetTempPath(), "slottests-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
 		EngineLoop.PersistentDataPath = dir;
 		EngineLoop.PlayerPrefsPath = Path.Combine(dir, "playerprefs.txt");
 		EngineLoop.LogToConsole = false;
 		SlotEventDispatcher.RemoveAllListeners();
+		// What the client keeps across scenes (statics) is left as an earlier run ended it.
+		PopupManager.Clear();
+		StaticClient.SetWaitingForServerResponse(false);
 
 		session.server = GameServer.Server.Start();
 		Player player = new Player();
@@ -70,6 +76,10 @@ internal class SlotSession : IDisposable
 		{
 			session.slotObject = GameObject.Find(sceneName);
 			session.game = session.slotObject != null ? session.slotObject.GetComponent<PhantomGame>() : null;
+			if(session.game != null && session.game is HydraReelSlotGame && ((HydraReelSlotGame)session.game).IsBlankPlaceholder())
+			{
+				return Idle();
+			}
 			return session.game != null && session.game.doneLoadingAssets && !session.slotObject.GetComponent<GameController>().bDrawLoadingScreen && Idle();
 		}, 3000), "the slot scene " + sceneName + " did not load");
 		return session;
@@ -179,28 +189,42 @@ internal class SlotSession : IDisposable
 	/// The image index the game shows each math symbol as, read off the game's strips against the math's: every
 	/// stop of every reel must agree, and no two symbols may share an image.
 	/// </summary>
-	public static Dictionary<int, int> ImageOfEachSymbol(int[][] mathStrips, SlotReel[] reels)
+	public static Dictionary<int, int> ImageOfEachSymbol(int[][] mathStrips, int[][] gameStrips)
 	{
 		Dictionary<int, int> map = new Dictionary<int, int>();
-		Assert.Equal(mathStrips.Length, reels.Length);
-		for(int reel = 0; reel < reels.Length; reel++)
+		Assert.Equal(mathStrips.Length, gameStrips.Length);
+		for(int reel = 0; reel < gameStrips.Length; reel++)
 		{
-			Assert.Equal(mathStrips[reel].Length, reels[reel].GetNumberOfStops());
+			Assert.Equal(mathStrips[reel].Length, gameStrips[reel].Length);
 			for(int stop = 0; stop < mathStrips[reel].Length; stop++)
 			{
 				int image;
 				if(map.TryGetValue(mathStrips[reel][stop], out image))
 				{
-					Assert.Equal(image, reels[reel].iReelStrip[stop]);
+					Assert.Equal(image, gameStrips[reel][stop]);
 				}
 				else
 				{
-					Assert.DoesNotContain(reels[reel].iReelStrip[stop], map.Values);
-					map[mathStrips[reel][stop]] = reels[reel].iReelStrip[stop];
+					Assert.DoesNotContain(gameStrips[reel][stop], map.Values);
+					map[mathStrips[reel][stop]] = gameStrips[reel][stop];
 				}
 			}
 		}
 		return map;
+	}
+
+	/// <summary>
+	/// The strips of five-reel reels (iReelStrip holds spare room past the stops).
+	/// </summary>
+	public static int[][] Strips(SlotReel[] reels)
+	{
+		int[][] strips = new int[reels.Length][];
+		for(int i = 0; i < reels.Length; i++)
+		{
+			strips[i] = new int[reels[i].GetNumberOfStops()];
+			Array.Copy(reels[i].iReelStrip, strips[i], strips[i].Length);
+		}
+		return strips;
 	}
 
 	public static int SymbolFor(Dictionary<int, int> imageOf, int image)
@@ -266,6 +290,75 @@ internal class SlotSession : IDisposable
 		return pay;
 	}
 
+	/// <summary>
+	/// Winning lines as "payline:image x count=credits", sorted (payline -1 for a scatter pay).
+	/// </summary>
+	public static List<string> Lines(PhantomArrayList<WinningLineInfo> lines)
+	{
+		List<string> ret = new List<string>();
+		for(int i = 0; i < lines.Size(); i++)
+		{
+			ret.Add(lines[i].paylineIndex + ":" + lines[i].GetWinningSymbol(0) + "x" + lines[i].winningSymbolCount + "=" + lines[i].creditsWon);
+		}
+		ret.Sort(StringComparer.Ordinal);
+		return ret;
+	}
+
+	/// <summary>
+	/// The lines a spin pays, worked out from the symbols in view with the math's pays: each payline bet that has
+	/// a shape (shapes[payline] = the row on each reel, null when there is none), times the bet per line, and the
+	/// scatter's pay for its count anywhere (at most five) times the total bet. As Lines gives them.
+	/// </summary>
+	public static List<string> ExpectedLines(int[][] view, int[][] shapes, SlotEventSpinStarted started, int wild, int scatter, int[,] pays, Dictionary<int, int> imageOf, out long win)
+	{
+		List<string> expected = new List<string>();
+		win = 0;
+		for(int payline = 0; payline < started.linesBet; payline++)
+		{
+			if(shapes[payline] == null)
+			{
+				continue;
+			}
+			int[] line = new int[view.Length];
+			for(int reel = 0; reel < view.Length; reel++)
+			{
+				line[reel] = view[reel][shapes[payline][reel]];
+			}
+			int symbol;
+			int count;
+			long pay = LinePay(line, wild, scatter, pays, out symbol, out count) * started.creditsPerLine;
+			if(pay > 0)
+			{
+				expected.Add(payline + ":" + imageOf[symbol] + "x" + count + "=" + pay);
+				win += pay;
+			}
+		}
+		int scatters = Math.Min(Count(view, scatter), 5);
+		long scatterPay = scatters > 0 ? pays[scatter, scatters - 1] * started.totalBetAmount : 0;
+		if(scatterPay > 0)
+		{
+			expected.Add("-1:" + imageOf[scatter] + "x" + scatters + "=" + scatterPay);
+			win += scatterPay;
+		}
+		expected.Sort(StringComparer.Ordinal);
+		return expected;
+	}
+
+	/// <summary>
+	/// The first stop at which the given row shows a symbol the test wants (row r shows strip[(stop + r) % length]).
+	/// </summary>
+	public static int StopShowing(int[] strip, int row, Predicate<int> wanted)
+	{
+		for(int stop = 0; stop < strip.Length; stop++)
+		{
+			if(wanted(strip[(stop + row) % strip.Length]))
+			{
+				return stop;
+			}
+		}
+		throw new InvalidOperationException("no such stop on the strip");
+	}
+
 	public static int Count(int[][] view, int symbol)
 	{
 		int count = 0;
@@ -309,18 +402,28 @@ public class SlotEngineTests
 		math.InitReelProbs(reels);
 		pays = new int[FiveReelSlotGame.MAX_SYMBOLS, 5];
 		math.InitSymbolPays(pays);
-		return Strips(reels);
+		return SlotSession.Strips(reels);
 	}
 
-	private static int[][] Strips(SlotReel[] reels)
+	/// <summary>
+	/// The payline shapes the game set for its cabinet (rows per reel), null where a line has none.
+	/// </summary>
+	private static int[][] Shapes(FiveReelSlotGame game, int lines)
 	{
-		int[][] strips = new int[reels.Length][];
-		for(int i = 0; i < reels.Length; i++)
+		int[][] shapes = new int[lines][];
+		for(int payline = 0; payline < lines; payline++)
 		{
-			strips[i] = new int[reels[i].GetNumberOfStops()];
-			Array.Copy(reels[i].iReelStrip, strips[i], strips[i].Length);
+			if(SlotUtilityFunctions.HasPaylineShape(payline, game.GetSlotType()))
+			{
+				PaylineShape shape = SlotUtilityFunctions.GetPaylineShape(payline, game.GetSlotType());
+				shapes[payline] = new int[game.GetSlotReels().Length];
+				for(int reel = 0; reel < shapes[payline].Length; reel++)
+				{
+					shapes[payline][reel] = shape.GetRowForReel(reel);
+				}
+			}
 		}
-		return strips;
+		return shapes;
 	}
 
 	private static int[] LandedStops(SlotSession session, FiveReelSlotGame game)
@@ -349,58 +452,6 @@ public class SlotEngineTests
 		}
 	}
 
-	private static List<string> Lines(PhantomArrayList<WinningLineInfo> lines)
-	{
-		List<string> ret = new List<string>();
-		for(int i = 0; i < lines.Size(); i++)
-		{
-			ret.Add(lines[i].paylineIndex + ":" + lines[i].GetWinningSymbol(0) + "x" + lines[i].winningSymbolCount + "=" + lines[i].creditsWon);
-		}
-		ret.Sort(StringComparer.Ordinal);
-		return ret;
-	}
-
-	/// <summary>
-	/// The lines a spin pays, worked out from the symbols in view with the math's pays: every payline bet that has
-	/// a shape, times the bet per line, and the scatter's pay for its count anywhere (at most five), times the total
-	/// bet. As "payline:image x count=credits", sorted, the scatter as payline -1.
-	/// </summary>
-	private static List<string> ExpectedLines(int[][] view, SlotTypes type, SlotEventSpinStarted started, int wild, int scatter, int[,] pays, Dictionary<int, int> imageOf, out long win)
-	{
-		List<string> expected = new List<string>();
-		win = 0;
-		for(int payline = 0; payline < started.linesBet; payline++)
-		{
-			if(!SlotUtilityFunctions.HasPaylineShape(payline, type))
-			{
-				continue;
-			}
-			PaylineShape shape = SlotUtilityFunctions.GetPaylineShape(payline, type);
-			int[] line = new int[view.Length];
-			for(int reel = 0; reel < view.Length; reel++)
-			{
-				line[reel] = view[reel][shape.GetRowForReel(reel)];
-			}
-			int symbol;
-			int count;
-			long pay = SlotSession.LinePay(line, wild, scatter, pays, out symbol, out count) * started.creditsPerLine;
-			if(pay > 0)
-			{
-				expected.Add(payline + ":" + imageOf[symbol] + "x" + count + "=" + pay);
-				win += pay;
-			}
-		}
-		int scatters = Math.Min(SlotSession.Count(view, scatter), 5);
-		long scatterPay = scatters > 0 ? pays[scatter, scatters - 1] * started.totalBetAmount : 0;
-		if(scatterPay > 0)
-		{
-			expected.Add("-1:" + imageOf[scatter] + "x" + scatters + "=" + scatterPay);
-			win += scatterPay;
-		}
-		expected.Sort(StringComparer.Ordinal);
-		return expected;
-	}
-
 	[Fact]
 	public void Goldfish_SeededSpins_LandOnItsStripsAndPayItsLinesAndScatters()
 	{
@@ -409,11 +460,10 @@ public class SlotEngineTests
 		using(SlotSession session = SlotSession.Open(GOLDFISH, null))
 		{
 			GoldfishSlotGame game = (GoldfishSlotGame)session.game;
-			Dictionary<int, int> imageOf = SlotSession.ImageOfEachSymbol(strips, game.GetSlotReels());
+			Dictionary<int, int> imageOf = SlotSession.ImageOfEachSymbol(strips, SlotSession.Strips(game.GetSlotReels()));
 			int wild = SlotSession.SymbolFor(imageOf, game.GetWildSymbol());
 			int scatter = SlotSession.SymbolFor(imageOf, game.GetScatterSymbol());
-			SlotTypes type = game.GetSlotType();
-			int rows = SlotUtilityFunctions.GetSlotRowCount(type);
+			int rows = SlotUtilityFunctions.GetSlotRowCount(game.GetSlotType());
 
 			// The slot bar's bet button: one step up from the default bet per line.
 			SlotEventDispatcher.Broadcast(new SlotEvent(SlotEventTypes.REQUEST_BET_INCREMENT_EXTERNAL));
@@ -434,9 +484,9 @@ public class SlotEngineTests
 				AssertShows(game, view, imageOf);
 
 				long win;
-				List<string> expected = ExpectedLines(view, type, started, wild, scatter, pays, imageOf, out win);
+				List<string> expected = SlotSession.ExpectedLines(view, Shapes(game, started.linesBet), started, wild, scatter, pays, imageOf, out win);
 
-				Assert.Equal(expected, Lines(game.GetCurrentWinningLines()));
+				Assert.Equal(expected, SlotSession.Lines(game.GetCurrentWinningLines()));
 				Assert.Equal(win, session.Events<SlotEventPayout>()[0].creditsPaid);
 				Assert.Equal(before - started.totalBetAmount + win, session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine);
 				Assert.Equal(before - started.totalBetAmount + win, game.GetCredits());
@@ -447,20 +497,6 @@ public class SlotEngineTests
 			Assert.Empty(EngineLoop.Exceptions);
 		}
 	}
-	/// <summary>
-	/// A stop whose rows 1 to 3 (strip[stop + 1] to strip[stop + 3]) show at row the symbol a test asks for.
-	/// </summary>
-	private static int StopShowing(int[] strip, int row, Predicate<int> wanted)
-	{
-		for(int stop = 0; stop < strip.Length; stop++)
-		{
-			if(wanted(strip[(stop + row) % strip.Length]))
-			{
-				return stop;
-			}
-		}
-		throw new InvalidOperationException("no such stop on the strip");
-	}
 
 	[Fact]
 	public void Goldfish_CheatStops_WildStandsInOnALineAndScattersPayOnTheTotalBet()
@@ -470,31 +506,31 @@ public class SlotEngineTests
 		using(SlotSession session = SlotSession.Open(GOLDFISH, delegate(GameServer.PlayerState p) { p.CheatsEnabled = true; }))
 		{
 			GoldfishSlotGame game = (GoldfishSlotGame)session.game;
-			Dictionary<int, int> imageOf = SlotSession.ImageOfEachSymbol(strips, game.GetSlotReels());
+			Dictionary<int, int> imageOf = SlotSession.ImageOfEachSymbol(strips, SlotSession.Strips(game.GetSlotReels()));
 			int wild = SlotSession.SymbolFor(imageOf, game.GetWildSymbol());
 			int scatter = SlotSession.SymbolFor(imageOf, game.GetScatterSymbol());
 			Assert.True(PhantomGame.CONFIG_IsCheatingEnabled);
 
 			// Payline 1 (the centre row, index 0): X, wild, X, neither: three of X.
 			int[] stops = new int[5];
-			stops[0] = StopShowing(strips[0], 2, delegate(int s) { return s != wild && s != scatter; });
+			stops[0] = SlotSession.StopShowing(strips[0], 2, delegate(int s) { return s != wild && s != scatter; });
 			int x = strips[0][(stops[0] + 2) % strips[0].Length];
-			stops[1] = StopShowing(strips[1], 2, delegate(int s) { return s == wild; });
-			stops[2] = StopShowing(strips[2], 2, delegate(int s) { return s == x; });
-			stops[3] = StopShowing(strips[3], 2, delegate(int s) { return s != x && s != wild; });
+			stops[1] = SlotSession.StopShowing(strips[1], 2, delegate(int s) { return s == wild; });
+			stops[2] = SlotSession.StopShowing(strips[2], 2, delegate(int s) { return s == x; });
+			stops[3] = SlotSession.StopShowing(strips[3], 2, delegate(int s) { return s != x && s != wild; });
 			SlotEventDispatcher.Broadcast(new SlotEventSetCheatForNextSpin(stops));
 			session.Spin(1, SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL);
 
 			long betPerLine = session.Events<SlotEventSpinStarted>()[0].creditsPerLine;
-			Assert.Contains("0:" + imageOf[x] + "x3=" + pays[x, 2] * betPerLine, Lines(game.GetCurrentWinningLines()));
+			Assert.Contains("0:" + imageOf[x] + "x3=" + pays[x, 2] * betPerLine, SlotSession.Lines(game.GetCurrentWinningLines()));
 
 			// Four scatters, on reels 0 to 3 in row 1, none on reel 4: their four-of pay times the total bet.
 			for(int reel = 0; reel < 4; reel++)
 			{
-				stops[reel] = StopShowing(strips[reel], 1, delegate(int s) { return s == scatter; });
+				stops[reel] = SlotSession.StopShowing(strips[reel], 1, delegate(int s) { return s == scatter; });
 			}
 			stops[4] = 0;
-			while(Array.IndexOf(SlotSession.View(new int[][] { strips[4] }, new int[] { stops[4] }, 3)[0], scatter) > 0)
+			while(SlotSession.Count(SlotSession.View(new int[][] { strips[4] }, new int[] { stops[4] }, 3), scatter) > 0)
 			{
 				stops[4]++;
 			}
@@ -504,7 +540,7 @@ public class SlotEngineTests
 			int[][] view = SlotSession.View(strips, LandedStops(session, game), 3);
 			Assert.Equal(4, SlotSession.Count(view, scatter));
 			long totalBet = session.Events<SlotEventSpinStarted>()[0].totalBetAmount;
-			Assert.Contains("-1:" + imageOf[scatter] + "x4=" + pays[scatter, 3] * totalBet, Lines(game.GetCurrentWinningLines()));
+			Assert.Contains("-1:" + imageOf[scatter] + "x4=" + pays[scatter, 3] * totalBet, SlotSession.Lines(game.GetCurrentWinningLines()));
 			Assert.Empty(EngineLoop.Exceptions);
 		}
 	}
@@ -548,10 +584,10 @@ public class SlotEngineTests
 		math.InitReelProbs(reels);
 		math.InitReelProbs(freeSpinReels);
 		math.InitFreeSpinReelProbs(freeSpinReels, 2);
-		freeSpinStrips = Strips(freeSpinReels);
+		freeSpinStrips = SlotSession.Strips(freeSpinReels);
 		pays = new int[FiveReelSlotGame.MAX_SYMBOLS, 5];
 		math.InitSymbolPays(pays);
-		return Strips(reels);
+		return SlotSession.Strips(reels);
 	}
 
 	[Fact]
@@ -564,7 +600,7 @@ public class SlotEngineTests
 			int[][] freeSpinStrips;
 			int[,] pays;
 			int[][] strips = JungleWildIIStrips(type, out freeSpinStrips, out pays);
-			Dictionary<int, int> imageOf = SlotSession.ImageOfEachSymbol(strips, game.GetSlotReels());
+			Dictionary<int, int> imageOf = SlotSession.ImageOfEachSymbol(strips, SlotSession.Strips(game.GetSlotReels()));
 			int bonus = (int)SymbolGame.FUN;
 			Assert.Equal(imageOf[(int)SymbolGame.WILD], game.GetWildSymbol());
 			Assert.Equal(imageOf[bonus], game.GetBonusSymbol());
@@ -577,7 +613,7 @@ public class SlotEngineTests
 			int[][] view = SlotSession.View(strips, LandedStops(session, game), SlotUtilityFunctions.GetSlotRowCount(type));
 			AssertShows(game, view, imageOf);
 			long win;
-			Assert.Equal(ExpectedLines(view, type, started, (int)SymbolGame.WILD, bonus, pays, imageOf, out win), Lines(game.GetCurrentWinningLines()));
+			Assert.Equal(SlotSession.ExpectedLines(view, Shapes(game, started.linesBet), started, (int)SymbolGame.WILD, bonus, pays, imageOf, out win), SlotSession.Lines(game.GetCurrentWinningLines()));
 			Assert.Equal(win, session.Events<SlotEventPayout>()[0].creditsPaid);
 			Assert.Equal(before - started.totalBetAmount + win, session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine);
 			Assert.Empty(EngineLoop.Exceptions);
@@ -600,7 +636,7 @@ public class SlotEngineTests
 			int[][] freeSpinStrips;
 			int[,] pays;
 			int[][] strips = JungleWildIIStrips(type, out freeSpinStrips, out pays);
-			Dictionary<int, int> imageOf = SlotSession.ImageOfEachSymbol(strips, game.GetSlotReels());
+			Dictionary<int, int> imageOf = SlotSession.ImageOfEachSymbol(strips, SlotSession.Strips(game.GetSlotReels()));
 			int wild = (int)SymbolGame.WILD;
 			int bonus = (int)SymbolGame.FUN;
 
@@ -612,7 +648,7 @@ public class SlotEngineTests
 				int[] strip = strips[reel];
 				if(reel >= 4)
 				{
-					stops[reel] = StopShowing(strip, 1, delegate(int s) { return s == bonus; });
+					stops[reel] = SlotSession.StopShowing(strip, 1, delegate(int s) { return s == bonus; });
 					while(strip[(stops[reel] + 1) % strip.Length] != bonus || strip[(stops[reel] + 2) % strip.Length] == bonus || strip[(stops[reel] + 3) % strip.Length] == bonus)
 					{
 						stops[reel]++;
@@ -621,15 +657,16 @@ public class SlotEngineTests
 				else
 				{
 					int other = reel == 1 ? strips[0][(stops[0] + 2) % strips[0].Length] : -1;
-					stops[reel] = StopShowing(strip, 2, delegate(int s) { return s != wild && s != bonus && s != other; });
+					stops[reel] = SlotSession.StopShowing(strip, 2, delegate(int s) { return s != wild && s != bonus && s != other; });
 				}
 			}
 			int[][] cheatView = SlotSession.View(strips, stops, rows);
 			Assert.Equal(3, SlotSession.Count(cheatView, bonus));
 
-			// At the end of each free spin: the wild reels, and each row as "reel,row:expected/shown".
+			// At the end of each free spin: its wild reels, and each row that differs from the math's free-spin
+			// strip (or the all-wild strip) as "reel,row:expected/shown".
 			List<bool[]> wildReels = new List<bool[]>();
-			List<string> shown = new List<string>();
+			List<string> differences = new List<string>();
 			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.SPIN_ENDED, delegate(SlotEvent e)
 			{
 				if(!game.IsDoingFreeSpins())
@@ -649,7 +686,10 @@ public class SlotEngineTests
 					for(int row = 1; row <= rows; row++)
 					{
 						int symbol = wilds[reel] ? wild : freeSpinStrips[reel][(stop + row) % freeSpinStrips[reel].Length];
-						shown.Add(reel + "," + row + ":" + imageOf[symbol] + "/" + game.GetSymbolImageIndex(reel, row));
+						if(imageOf[symbol] != game.GetSymbolImageIndex(reel, row))
+						{
+							differences.Add(reel + "," + row + ":" + imageOf[symbol] + "/" + game.GetSymbolImageIndex(reel, row));
+						}
 					}
 				}
 				wildReels.Add(wilds);
@@ -665,11 +705,7 @@ public class SlotEngineTests
 			Assert.False(spins[0].bFreeSpin);
 			Assert.True(spins.Count > 1);
 			Assert.Equal(spins.Count - 1, wildReels.Count);
-			foreach(string row in shown)
-			{
-				string[] images = row.Substring(row.IndexOf(':') + 1).Split('/');
-				Assert.True(images[0] == images[1], "free spin row " + row);
-			}
+			Assert.Empty(differences);
 			for(int spin = 0; spin < wildReels.Count; spin++)
 			{
 				// The first free spin has the free-spin strips alone; each later one a wild pair of positions.
@@ -684,7 +720,7 @@ public class SlotEngineTests
 			// The cabinet's payline shapes are not in the first commit, so no line pays: the round costs one bet.
 			Assert.False(SlotUtilityFunctions.HasPaylineShape(0, type));
 			Assert.Equal(before - spins[0].totalBetAmount, session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine);
-			Assert.Equal(imageOf, SlotSession.ImageOfEachSymbol(strips, game.GetSlotReels()));
+			Assert.Equal(imageOf, SlotSession.ImageOfEachSymbol(strips, SlotSession.Strips(game.GetSlotReels())));
 			Assert.Empty(EngineLoop.Exceptions);
 		}
 	}

@@ -25,7 +25,12 @@ namespace RENNOTIA.Foundation
 		private static bool bMouseButtonDown = false;
 		private static bool bMouseButtonUp = false;
 		private static bool bMouseButtonHeld = false;
-		private static uint uKeyReleased = 0;
+		private static uint uKeyReleased = NO_KEY_RELEASED;
+
+		/// <summary>
+		/// What GetKeyReleased answers when no key was released: never a button's key bind (0 when unbound).
+		/// </summary>
+		public const uint NO_KEY_RELEASED = uint.MaxValue;
 		private static Array keyCodes = null;
 
 		#endregion
@@ -62,7 +67,7 @@ namespace RENNOTIA.Foundation
 			bMouseButtonDown = false;
 			bMouseButtonUp = false;
 			bMouseButtonHeld = false;
-			uKeyReleased = 0;
+			uKeyReleased = NO_KEY_RELEASED;
 			bInputInformationSet = false;
 		}
 
@@ -79,11 +84,11 @@ namespace RENNOTIA.Foundation
 					return (uint)code;
 				}
 			}
-			return 0;
+			return NO_KEY_RELEASED;
 		}
 
 		/// <summary>
-		/// The key (a KeyCode value) released this frame, or 0 when none was.
+		/// The key (a KeyCode value) released this frame, or NO_KEY_RELEASED when none was.
 		/// </summary>
 		public static uint GetKeyReleased()
 		{

@@ -2,6 +2,4 @@
 namespace UnityEngine.Events
 {
 	public delegate void UnityAction();
-
-	public delegate void UnityAction<T0>(T0 arg0);
 }

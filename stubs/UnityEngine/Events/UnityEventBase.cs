@@ -9,27 +9,12 @@ namespace UnityEngine.Events
 	{
 		internal readonly List<Delegate> m_listeners = new List<Delegate>();
 
-		public int GetPersistentEventCount()
-		{
-			return 0;
-		}
-
 		protected void AddDelegate(Delegate listener)
 		{
 			if (listener != null)
 			{
 				m_listeners.Add(listener);
 			}
-		}
-
-		protected void RemoveDelegate(Delegate listener)
-		{
-			m_listeners.Remove(listener);
-		}
-
-		public void RemoveAllListeners()
-		{
-			m_listeners.Clear();
 		}
 	}
 }

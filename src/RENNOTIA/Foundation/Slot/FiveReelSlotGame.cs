@@ -289,6 +289,7 @@ namespace RENNOTIA.Foundation.Slot
 		private long m_iSessionWon;
 		private int m_iSessionWinningSpins;
 		private int m_iSessionFreeSpinsAwarded;
+		private bool bCheatWindowInited;
 
 		#endregion
 
@@ -360,7 +361,30 @@ namespace RENNOTIA.Foundation.Slot
 			RemoveSlotEventListeners();
 			StopStoryboardMusic(0.0f);
 			StopFreeSpinMusic();
+			if(bCheatWindowInited)
+			{
+				CheatWindow.DeInit();
+				bCheatWindowInited = false;
+			}
 			base.OnDestroy();
+		}
+
+		/// <summary>
+		/// The debug cheat window (an IMGUI window): registered once cheats are on and the game has
+		/// loaded, then drawn every GUI pass while they stay on.
+		/// </summary>
+		public virtual void OnGUI()
+		{
+			if(!PhantomGame.CONFIG_IsCheatingEnabled || !doneLoadingAssets)
+			{
+				return;
+			}
+			if(!bCheatWindowInited)
+			{
+				CheatWindow.Init(GetType().Name);
+				bCheatWindowInited = true;
+			}
+			CheatWindow.Draw();
 		}
 
 		public override SlotTypes GetSlotType()

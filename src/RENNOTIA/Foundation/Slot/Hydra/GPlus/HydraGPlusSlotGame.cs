@@ -692,6 +692,16 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 			}
 		}
 
+		/// <summary>
+		/// The G+ bonus steps (click to continue, five of a kind, tally, retrigger) run over the
+		/// game, whose layers keep drawing and updating their timer sprites.
+		/// </summary>
+		public override void RenderBonusRound()
+		{
+			base.RenderBonusRound();
+			RenderGameLayers();
+		}
+
 		public override void OnDestroy()
 		{
 			base.OnDestroy();

@@ -1,9 +1,0 @@
-// Part of the engine stand-in (stubs/UnityEngine).
-namespace UnityEngine
-{
-	public enum SendMessageOptions
-	{
-		RequireReceiver = 0,
-		DontRequireReceiver = 1
-	}
-}
