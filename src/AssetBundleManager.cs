@@ -115,6 +115,7 @@ public class AssetBundleManager : SGMonoBehaviourSingleton<AssetBundleManager>
 
 		game.state = SlotGameInfo.States.Downloading;
 		game.fDownloadProgress = 0;
+		PhantomDebug.Log(PhantomDebug.DebugLevelEnum.MINOR, "Downloading " + game.sGameName + " (" + game.iGameID + "): " + bundles.Count + " bundle(s)");
 
 		for(int i = 0; i < bundles.Count; ++i)
 		{
@@ -148,6 +149,7 @@ public class AssetBundleManager : SGMonoBehaviourSingleton<AssetBundleManager>
 
 		game.fDownloadProgress = 1.0f;
 		game.state = SlotGameInfo.States.ReadyToPlay;
+		PhantomDebug.Log(PhantomDebug.DebugLevelEnum.MINOR, game.sGameName + " (" + game.iGameID + ") installed, ready to play");
 	}
 
 	private IEnumerator RunAndFlag(IEnumerator coroutine, System.Action onDone)

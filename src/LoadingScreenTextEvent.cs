@@ -1,3 +1,5 @@
+using RENNOTIA.Foundation;
+
 /// <summary>
 /// Broadcast through GameEventDispatcher to change the status line of the loading screen.
 /// </summary>
@@ -8,5 +10,6 @@ public class LoadingScreenTextEvent
 	public LoadingScreenTextEvent(string sNewText)
 	{
 		sText = sNewText;
+		PhantomDebug.Log(PhantomDebug.DebugLevelEnum.MAJOR, "Loading screen: " + sNewText);
 	}
 }

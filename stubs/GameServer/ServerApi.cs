@@ -301,24 +301,27 @@ namespace GameServer
 			};
 		}
 
+		/// <summary>
+		/// The promo slot: Jungle Wild II, a game whose math is in the client, so the offer can be
+		/// played through.
+		/// </summary>
+		public int PromoSlotGameId = 42;
+
 		public const int PromoSeconds = 86400;
 		public const int PromoSpinsRequired = 10;
 		public const long PromoAward = 100000;
 
 		/// <summary>
-		/// The promo (preview) slot (PromoSlotsJSONModel): the first game above the player's level when
-		/// first asked, offered for a day in the preview location. Unlocking it (games/unlock) enrolls the
-		/// player; PromoSpinsRequired paid spins on it then complete the offer and pay PromoAward.
+		/// The promo (preview) slot (PromoSlotsJSONModel): PromoSlotGameId, offered for a day from when
+		/// it is first asked, in the preview location. Unlocking it (games/unlock) enrolls the player;
+		/// PromoSpinsRequired paid spins on it then complete the offer and pay PromoAward.
 		/// </summary>
 		private JObject PromoSlot(PlayerState player, DateTime now)
 		{
-			for(int i = 0; player.PromoGameId == 0 && i < Catalogue.Games.Count; ++i)
+			if(player.PromoGameId == 0 && Catalogue.Find(PromoSlotGameId) != null)
 			{
-				if(Catalogue.RequiredLevel(Catalogue.Games[i].Id) > player.Level)
-				{
-					player.PromoGameId = Catalogue.Games[i].Id;
-					player.PromoEnds = now.AddSeconds(PromoSeconds);
-				}
+				player.PromoGameId = PromoSlotGameId;
+				player.PromoEnds = now.AddSeconds(PromoSeconds);
 			}
 
 			int secondsRemaining = PromoSecondsRemaining(player, now);

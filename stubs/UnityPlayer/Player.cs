@@ -13,7 +13,7 @@ namespace UnityPlayer
 	/// Boots the game in the engine stand-in: the boot scene, the scene table, the embedded-slot mode, frames
 	/// and input. Used by Program (the command line) and by the tests.
 	/// </summary>
-	public class Player
+	public partial class Player
 	{
 		/// <summary>
 		/// One scene: the name of its single object and the components that object carries, in order.
@@ -45,14 +45,14 @@ namespace UnityPlayer
 			m_scenes["LogIn"] = new SceneSpec("LogIn", "LogInController");
 			m_scenes["MobileLobby"] = new SceneSpec("ParentObject", "MobileLobby", "LobbyGameController");
 			m_scenes["LostConnection"] = new SceneSpec("LostConnection", "LostConnectionController");
+			AddSlotScenes();
 		}
 
 		#region Scene table
 
 		/// <summary>
-		/// Scene name to its object and components. Slot scenes are added here by name (the game class
-		/// first, then its controller); a slot scene missing from the table falls back to
-		/// "Slot" + name + "GameController" with a game class found by name (see SlotSceneFallback).
+		/// Scene name to its object and components: the client scenes and every slot scene (SceneTable.cs: the
+		/// game class first, then its controller). A scene not in the table does not load.
 		/// </summary>
 		public Dictionary<string, SceneSpec> Scenes
 		{
@@ -147,8 +147,7 @@ namespace UnityPlayer
 		}
 
 		/// <summary>
-		/// Scene names in build order: the boot scene, the client scenes, then the slot scenes of
-		/// GoldFishSceneManager.SlotScenes (when that type is in Games).
+		/// Scene names in build order: the boot scene, the client scenes, then the slot scenes of the table.
 		/// </summary>
 		public List<string> SceneNames()
 		{
@@ -166,35 +165,9 @@ namespace UnityPlayer
 					rest.Add(s);
 				}
 			}
-			foreach (string s in SlotSceneNames())
-			{
-				if (!names.Contains(s) && !rest.Contains(s))
-				{
-					rest.Add(s);
-				}
-			}
 			rest.Sort(StringComparer.Ordinal);
 			names.AddRange(rest);
 			return names;
-		}
-
-		private static List<string> SlotSceneNames()
-		{
-			List<string> ret = new List<string>();
-			Type manager = FindGameType("GoldFishSceneManager");
-			FieldInfo field = manager != null ? manager.GetField("SlotScenes", BindingFlags.Public | BindingFlags.Static) : null;
-			System.Collections.IDictionary scenes = field != null ? field.GetValue(null) as System.Collections.IDictionary : null;
-			if (scenes != null)
-			{
-				foreach (object v in scenes.Values)
-				{
-					if (v != null && !ret.Contains(v.ToString()))
-					{
-						ret.Add(v.ToString());
-					}
-				}
-			}
-			return ret;
 		}
 
 		#endregion
@@ -231,11 +204,7 @@ namespace UnityPlayer
 			SceneSpec spec;
 			if (!m_scenes.TryGetValue(sceneName, out spec))
 			{
-				spec = SlotSceneFallback(sceneName);
-				if (spec == null)
-				{
-					return false;
-				}
+				return false;
 			}
 			BuildObject(spec.ObjectName, spec.ComponentTypes);
 			return true;
@@ -275,48 +244,6 @@ namespace UnityPlayer
 				return null;
 			}
 			return go.AddComponent(t);
-		}
-
-		/// <summary>
-		/// A slot scene not in the table: its controller, "Slot" + name + "GameController", and (first) the
-		/// game class: the first of name + "SlotGame", name + "SlotGameHD" or name itself that is a PhantomGame.
-		/// Null when there is no such controller.
-		/// </summary>
-		private SceneSpec SlotSceneFallback(string sceneName)
-		{
-			string controller = "Slot" + sceneName + "GameController";
-			if (FindGameType(controller) == null)
-			{
-				return null;
-			}
-			SceneSpec spec = new SceneSpec(sceneName);
-			foreach (string candidate in new string[] { sceneName + "SlotGame", sceneName + "SlotGameHD", sceneName })
-			{
-				Type t = FindGameType(candidate);
-				if (t != null && !t.IsAbstract && IsPhantomGame(t))
-				{
-					spec.ComponentTypes.Add(t.FullName);
-					break;
-				}
-			}
-			if (spec.ComponentTypes.Count == 0)
-			{
-				Debug.LogWarning("[player] scene '" + sceneName + "' is not in the scene table and its game class was not found: the controller goes alone");
-			}
-			spec.ComponentTypes.Add(controller);
-			return spec;
-		}
-
-		private static bool IsPhantomGame(Type t)
-		{
-			for (Type b = t; b != null; b = b.BaseType)
-			{
-				if (b.Name == "PhantomGame")
-				{
-					return true;
-				}
-			}
-			return false;
 		}
 
 		#endregion

@@ -111,6 +111,7 @@ public class EmbeddedSlotTests
 			RENNOTIA.Foundation.Slot.Hydra.HydraReelSlotGame.CONFIG_UsingInGameDashboard = true;
 			SlotEventDispatcher.RemoveAllListeners();
 			EngineLoop.Reset();
+			RENNOTIA.Foundation.StreamingDownloader.DestinationPath = null;
 			Directory.Delete(dir, true);
 		}
 	}

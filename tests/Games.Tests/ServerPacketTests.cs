@@ -182,7 +182,7 @@ public class ServerPacketTests
 				// Three attempts of 30 s each: game time, run without waiting for the wall clock.
 				Assert.True(run.RunUntil(delegate { return EngineLoop.LoadedSceneName == "LostConnection" && !EngineLoop.SceneLoadPending; }, 120.0f, ClientRun.Pace.Never));
 				Assert.Equal(0, PopupManager.NumberOfPopupsInQueue());
-				Assert.Equal(TimeSpan.Zero, GameListManager.Instance.GetSlotGameInfo(35).timeRemainingToPlay);
+				Assert.Equal(TimeSpan.Zero, GameListManager.Instance.GetSlotGameInfo(PromoSlots.iGameID).timeRemainingToPlay);
 				Assert.True(Time.time > 90.0f);
 			}
 			finally

@@ -60,6 +60,10 @@ namespace RENNOTIA.Foundation.Slot
 				}
 				
 				componentCollection.SetTextComponentText("bankroll", lDisplayedBankroll.ToString("N0"));
+				if(lDisplayedBankroll == lTargetBankroll)
+				{
+					PhantomDebug.Log(PhantomDebug.DebugLevelEnum.MINOR, "Slot bar credits: " + lDisplayedBankroll.ToString("N0"));
+				}
 			}
 			
 			base.DerivedUpdate();

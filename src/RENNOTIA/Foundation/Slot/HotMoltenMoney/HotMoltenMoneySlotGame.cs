@@ -1,0 +1,19 @@
+// Nothing of Hot Molten Money but its controller is in the first commit: no asset map, math, reel strips, pays or art.
+namespace RENNOTIA.Foundation.Slot.HotMoltenMoney
+{
+	/// <summary>
+	/// Hot Molten Money, an OBDEREL five-reel game. The first commit has only its controller, so this is the
+	/// thinnest class the controller needs: the family's base, loading as a blank placeholder.
+	/// </summary>
+	public class HotMoltenMoneySlotGame : OBDERELFiveReelSlotGame
+	{
+		public HotMoltenMoneySlotGame()
+		{
+		}
+
+		public override string GetSlotName()
+		{
+			return "Hot Molten Money";
+		}
+	}
+}

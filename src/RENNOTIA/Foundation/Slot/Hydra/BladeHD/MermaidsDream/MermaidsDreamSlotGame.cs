@@ -1,0 +1,21 @@
+// Nothing of Mermaid's Dream but its controller is in the first commit: no asset map, math, reel strips, pays or art.
+using RENNOTIA.Foundation.Slot.Hydra.Blade;
+
+namespace RENNOTIA.Foundation.Slot.Hydra.BladeHD.MermaidsDream
+{
+	/// <summary>
+	/// Mermaid's Dream, a Blade HD game. The first commit has only its controller, so this is the thinnest
+	/// class the controller needs: the family's base, loading as a blank placeholder.
+	/// </summary>
+	public class MermaidsDreamSlotGame : HydraBladeSlotGame
+	{
+		public MermaidsDreamSlotGame()
+		{
+		}
+
+		public override string GetSlotName()
+		{
+			return "Mermaid's Dream";
+		}
+	}
+}

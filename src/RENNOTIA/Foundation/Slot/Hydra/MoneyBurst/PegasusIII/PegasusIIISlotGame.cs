@@ -1,0 +1,19 @@
+// Nothing of Pegasus III but its controller is in the first commit: no asset map, math, reel strips, pays or art.
+namespace RENNOTIA.Foundation.Slot.Hydra.MoneyBurst.PegasusIII
+{
+	/// <summary>
+	/// Pegasus III, a Money Burst game. The first commit has only its controller, so this is the thinnest class
+	/// the controller needs: the family's base, loading as a blank placeholder.
+	/// </summary>
+	public class PegasusIIISlotGame : HydraMoneyBurstSlotGame
+	{
+		public PegasusIIISlotGame()
+		{
+		}
+
+		public override string GetSlotName()
+		{
+			return "Pegasus III";
+		}
+	}
+}

@@ -1,0 +1,19 @@
+// Nothing of Lady of Egypt but its controller is in the first commit: no asset map, math, reel strips, pays or art.
+namespace RENNOTIA.Foundation.Slot.Hydra.SpeedSpins
+{
+	/// <summary>
+	/// Lady of Egypt, a Speed Spins game. The first commit has only its controller, so this is the thinnest
+	/// class the controller needs: the family's base, loading as a blank placeholder.
+	/// </summary>
+	public class LadyOfEgyptSlotGame : HydraReelSlotGame
+	{
+		public LadyOfEgyptSlotGame()
+		{
+		}
+
+		public override string GetSlotName()
+		{
+			return "Lady of Egypt";
+		}
+	}
+}

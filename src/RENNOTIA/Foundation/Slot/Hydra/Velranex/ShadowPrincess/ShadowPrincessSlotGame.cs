@@ -1,0 +1,19 @@
+// Nothing of Shadow Princess but its controller is in the first commit: no asset map, math, reel strips, pays or art.
+namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.ShadowPrincess
+{
+	/// <summary>
+	/// Shadow Princess, a Velranex game. The first commit has only its controller, so this is the thinnest
+	/// class the controller needs: the family's base, loading as a blank placeholder.
+	/// </summary>
+	public class ShadowPrincessSlotGame : HydraReelSlotGame
+	{
+		public ShadowPrincessSlotGame()
+		{
+		}
+
+		public override string GetSlotName()
+		{
+			return "Shadow Princess";
+		}
+	}
+}
