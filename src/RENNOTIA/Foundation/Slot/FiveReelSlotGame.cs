@@ -625,33 +625,7 @@ namespace RENNOTIA.Foundation.Slot
 				return;
 			}
 			m_bListenersAdded = true;
-
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.INSERT_MONEY, HandleInsertMoney);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.DO_CASHOUT, HandleDoCashout);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_REPEAT_BET_INTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_MAX_BET_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_MAX_BET_INTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_BET_INCREMENT_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_BET_INCREMENT_INTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_BET_DECREMENT_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_LINE_INCREMENT_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_LINE_INCREMENT_INTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_LINE_DECREMENT_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_INTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_NEXT_PAGE_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_PREVIOUS_PAGE_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_RETURN_TO_GAME_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_SHOW_INSERT_MONEY_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.SET_CHEAT_FOR_NEXT_SPIN, HandleCheatEvent);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.FORCE_REEL_STOPS, HandleCheatEvent);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_SET_REELS_EXTERNAL, HandleCheatEvent);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.TOGGLE_SHOW_CASH_CREDITS, HandleShowCashOrCredits);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.CHANGE_DENOM_BUTTON_STATE, HandleChangeDenomButtonState);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.ADJUST_POWER_MULTIPLIER, HandleAdjustPowerMultiplier);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.ENABLE_INPUT, HandleInputEnabling);
-			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.DISABLE_INPUT, HandleInputEnabling);
+			SetSlotEventListeners(true);
 		}
 
 		public virtual void RemoveSlotEventListeners()
@@ -661,33 +635,52 @@ namespace RENNOTIA.Foundation.Slot
 				return;
 			}
 			m_bListenersAdded = false;
+			SetSlotEventListeners(false);
+		}
 
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.INSERT_MONEY, HandleInsertMoney);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.DO_CASHOUT, HandleDoCashout);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_REPEAT_BET_INTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_MAX_BET_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_MAX_BET_INTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_BET_INCREMENT_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_BET_INCREMENT_INTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_BET_DECREMENT_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_LINE_INCREMENT_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_LINE_INCREMENT_INTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_LINE_DECREMENT_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_INTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_NEXT_PAGE_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_PREVIOUS_PAGE_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_PAYGLASS_RETURN_TO_GAME_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_SHOW_INSERT_MONEY_EXTERNAL, HandleExternalRequest);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.SET_CHEAT_FOR_NEXT_SPIN, HandleCheatEvent);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.FORCE_REEL_STOPS, HandleCheatEvent);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_SET_REELS_EXTERNAL, HandleCheatEvent);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.TOGGLE_SHOW_CASH_CREDITS, HandleShowCashOrCredits);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.CHANGE_DENOM_BUTTON_STATE, HandleChangeDenomButtonState);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.ADJUST_POWER_MULTIPLIER, HandleAdjustPowerMultiplier);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.ENABLE_INPUT, HandleInputEnabling);
-			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.DISABLE_INPUT, HandleInputEnabling);
+		/// <summary>
+		/// Adds (bListen) or removes the game's listeners, one list for both.
+		/// </summary>
+		private void SetSlotEventListeners(bool bListen)
+		{
+			ListenForSlotEvent(bListen, SlotEventTypes.INSERT_MONEY, HandleInsertMoney);
+			ListenForSlotEvent(bListen, SlotEventTypes.DO_CASHOUT, HandleDoCashout);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_REPEAT_BET_INTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_MAX_BET_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_MAX_BET_INTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_BET_INCREMENT_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_BET_INCREMENT_INTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_BET_DECREMENT_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_LINE_INCREMENT_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_LINE_INCREMENT_INTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_LINE_DECREMENT_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_PAYGLASS_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_PAYGLASS_INTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_PAYGLASS_NEXT_PAGE_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_PAYGLASS_PREVIOUS_PAGE_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_PAYGLASS_RETURN_TO_GAME_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_SHOW_INSERT_MONEY_EXTERNAL, HandleExternalRequest);
+			ListenForSlotEvent(bListen, SlotEventTypes.SET_CHEAT_FOR_NEXT_SPIN, HandleCheatEvent);
+			ListenForSlotEvent(bListen, SlotEventTypes.FORCE_REEL_STOPS, HandleCheatEvent);
+			ListenForSlotEvent(bListen, SlotEventTypes.REQUEST_SET_REELS_EXTERNAL, HandleCheatEvent);
+			ListenForSlotEvent(bListen, SlotEventTypes.TOGGLE_SHOW_CASH_CREDITS, HandleShowCashOrCredits);
+			ListenForSlotEvent(bListen, SlotEventTypes.CHANGE_DENOM_BUTTON_STATE, HandleChangeDenomButtonState);
+			ListenForSlotEvent(bListen, SlotEventTypes.ADJUST_POWER_MULTIPLIER, HandleAdjustPowerMultiplier);
+			ListenForSlotEvent(bListen, SlotEventTypes.ENABLE_INPUT, HandleInputEnabling);
+			ListenForSlotEvent(bListen, SlotEventTypes.DISABLE_INPUT, HandleInputEnabling);
+		}
+
+		private static void ListenForSlotEvent(bool bListen, int eventType, SlotEventDispatcher.EventHandler handler)
+		{
+			if(bListen)
+			{
+				SlotEventDispatcher.AddSlotEventListener(eventType, handler);
+			}
+			else
+			{
+				SlotEventDispatcher.RemoveSlotEventListener(eventType, handler);
+			}
 		}
 
 		/// <summary>
@@ -1161,20 +1154,31 @@ namespace RENNOTIA.Foundation.Slot
 		/// </summary>
 		public virtual void DoCashOut(bool bLeaveMachine)
 		{
-			if(m_i64CreditsToPayout > 0)
-			{
-				if(m_bDoingFreeSpins)
-				{
-					m_i64FreeSpinWinAmount += m_i64CreditsToPayout;
-				}
-				else
-				{
-					m_iCredits += m_i64CreditsToPayout;
-				}
-				m_iWinAmount += m_i64CreditsToPayout;
-				m_i64CreditsToPayout = 0;
-			}
+			PayCreditsToPayoutAtOnce();
 			SlotEventDispatcher.Broadcast(new SlotEventCashOut(m_iCredits, bLeaveMachine));
+		}
+
+		/// <summary>
+		/// Pays the rest of the count-up at once: to the free-spin total during free spins, else to
+		/// the credits. False when nothing was left to pay.
+		/// </summary>
+		private bool PayCreditsToPayoutAtOnce()
+		{
+			if(m_i64CreditsToPayout <= 0)
+			{
+				return false;
+			}
+			if(m_bDoingFreeSpins)
+			{
+				m_i64FreeSpinWinAmount += m_i64CreditsToPayout;
+			}
+			else
+			{
+				m_iCredits += m_i64CreditsToPayout;
+			}
+			m_iWinAmount += m_i64CreditsToPayout;
+			m_i64CreditsToPayout = 0;
+			return true;
 		}
 
 		/// <summary>
@@ -1207,18 +1211,8 @@ namespace RENNOTIA.Foundation.Slot
 		public virtual void AwardRemainingCredits()
 		{
 			StopCreditCounterLoop();
-			if(m_i64CreditsToPayout > 0)
+			if(PayCreditsToPayoutAtOnce())
 			{
-				if(m_bDoingFreeSpins)
-				{
-					m_i64FreeSpinWinAmount += m_i64CreditsToPayout;
-				}
-				else
-				{
-					m_iCredits += m_i64CreditsToPayout;
-				}
-				m_iWinAmount += m_i64CreditsToPayout;
-				m_i64CreditsToPayout = 0;
 				m_bShownAllWinningPaylines = true;
 			}
 			else
@@ -1817,17 +1811,7 @@ namespace RENNOTIA.Foundation.Slot
 		/// </summary>
 		public void SetReelsToFadeOut(float fSeconds)
 		{
-			if(slotReels == null)
-			{
-				return;
-			}
-			for(int i = 0; i < slotReels.Length; i++)
-			{
-				if(slotReels[i] != null && slotReels[i].iFadeState != ReelFadeStates.FADE_OUT && slotReels[i].iFadeState != ReelFadeStates.OFF)
-				{
-					slotReels[i].SetFadeOut(fSeconds * 1000.0f);
-				}
-			}
+			FadeReelsOut(slotReels, fSeconds);
 		}
 
 		/// <summary>
@@ -1835,17 +1819,7 @@ namespace RENNOTIA.Foundation.Slot
 		/// </summary>
 		public void SetReelsToFadeIn(float fSeconds)
 		{
-			if(slotReels == null)
-			{
-				return;
-			}
-			for(int i = 0; i < slotReels.Length; i++)
-			{
-				if(slotReels[i] != null && slotReels[i].iFadeState != ReelFadeStates.FADE_IN && slotReels[i].iFadeState != ReelFadeStates.VISIBLE)
-				{
-					slotReels[i].SetFadeIn(fSeconds * 1000.0f);
-				}
-			}
+			FadeReelsIn(slotReels, fSeconds);
 		}
 
 		/// <summary>
@@ -1853,30 +1827,46 @@ namespace RENNOTIA.Foundation.Slot
 		/// </summary>
 		public void SetSavedReelsToFadeIn(float fSeconds)
 		{
-			if(m_SavedReels == null)
-			{
-				return;
-			}
-			for(int i = 0; i < m_SavedReels.Length; i++)
-			{
-				if(m_SavedReels[i] != null && m_SavedReels[i].iFadeState != ReelFadeStates.FADE_IN && m_SavedReels[i].iFadeState != ReelFadeStates.VISIBLE)
-				{
-					m_SavedReels[i].SetFadeIn(fSeconds * 1000.0f);
-				}
-			}
+			FadeReelsIn(m_SavedReels, fSeconds);
 		}
 
 		public void SetSavedReelsToFadeOut(float fSeconds)
 		{
-			if(m_SavedReels == null)
+			FadeReelsOut(m_SavedReels, fSeconds);
+		}
+
+		/// <summary>
+		/// Starts a fade out on each reel that is not already fading out or off.
+		/// </summary>
+		private static void FadeReelsOut(SlotReel[] reels, float fSeconds)
+		{
+			if(reels == null)
 			{
 				return;
 			}
-			for(int i = 0; i < m_SavedReels.Length; i++)
+			for(int i = 0; i < reels.Length; i++)
 			{
-				if(m_SavedReels[i] != null && m_SavedReels[i].iFadeState != ReelFadeStates.FADE_OUT && m_SavedReels[i].iFadeState != ReelFadeStates.OFF)
+				if(reels[i] != null && reels[i].iFadeState != ReelFadeStates.FADE_OUT && reels[i].iFadeState != ReelFadeStates.OFF)
 				{
-					m_SavedReels[i].SetFadeOut(fSeconds * 1000.0f);
+					reels[i].SetFadeOut(fSeconds * 1000.0f);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Starts a fade in on each reel that is not already fading in or visible.
+		/// </summary>
+		private static void FadeReelsIn(SlotReel[] reels, float fSeconds)
+		{
+			if(reels == null)
+			{
+				return;
+			}
+			for(int i = 0; i < reels.Length; i++)
+			{
+				if(reels[i] != null && reels[i].iFadeState != ReelFadeStates.FADE_IN && reels[i].iFadeState != ReelFadeStates.VISIBLE)
+				{
+					reels[i].SetFadeIn(fSeconds * 1000.0f);
 				}
 			}
 		}

@@ -5,16 +5,13 @@ namespace RENNOTIA.Foundation.Slot
 	/// help-screen region, apart from the one on OBDERELFiveReelSlotGame; while one of these games
 	/// draws or takes input it stands in for the five-reel region.
 	/// </summary>
-	public abstract class OBDERELMechanicalFiveReelSlotGame : OBDERELFiveReelSlotGame
+	public abstract class OBDERELMechanicalFiveReelSlotGame : OBDERELMechanicalSlotGame
 	{
 		/// <summary>
 		/// Shared by every game of this cabinet. OnDestroy puts them back to these defaults.
 		/// </summary>
 		public new static bool useHelpScreenSubRegion = false;
 		public new static PhantomRect helpScreenSubRegion = new PhantomRect(0.0f, 0.0f, 1.0f, 1.0f);
-
-		private bool bSavedUseHelpScreenSubRegion;
-		private PhantomRect savedHelpScreenSubRegion;
 
 		/// <summary>
 		/// The layout is set on waking, before any Start, because the controllers read it in their
@@ -26,53 +23,20 @@ namespace RENNOTIA.Foundation.Slot
 			m_eSlotType = SlotTypes.OBDEREL_MECHANICAL_5X3;
 		}
 
-		public override void Draw()
+		protected override bool GetCabinetUseHelpScreenSubRegion()
 		{
-			UseCabinetHelpScreenRegion();
-			try
-			{
-				base.Draw();
-			}
-			finally
-			{
-				RestoreFiveReelHelpScreenRegion();
-			}
+			return OBDERELMechanicalFiveReelSlotGame.useHelpScreenSubRegion;
 		}
 
-		public override void HandleInput()
+		protected override PhantomRect GetCabinetHelpScreenSubRegion()
 		{
-			UseCabinetHelpScreenRegion();
-			try
-			{
-				base.HandleInput();
-			}
-			finally
-			{
-				RestoreFiveReelHelpScreenRegion();
-			}
+			return OBDERELMechanicalFiveReelSlotGame.helpScreenSubRegion;
 		}
 
-		public override void OnDestroy()
+		protected override void ResetCabinetHelpScreenSubRegion()
 		{
-			base.OnDestroy();
-
 			OBDERELMechanicalFiveReelSlotGame.useHelpScreenSubRegion = false;
 			OBDERELMechanicalFiveReelSlotGame.helpScreenSubRegion = new PhantomRect(0.0f, 0.0f, 1.0f, 1.0f);
-		}
-
-		private void UseCabinetHelpScreenRegion()
-		{
-			bSavedUseHelpScreenSubRegion = OBDERELFiveReelSlotGame.useHelpScreenSubRegion;
-			savedHelpScreenSubRegion = OBDERELFiveReelSlotGame.helpScreenSubRegion;
-
-			OBDERELFiveReelSlotGame.useHelpScreenSubRegion = OBDERELMechanicalFiveReelSlotGame.useHelpScreenSubRegion;
-			OBDERELFiveReelSlotGame.helpScreenSubRegion = OBDERELMechanicalFiveReelSlotGame.helpScreenSubRegion;
-		}
-
-		private void RestoreFiveReelHelpScreenRegion()
-		{
-			OBDERELFiveReelSlotGame.useHelpScreenSubRegion = bSavedUseHelpScreenSubRegion;
-			OBDERELFiveReelSlotGame.helpScreenSubRegion = savedHelpScreenSubRegion;
 		}
 	}
 }

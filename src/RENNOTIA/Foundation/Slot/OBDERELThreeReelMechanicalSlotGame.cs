@@ -5,16 +5,13 @@ namespace RENNOTIA.Foundation.Slot
 	/// has its own help-screen region, apart from the one on OBDERELFiveReelSlotGame; while one of these games
 	/// draws or takes input it stands in for the five-reel region.
 	/// </summary>
-	public abstract class OBDERELThreeReelMechanicalSlotGame : OBDERELFiveReelSlotGame
+	public abstract class OBDERELThreeReelMechanicalSlotGame : OBDERELMechanicalSlotGame
 	{
 		/// <summary>
 		/// Shared by every game of this cabinet. OnDestroy puts them back to these defaults.
 		/// </summary>
 		public new static bool useHelpScreenSubRegion = false;
 		public new static PhantomRect helpScreenSubRegion = new PhantomRect(0.0f, 0.0f, 1.0f, 1.0f);
-
-		private bool bSavedUseHelpScreenSubRegion;
-		private PhantomRect savedHelpScreenSubRegion;
 
 		/// <summary>
 		/// The layout is set on waking, before any Start, because the controllers read it in their
@@ -27,53 +24,20 @@ namespace RENNOTIA.Foundation.Slot
 			m_iNumberOfReels = 3;
 		}
 
-		public override void Draw()
+		protected override bool GetCabinetUseHelpScreenSubRegion()
 		{
-			UseCabinetHelpScreenRegion();
-			try
-			{
-				base.Draw();
-			}
-			finally
-			{
-				RestoreFiveReelHelpScreenRegion();
-			}
+			return OBDERELThreeReelMechanicalSlotGame.useHelpScreenSubRegion;
 		}
 
-		public override void HandleInput()
+		protected override PhantomRect GetCabinetHelpScreenSubRegion()
 		{
-			UseCabinetHelpScreenRegion();
-			try
-			{
-				base.HandleInput();
-			}
-			finally
-			{
-				RestoreFiveReelHelpScreenRegion();
-			}
+			return OBDERELThreeReelMechanicalSlotGame.helpScreenSubRegion;
 		}
 
-		public override void OnDestroy()
+		protected override void ResetCabinetHelpScreenSubRegion()
 		{
-			base.OnDestroy();
-
 			OBDERELThreeReelMechanicalSlotGame.useHelpScreenSubRegion = false;
 			OBDERELThreeReelMechanicalSlotGame.helpScreenSubRegion = new PhantomRect(0.0f, 0.0f, 1.0f, 1.0f);
-		}
-
-		private void UseCabinetHelpScreenRegion()
-		{
-			bSavedUseHelpScreenSubRegion = OBDERELFiveReelSlotGame.useHelpScreenSubRegion;
-			savedHelpScreenSubRegion = OBDERELFiveReelSlotGame.helpScreenSubRegion;
-
-			OBDERELFiveReelSlotGame.useHelpScreenSubRegion = OBDERELThreeReelMechanicalSlotGame.useHelpScreenSubRegion;
-			OBDERELFiveReelSlotGame.helpScreenSubRegion = OBDERELThreeReelMechanicalSlotGame.helpScreenSubRegion;
-		}
-
-		private void RestoreFiveReelHelpScreenRegion()
-		{
-			OBDERELFiveReelSlotGame.useHelpScreenSubRegion = bSavedUseHelpScreenSubRegion;
-			OBDERELFiveReelSlotGame.helpScreenSubRegion = savedHelpScreenSubRegion;
 		}
 	}
 }

@@ -245,69 +245,53 @@ namespace RENNOTIA.Foundation.Slot
 
 		public static void GetOBDERELCollectButtonRects(out PhantomRect caseRect, out PhantomRect sunkenCaseRect, out PhantomRect uvRect, out PhantomRect moUVRect, SlotTypes slotType)
 		{
-			caseRect = new PhantomRect();
-			sunkenCaseRect = new PhantomRect();
-			uvRect = new PhantomRect();
-			moUVRect = new PhantomRect();
+			GetEmptyButtonRects(out caseRect, out sunkenCaseRect, out uvRect, out moUVRect);
 		}
 
 		public static void GetOBDERELCreditsPerLineMinusButtonRects(out PhantomRect caseRect, out PhantomRect sunkenCaseRect, out PhantomRect uvRect, out PhantomRect moUVRect, SlotTypes slotType)
 		{
-			caseRect = new PhantomRect();
-			sunkenCaseRect = new PhantomRect();
-			uvRect = new PhantomRect();
-			moUVRect = new PhantomRect();
+			GetEmptyButtonRects(out caseRect, out sunkenCaseRect, out uvRect, out moUVRect);
 		}
 
 		public static void GetOBDERELCreditsPerLinePlusButtonRects(out PhantomRect caseRect, out PhantomRect sunkenCaseRect, out PhantomRect uvRect, out PhantomRect moUVRect, SlotTypes slotType)
 		{
-			caseRect = new PhantomRect();
-			sunkenCaseRect = new PhantomRect();
-			uvRect = new PhantomRect();
-			moUVRect = new PhantomRect();
+			GetEmptyButtonRects(out caseRect, out sunkenCaseRect, out uvRect, out moUVRect);
 		}
 
 		public static void GetOBDERELLinesPlayedMinusButtonRects(out PhantomRect caseRect, out PhantomRect sunkenCaseRect, out PhantomRect uvRect, out PhantomRect moUVRect, SlotTypes slotType)
 		{
-			caseRect = new PhantomRect();
-			sunkenCaseRect = new PhantomRect();
-			uvRect = new PhantomRect();
-			moUVRect = new PhantomRect();
+			GetEmptyButtonRects(out caseRect, out sunkenCaseRect, out uvRect, out moUVRect);
 		}
 
 		public static void GetOBDERELLinesPlayedPlusButtonRects(out PhantomRect caseRect, out PhantomRect sunkenCaseRect, out PhantomRect uvRect, out PhantomRect moUVRect, SlotTypes slotType)
 		{
-			caseRect = new PhantomRect();
-			sunkenCaseRect = new PhantomRect();
-			uvRect = new PhantomRect();
-			moUVRect = new PhantomRect();
+			GetEmptyButtonRects(out caseRect, out sunkenCaseRect, out uvRect, out moUVRect);
 		}
 
 		public static void GetOBDERELMaxBetButtonRects(out PhantomRect caseRect, out PhantomRect sunkenCaseRect, out PhantomRect uvRect, out PhantomRect moUVRect, out PhantomRect disabledUVRect, SlotTypes slotType)
 		{
-			caseRect = new PhantomRect();
-			sunkenCaseRect = new PhantomRect();
-			uvRect = new PhantomRect();
-			moUVRect = new PhantomRect();
+			GetEmptyButtonRects(out caseRect, out sunkenCaseRect, out uvRect, out moUVRect);
 			disabledUVRect = new PhantomRect();
 		}
 
 		public static void GetOBDERELPlayButtonRects(out PhantomRect caseRect, out PhantomRect sunkenCaseRect, out PhantomRect uvRect, out PhantomRect moUVRect, out PhantomRect disabledUVRect, SlotTypes slotType)
 		{
-			caseRect = new PhantomRect();
-			sunkenCaseRect = new PhantomRect();
-			uvRect = new PhantomRect();
-			moUVRect = new PhantomRect();
+			GetEmptyButtonRects(out caseRect, out sunkenCaseRect, out uvRect, out moUVRect);
 			disabledUVRect = new PhantomRect();
 		}
 
 		public static void GetOBDERELRepeatBetButtonRects(out PhantomRect caseRect, out PhantomRect sunkenCaseRect, out PhantomRect uvRect, out PhantomRect moUVRect, out PhantomRect disabledUVRect, SlotTypes slotType)
 		{
+			GetEmptyButtonRects(out caseRect, out sunkenCaseRect, out uvRect, out moUVRect);
+			disabledUVRect = new PhantomRect();
+		}
+
+		private static void GetEmptyButtonRects(out PhantomRect caseRect, out PhantomRect sunkenCaseRect, out PhantomRect uvRect, out PhantomRect moUVRect)
+		{
 			caseRect = new PhantomRect();
 			sunkenCaseRect = new PhantomRect();
 			uvRect = new PhantomRect();
 			moUVRect = new PhantomRect();
-			disabledUVRect = new PhantomRect();
 		}
 
 		#endregion

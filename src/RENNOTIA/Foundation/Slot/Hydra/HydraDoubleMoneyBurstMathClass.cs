@@ -4,59 +4,10 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 	/// Math base of the Double Money Burst games: five reels, reel set 0 for the base game and 1
 	/// for free spins, pays added per symbol in InitSymbolPays.
 	/// </summary>
-	public abstract class HydraDoubleMoneyBurstMathClass : HydraPhantomMathModel
+	public abstract class HydraDoubleMoneyBurstMathClass : HydraSymbolPayMathClass
 	{
-		protected int[][] iSlotGameSymbolPays;
-
 		protected HydraDoubleMoneyBurstMathClass() : base()
 		{
-			m_iNumberOfReels = 5;
-			iReelProbs = new int[2][][];
-			iReelProbsCopy = new int[2][][];
-		}
-
-		/// <summary>
-		/// Loads the strips, then the pays, then lays out the strips for the base game.
-		/// </summary>
-		public override void InitMathVars()
-		{
-			base.InitMathVars();
-
-			iSlotGameSymbolPays = new int[MAX_SYMBOL_COUNT][];
-			for (int i = 0; i < MAX_SYMBOL_COUNT; i++)
-			{
-				iSlotGameSymbolPays[i] = new int[m_iNumberOfReels];
-			}
-
-			InitSymbolPays(iSlotGameSymbolPays);
-		}
-
-		public virtual void InitSymbolPays(int[][] slotGameSymbolPays)
-		{
-		}
-
-		/// <summary>
-		/// The tables here hold the pay for n of a kind at index n - 1; the symbols read the pay for
-		/// n of a kind at index n, so the row is handed over one place later.
-		/// </summary>
-		public override int[] GetHydraSymbolPays(int iSymbolID)
-		{
-			int[] iPays = new int[m_iNumberOfReels + 1];
-			for (int j = 0; j < m_iNumberOfReels; j++)
-			{
-				iPays[j + 1] = iSlotGameSymbolPays[iSymbolID][j];
-			}
-			return iPays;
-		}
-
-		/// <summary>
-		/// Before each spin the strips are laid out for the mode (SetReelProbs: clump and mystery
-		/// entries drawn, free spins strips restored) and then handed to the reels.
-		/// </summary>
-		protected override int[][][] SetHydraClumpSymbols(bool bDoingFreeSpins)
-		{
-			SetReelProbs(bDoingFreeSpins);
-			return base.SetHydraClumpSymbols(bDoingFreeSpins);
 		}
 	}
 }

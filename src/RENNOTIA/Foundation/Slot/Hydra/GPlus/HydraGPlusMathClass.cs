@@ -6,13 +6,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 	/// the pays through InitSymbolPays and AddSymbolPay, and may replace clump (mystery) symbols on
 	/// the strips before each spin through SetReelProbs.
 	/// </summary>
-	public abstract class HydraGPlusMathClass : HydraPhantomMathModel
+	public abstract class HydraGPlusMathClass : HydraSymbolPayMathClass
 	{
-		/// <summary>
-		/// The table InitSymbolPays copies the pays into, read back by the reel sets through
-		/// GetHydraSymbolPays.
-		/// </summary>
-		protected int[][] iSlotGameSymbolPays;
 		/// <summary>
 		/// Free spins awarded, index 0 for the smallest trigger (three bonus symbols), one more
 		/// symbol for each next index.
@@ -23,33 +18,13 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 
 		protected HydraGPlusMathClass() : base()
 		{
-			m_iNumberOfReels = 5;
-			iReelProbs = new int[2][][];
-			iReelProbsCopy = new int[2][][];
-
 			nFreeSpins = new int[0];
-		}
-
-		/// <summary>
-		/// Loads the tables and strips and lays the strips out for the base game, then the pays.
-		/// </summary>
-		public override void InitMathVars()
-		{
-			base.InitMathVars();
-
-			iSlotGameSymbolPays = new int[MAX_SYMBOL_COUNT][];
-			for (int i = 0; i < MAX_SYMBOL_COUNT; i++)
-			{
-				iSlotGameSymbolPays[i] = new int[m_iNumberOfReels];
-			}
-
-			InitSymbolPays(iSlotGameSymbolPays);
 		}
 
 		/// <summary>
 		/// By default the pays come from pay table 0 of the math data, one row per symbol.
 		/// </summary>
-		public virtual void InitSymbolPays(int[][] slotGameSymbolPays)
+		public override void InitSymbolPays(int[][] slotGameSymbolPays)
 		{
 			if (mathLoader != null)
 			{
@@ -67,20 +42,6 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 					slotGameSymbolPays[i][j] = GetSymbolPay(i, j);
 				}
 			}
-		}
-
-		/// <summary>
-		/// The tables here hold the pay for n of a kind at index n - 1; the symbols read the pay for
-		/// n of a kind at index n, so the row is handed over one place later.
-		/// </summary>
-		public override int[] GetHydraSymbolPays(int iSymbolID)
-		{
-			int[] iPays = new int[m_iNumberOfReels + 1];
-			for (int j = 0; j < m_iNumberOfReels; j++)
-			{
-				iPays[j + 1] = iSlotGameSymbolPays[iSymbolID][j];
-			}
-			return iPays;
 		}
 
 		/// <summary>
@@ -121,16 +82,6 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 		public override int GetNumberOfRetriggerFreeSpins(int nBonusSymbols)
 		{
 			return GetNumberOfInitialFreeSpins(nBonusSymbols);
-		}
-
-		/// <summary>
-		/// Before each spin the strips are laid out for the mode (SetReelProbs: clump and mystery
-		/// entries drawn, free spins strips restored) and then handed to the reels.
-		/// </summary>
-		protected override int[][][] SetHydraClumpSymbols(bool bDoingFreeSpins)
-		{
-			SetReelProbs(bDoingFreeSpins);
-			return base.SetHydraClumpSymbols(bDoingFreeSpins);
 		}
 	}
 }
