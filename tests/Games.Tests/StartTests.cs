@@ -91,7 +91,7 @@ public class StartTests
 				string sUnpacked = Path.Combine(sDir, sName + ".unity3d");
 				Assert.True(File.Exists(sUnpacked), sName + " not unpacked");
 				byte[] unpacked = File.ReadAllBytes(sUnpacked);
-				Assert.Equal(BitConverter.ToInt64(packed, 5), unpacked.LongLength);
+				Assert.True(BitConverter.ToInt64(packed, 5) == unpacked.LongLength, sName + " unpacked to " + unpacked.LongLength + " bytes");
 				Assert.Equal("PK", Encoding.ASCII.GetString(unpacked, 0, 2));
 				string sStoredVersion = File.ReadAllText(Path.Combine(sDir, "_VERSION_" + sName + ".unity3d")).Split(',')[0];
 				Assert.Equal(File.ReadAllText(sVersionFile).Trim(), sStoredVersion);
@@ -104,7 +104,7 @@ public class StartTests
 			Assert.Equal("LostConnection", StartUntilSetupLeaves());
 			foreach(KeyValuePair<string, DateTime> bundle in written)
 			{
-				Assert.Equal(bundle.Value, File.GetLastWriteTimeUtc(bundle.Key));
+				Assert.True(bundle.Value == File.GetLastWriteTimeUtc(bundle.Key), bundle.Key + " unpacked again");
 			}
 		}
 		finally

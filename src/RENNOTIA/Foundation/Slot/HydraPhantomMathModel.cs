@@ -297,6 +297,28 @@ namespace RENNOTIA.Foundation.Slot
 		}
 
 		/// <summary>
+		/// Free spins from a table whose index 0 is for iMinBonusSymbols bonus symbols, one more
+		/// symbol for each next index: counts past the table award its last entry, and fewer than
+		/// iMinBonusSymbols award none.
+		/// </summary>
+		protected static int GetFreeSpinsFromTable(int[] nFreeSpins, int nBonusSymbols, int iMinBonusSymbols)
+		{
+			int iIndex = nBonusSymbols - iMinBonusSymbols;
+
+			if (iIndex < 0 || nFreeSpins == null || nFreeSpins.Length == 0)
+			{
+				return 0;
+			}
+
+			if (iIndex >= nFreeSpins.Length)
+			{
+				iIndex = nFreeSpins.Length - 1;
+			}
+
+			return nFreeSpins[iIndex];
+		}
+
+		/// <summary>
 		/// Shuffles the array in place (Fisher-Yates, UnityEngine.Random).
 		/// </summary>
 		public void RandomizeArray(int[] iValues)

@@ -40,19 +40,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		/// </summary>
 		public override int GetNumberOfInitialFreeSpins(int nBonusSymbols)
 		{
-			int iIndex = nBonusSymbols - MIN_BONUS_SYMBOLS_TO_TRIGGER;
-
-			if (iIndex < 0 || nFreeSpins == null || nFreeSpins.Length == 0)
-			{
-				return 0;
-			}
-
-			if (iIndex >= nFreeSpins.Length)
-			{
-				iIndex = nFreeSpins.Length - 1;
-			}
-
-			return nFreeSpins[iIndex];
+			return GetFreeSpinsFromTable(nFreeSpins, nBonusSymbols, MIN_BONUS_SYMBOLS_TO_TRIGGER);
 		}
 
 		public override int GetNumberOfRetriggerFreeSpins(int nBonusSymbols)

@@ -42,6 +42,29 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		}
 
 		/// <summary>
+		/// Fills the table from pay table 0 of the math data, one row per symbol.
+		/// </summary>
+		protected void InitSymbolPaysFromPayTable(int[][] slotGameSymbolPays)
+		{
+			if (mathLoader != null)
+			{
+				int[][] symbolPayArray = mathLoader.GetSymbolPayArray(0);
+				for (int i = 0; i < symbolPayArray.Length && i < MAX_SYMBOL_COUNT; i++)
+				{
+					AddSymbolPay(i, symbolPayArray[i]);
+				}
+			}
+
+			for (int i = 0; i < MAX_SYMBOL_COUNT; i++)
+			{
+				for (int j = 0; j < m_iNumberOfReels; j++)
+				{
+					slotGameSymbolPays[i][j] = GetSymbolPay(i, j);
+				}
+			}
+		}
+
+		/// <summary>
 		/// The tables here hold the pay for n of a kind at index n - 1; the symbols read the pay for
 		/// n of a kind at index n, so the row is handed over one place later.
 		/// </summary>

@@ -26,22 +26,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 		/// </summary>
 		public override void InitSymbolPays(int[][] slotGameSymbolPays)
 		{
-			if (mathLoader != null)
-			{
-				int[][] symbolPayArray = mathLoader.GetSymbolPayArray(0);
-				for (int i = 0; i < symbolPayArray.Length && i < MAX_SYMBOL_COUNT; i++)
-				{
-					AddSymbolPay(i, symbolPayArray[i]);
-				}
-			}
-
-			for (int i = 0; i < MAX_SYMBOL_COUNT; i++)
-			{
-				for (int j = 0; j < m_iNumberOfReels; j++)
-				{
-					slotGameSymbolPays[i][j] = GetSymbolPay(i, j);
-				}
-			}
+			InitSymbolPaysFromPayTable(slotGameSymbolPays);
 		}
 
 		/// <summary>
@@ -64,19 +49,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus
 		/// </summary>
 		public override int GetNumberOfInitialFreeSpins(int nBonusSymbols)
 		{
-			int iIndex = nBonusSymbols - MIN_BONUS_SYMBOLS_TO_TRIGGER;
-
-			if (iIndex < 0 || nFreeSpins == null || nFreeSpins.Length == 0)
-			{
-				return 0;
-			}
-
-			if (iIndex >= nFreeSpins.Length)
-			{
-				iIndex = nFreeSpins.Length - 1;
-			}
-
-			return nFreeSpins[iIndex];
+			return GetFreeSpinsFromTable(nFreeSpins, nBonusSymbols, MIN_BONUS_SYMBOLS_TO_TRIGGER);
 		}
 
 		public override int GetNumberOfRetriggerFreeSpins(int nBonusSymbols)

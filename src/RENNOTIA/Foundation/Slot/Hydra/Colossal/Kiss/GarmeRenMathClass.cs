@@ -14,22 +14,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Colossal.Kiss
 
 		public override void InitSymbolPays(int[][] slotGameSymbolPays)
 		{
-			if (mathLoader != null)
-			{
-				int[][] symbolPayArray = mathLoader.GetSymbolPayArray(0);
-				for (int i = 0; i < symbolPayArray.Length && i < MAX_SYMBOL_COUNT; i++)
-				{
-					AddSymbolPay(i, symbolPayArray[i]);
-				}
-			}
-
-			for (int i = 0; i < MAX_SYMBOL_COUNT; i++)
-			{
-				for (int j = 0; j < m_iNumberOfReels; j++)
-				{
-					slotGameSymbolPays[i][j] = GetSymbolPay(i, j);
-				}
-			}
+			InitSymbolPaysFromPayTable(slotGameSymbolPays);
 		}
 
 		protected override bool IsMainBonusSymbol(int iSymbolID)
