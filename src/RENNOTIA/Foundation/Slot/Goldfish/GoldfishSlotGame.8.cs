@@ -12,10 +12,8 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 	/// - The base game plays: reel strips and pays come from Goldfish96Percent, the 25 payline
 	///   shapes from SetCustomGameSettings, the scatter pays from SetScatterPayout.
 	/// - The rule that picks which fish feature a spin triggers is not in the first commit, so no
-	///   spin triggers one. With cheats on, SetFishFeatureForNextSpin queues one after the next
-	///   spin, for testing the rounds that are in the tree (gold fish free spins, blue fish
-	///   free spins, green and purple fish picks; the red fish round starts but its prize tables
-	///   are empty, see GoldfishMathClass).
+	///   spin triggers one, and the fish rounds (gold fish free spins, blue fish free spins, green
+	///   and purple fish picks, the red fish round) wait for it.
 	/// - The fish food bonus (ids 15 to 18) has only its graphics and reset in the first commit:
 	///   its rounds end at once and its pick buttons stay disabled.
 	/// - The screen positions of the fish food layout (the Get*MidPos functions) are not in the
@@ -149,11 +147,6 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 		/// </summary>
 		protected int iCurrentFishBonusSet = CURRENT_FISH_NONE;
 
-		/// <summary>
-		/// Bonus id of the first round of a fish feature to queue after the next spin (cheat), or
-		/// -1.
-		/// </summary>
-		private int iFishFeatureForNextSpin = -1;
 		private bool bGoldMultiplierQueued;
 
 		#endregion
@@ -668,20 +661,6 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 
 		#region Bonus queue and dispatch
 
-		/// <summary>
-		/// Cheat: after the next spin, run the fish feature whose first round has this bonus id
-		/// (GOLDFISH_BONUS_GOLD_INTRO, GOLDFISH_BONUS_RED, GOLDFISH_BONUS_PURPLE,
-		/// GOLDFISH_BONUS_BLUE_INTRO or GOLDFISH_BONUS_GREEN_PICKEM). Ignored without cheats.
-		/// The rule that triggers a feature in play is not in the first commit.
-		/// </summary>
-		public void SetFishFeatureForNextSpin(int iFirstBonusID)
-		{
-			if(PhantomGame.CONFIG_IsCheatingEnabled)
-			{
-				iFishFeatureForNextSpin = iFirstBonusID;
-			}
-		}
-
 		public int GetFishFoodID()
 		{
 			return GOLDFISH_BONUS_FISHFOOD_PICKEM;
@@ -709,42 +688,6 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 				multiplier.m_bUsePayoutTaskQueue = false;
 				multiplier.bNeedsToShowPaylineInfo = false;
 				AddBonusToQueue(multiplier, theQueue);
-			}
-
-			if(iFishFeatureForNextSpin < 0 || m_bDoingFreeSpins)
-			{
-				return;
-			}
-			int iFeature = iFishFeatureForNextSpin;
-			iFishFeatureForNextSpin = -1;
-
-			// Every fish feature opens with the banner and the bowl sliding in.
-			BonusInformation shared = new BonusInformation();
-			shared.eTaskType = BonusRoundTasks.BONUS;
-			shared.iUniqueID = GOLDFISH_BONUS_FISH_FEATURE_TRIGGERED;
-			shared.fTimeToShowTriggered = 0.0f;
-			shared.fTimeToTransitionOutOf = 0.0f;
-			shared.m_bUsePayoutTaskQueue = false;
-			shared.bNeedsToShowPaylineInfo = false;
-			AddBonusToQueue(shared, theQueue);
-
-			switch(iFeature)
-			{
-				case GOLDFISH_BONUS_GOLD_INTRO:
-					AddGoldFishBonusRoundsToQueue(theQueue);
-					break;
-				case GOLDFISH_BONUS_RED:
-					AddRedFishBonusRoundsToQueue(theQueue);
-					break;
-				case GOLDFISH_BONUS_PURPLE:
-					AddPurpleFishBonusRoundsToQueue(theQueue);
-					break;
-				case GOLDFISH_BONUS_BLUE_INTRO:
-					AddBlueFishBonusRoundsToQueue(theQueue);
-					break;
-				case GOLDFISH_BONUS_GREEN_PICKEM:
-					AddGreenFishBonusRoundsToQueue(theQueue);
-					break;
 			}
 		}
 
