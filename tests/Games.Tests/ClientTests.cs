@@ -348,6 +348,56 @@ public class ClientTests
 		}
 	}
 
+	/// <summary>
+	/// The pay tables: the slot bar's pays button opens them over the reels and the bar hides behind them; the
+	/// game's page keys turn them, "previous" on the first page returns to the game, and the bar's spin button
+	/// spins again.
+	/// </summary>
+	[Fact]
+	public void PayTablesOpenTurnTheirPagesAndReturnToTheGame()
+	{
+		using(ClientRun run = new ClientRun())
+		{
+			run.LaunchGoldfish();
+			List<int> events = new List<int>();
+			SlotEventDispatcher.EventHandler record = delegate(SlotEvent e) { events.Add(e.eventType); };
+			int[] types = new int[] { SlotEventTypes.SHOW_PAYCHARTS, SlotEventTypes.CLOSE_PAYCHARTS, SlotEventTypes.SPIN_STARTED };
+			Action<string> key = delegate(string name)
+			{
+				EngineLoop.SetInputScript(InputScript.Parse("f" + (Time.frameCount + 1) + " key " + name));
+				run.RunFor(0.2f);
+			};
+			foreach(int type in types)
+			{
+				SlotEventDispatcher.AddSlotEventListener(type, record);
+			}
+			try
+			{
+				// The pays button (1246,70, 110x50); the spin button under the charts is not drawn or taken.
+				run.Tap(1246 + 55, 70 + 25);
+				Assert.Equal(new int[] { SlotEventTypes.SHOW_PAYCHARTS }, events.ToArray());
+				run.Tap(1226 + 65, 674 + 44);
+				key("Period");
+				key("Comma");
+				Assert.Single(events);
+				key("Comma");
+				Assert.Equal(new int[] { SlotEventTypes.SHOW_PAYCHARTS, SlotEventTypes.CLOSE_PAYCHARTS }, events.ToArray());
+
+				run.Tap(1226 + 65, 674 + 44);
+				Assert.Equal(SlotEventTypes.SPIN_STARTED, events[events.Count - 1]);
+			}
+			finally
+			{
+				foreach(int type in types)
+				{
+					SlotEventDispatcher.RemoveSlotEventListener(type, record);
+				}
+			}
+			run.Settle();
+			run.AssertNoExceptions();
+		}
+	}
+
 	[Fact]
 	public void CashOutReturnsToTheLobby()
 	{

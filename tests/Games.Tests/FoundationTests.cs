@@ -15,7 +15,7 @@ using RENNOTIA.Foundation.Slot.Hydra.RoyalSeries.GameOfDragonsI;
 
 /// <summary>
 /// The framework's rules the jobs rest on: queued sprite actions on the engine loop's clock, the draw region,
-/// an asset map's lookups, word wrapping by glyph widths, and the in-tree helpers (GhostedInteger,
+/// an asset map's lookups, word wrapping by glyph widths, rotating messages, the collectables hooks, and the in-tree helpers (GhostedInteger,
 /// RandomWithoutRepeat, PhantomWeightTable, the SG record and keyed-object JSON converters).
 /// </summary>
 public class FoundationTests
@@ -95,6 +95,102 @@ public class FoundationTests
 		Assert.Equal(0.0f, sprite.GetFadeLevel(), 5);
 		Assert.True(sprite.ActionsComplete());
 		Assert.Equal(to.x, sprite.GetMidPosition().x, 5);
+	}
+
+	/// <summary>
+	/// RotatingMessageQueue (no owner in the first commit): of two messages in one region the first shows for the
+	/// display time, fades out, then the second fades in and shows, and round again; removing one leaves the
+	/// other showing whole.
+	/// </summary>
+	[Fact]
+	public void RotatingMessagesTakeTurnsInOneRegion()
+	{
+		StartEngine();
+		PhantomSprite first = new PhantomSprite(new PhantomTexture(null, 0.1f, 0.1f));
+		PhantomSprite second = new PhantomSprite(new PhantomTexture(null, 0.1f, 0.1f));
+		RotatingMessageQueue queue = new RotatingMessageQueue(32 * FRAME_MS, 8 * FRAME_MS);
+		queue.Add(first);
+		queue.Add(second);
+		Action<int> frames = delegate(int count)
+		{
+			for(int i = 0; i < count; i++)
+			{
+				EngineLoop.RunFrame(FRAME);
+				queue.Update();
+			}
+		};
+
+		frames(32);
+		Assert.Equal(1.0f, first.GetFadeLevel());
+		Assert.Equal(0.0f, second.GetFadeLevel());
+		// The fade out (8 frames), then the fade in (8 frames), each started on the frame the last one ended.
+		frames(20);
+		Assert.Equal(0.0f, first.GetFadeLevel(), 5);
+		Assert.Equal(1.0f, second.GetFadeLevel(), 5);
+		frames(52);
+		Assert.Equal(1.0f, first.GetFadeLevel(), 5);
+		Assert.Equal(0.0f, second.GetFadeLevel(), 5);
+
+		queue.Remove(first);
+		Assert.Equal(1.0f, second.GetFadeLevel());
+		frames(64);
+		Assert.Equal(1.0f, second.GetFadeLevel());
+	}
+
+	/// <summary>
+	/// The collectables hooks: a spawn reaches the client's manager only while enabled and unless a reel, symbol
+	/// or stop filter blocks it; on a reel's stop the filter handlers run first, so what they filter is despawned
+	/// (and loses its renderable) before the client hears of the state; a new client keeps the slot info.
+	/// </summary>
+	[Fact]
+	public void CollectablesSpawnThroughTheFiltersAndStopsDispatchThemFirst()
+	{
+		SGSlotCollectablesManager manager = new SGSlotCollectablesManager();
+		manager.SetClientCollectablesManager(SGCollectablesManager.CreateNull());
+		CollectablesSlotInfo slotInfo = new CollectablesSlotInfo(1);
+		manager.SetCollectablesSlotInfoObject(slotInfo);
+		RecordingCollectablesManager client = ScriptableObject.CreateInstance<RecordingCollectablesManager>();
+		manager.SetClientCollectablesManager(client);
+		Assert.Same(slotInfo, client.collectableSlotInfo);
+
+		SymbolInfo open = new SymbolInfo(1, 0, 7, 3, 1, 1);
+		SymbolInfo onBlockedReel = new SymbolInfo(1, 2, 7, 3, 1, 1);
+		SymbolInfo blockedSymbol = new SymbolInfo(1, 0, 8, 5, 1, 1);
+		SymbolInfo blockedStop = new SymbolInfo(1, 0, 9, 3, 1, 1);
+		manager.filterTableController.ReelFilterAdd(1, 2);
+		manager.filterTableController.SymbolFilterAdd(1, 5);
+		manager.filterTableController.ReelStopFilterAdd(1, 0, 9);
+		foreach(SymbolInfo info in new SymbolInfo[] { open, onBlockedReel, blockedSymbol, blockedStop })
+		{
+			manager.OnSymbolSpawn(info);
+		}
+		Assert.Equal(new string[] { "spawn " + open.SUID }, client.calls.ToArray());
+		manager.filterTableController.ReelFilterRemove(1, 2);
+		manager.OnSymbolSpawn(onBlockedReel);
+		manager.bEnabled = false;
+		manager.OnSymbolSpawn(open);
+		manager.OnReelStateChanged(ReelStates.STOPPED, new SymbolInfo[] { open });
+		Assert.Equal(new string[] { "spawn " + open.SUID, "spawn " + onBlockedReel.SUID }, client.calls.ToArray());
+
+		// A handler filters the second symbol of the stopped reel.
+		manager.bEnabled = true;
+		client.calls.Clear();
+		open.slotRenderable = new RecordingCollectablesManager.Renderable();
+		onBlockedReel.slotRenderable = new RecordingCollectablesManager.Renderable();
+		manager.filterEventController.AddHandleFilterEvent(delegate(ICollectableFilterIterator iterator)
+		{
+			while(iterator.GetNext())
+			{
+				if(iterator.iRowID == 2)
+				{
+					iterator.FilterCurrentSymbol();
+				}
+			}
+		});
+		manager.OnReelStateChanged(ReelStates.STOPPED, new SymbolInfo[] { open, onBlockedReel });
+		Assert.Equal(new string[] { "despawn " + onBlockedReel.SUID, "STOPPED 2" }, client.calls.ToArray());
+		Assert.IsType<NullSlotRenderables>(onBlockedReel.slotRenderable);
+		Assert.IsType<RecordingCollectablesManager.Renderable>(open.slotRenderable);
 	}
 
 	[Fact]
@@ -477,5 +573,40 @@ public class FoundationTests
 		read = utils.Deserialize<SGKeyObjects>("{\"foundtests_unknown\":{\"x\":1},\"foundtests_coins\":9}");
 		Assert.Equal(9, read.Get<CoinsKeyObject>().Value);
 		Assert.Null(read["foundtests_unknown"]);
+	}
+}
+
+/// <summary>
+/// A client collectables manager that writes down what reaches it.
+/// </summary>
+public class RecordingCollectablesManager : SGCollectablesManager
+{
+	public List<string> calls = new List<string>();
+
+	public class Renderable : ISlotRenderable
+	{
+	}
+
+	public override void Init()
+	{
+	}
+
+	public override void OnSymbolSpawn(SymbolInfo info)
+	{
+		calls.Add("spawn " + info.SUID);
+	}
+
+	public override void OnSymbolDeSpawn(SymbolInfo info)
+	{
+		calls.Add("despawn " + info.SUID);
+	}
+
+	public override void OnReelStateChanged(ReelStates iReelState, SymbolInfo[] visableSymbols)
+	{
+		calls.Add(iReelState + " " + visableSymbols.Length);
+	}
+
+	public override void OnSlotDestroy()
+	{
 	}
 }
