@@ -1,59 +1,11 @@
-using UnityEngine;
-using RENNOTIA;
-
 /// <summary>
-/// The buried treasure feature: an enrolled player fills a per-slot treasure meter by spinning
-/// the slots that carry it, and a full meter opens a pick'em. Enrollment comes with the player
-/// info, the slots' bets and meter size with the games list, and the meter's progress with each
-/// spin reply.
+/// The buried treasure feature (the server's "prize_vault"): a pick'em meter that an enrolled player fills by
+/// spinning the slots that carry it.
 /// </summary>
-public class BuriedTreasure : SGSingleton<BuriedTreasure>
+public class BuriedTreasure : PickemMeterFeature<BuriedTreasure>
 {
-	private BuriedTreasureJSONModel enrollmentData = null;
-	private BuriedTreasureTrackGameJSONModel progressData = null;
-	private int iProgressGameID = 0;
-	
 	BuriedTreasure()
 	{
-		GameEventDispatcher.AddGameEventListener(typeof(PlayerInfoUpdatedEvent), HandlePlayerInfoUpdatedEvent);
-		GameEventDispatcher.AddGameEventListener(typeof(SpinReturnEvent), HandleSpinReturnEvent);
-		
-		if(StaticClient.features != null)
-		{
-			enrollmentData = StaticClient.features.buriedTreasure;
-		}
-	}
-	
-	public bool bIsEnrolled
-	{
-		get { return enrollmentData != null && enrollmentData.bEnrolled; }
-	}
-	
-	/// <summary>
-	/// The slot carries the feature and the player is enrolled.
-	/// </summary>
-	public bool IsActiveForSlot(int iGameID)
-	{
-		return bIsEnrolled && GetSlotFeature(iGameID) != null;
-	}
-	
-	/// <summary>
-	/// Meter progress of the slot, 0 to 1: from the last spin reply on that slot, else empty.
-	/// </summary>
-	public float GetProgress(int iGameID)
-	{
-		if(progressData != null && iProgressGameID == iGameID)
-		{
-			int iMax = progressData.iMaxProgress > 0 ? progressData.iMaxProgress : GetMaxProgress(iGameID);
-			return iMax > 0 ? Mathf.Clamp01((float)progressData.iProgress / (float)iMax) : 0f;
-		}
-		
-		return 0f;
-	}
-	
-	public bool IsPickemReady(int iGameID)
-	{
-		return progressData != null && iProgressGameID == iGameID && progressData.bPickemReady;
 	}
 	
 	public void PopulateBuriedTreasureStdKontagent(StandardKontagentJSONModel standardKontagentJSONModel)
@@ -61,50 +13,18 @@ public class BuriedTreasure : SGSingleton<BuriedTreasure>
 		standardKontagentJSONModel.sBuriedTreasureStatus = bIsEnrolled ? "enrolled" : "inactive";
 	}
 	
-	/// <summary>
-	/// The smallest total bet that fills the slot's meter: the slot's bet at the player's
-	/// enrolled bet index (the last one if the index is past the list). 0 when the feature is not
-	/// active on the slot.
-	/// </summary>
-	public long GetQualifyingBet(int iGameID)
+	protected override PickemMeterJSONModel GetEnrollment(FeaturesJSONModel features)
 	{
-		BuriedTreasureTrackGameFeatureJSONModel feature = GetSlotFeature(iGameID);
-		if(!bIsEnrolled || feature == null || feature.bets == null || feature.bets.Count == 0)
-		{
-			return 0;
-		}
-		
-		return feature.bets[Mathf.Clamp(enrollmentData.iBetIndex, 0, feature.bets.Count - 1)];
+		return features.buriedTreasure;
 	}
 	
-	private int GetMaxProgress(int iGameID)
+	protected override PickemMeterTrackGameJSONModel GetSpinProgress(SpinReturnFeaturesJSONModel features)
 	{
-		BuriedTreasureTrackGameFeatureJSONModel feature = GetSlotFeature(iGameID);
-		return feature != null ? feature.iMaxProgress : 0;
+		return features.buriedTreasure;
 	}
 	
-	private BuriedTreasureTrackGameFeatureJSONModel GetSlotFeature(int iGameID)
+	protected override PickemMeterTrackGameFeatureJSONModel GetGameFeature(SlotGameFeaturesJSONModel features)
 	{
-		SlotGameInfo slotGame = GameListManager.Instance.GetSlotGameInfo(iGameID);
-		return (slotGame != null && slotGame.features != null) ? slotGame.features.buriedTreasureJSONModel : null;
-	}
-	
-	private void HandlePlayerInfoUpdatedEvent(object e)
-	{
-		PlayerInfoJSONModel playerInfo = ((PlayerInfoUpdatedEvent)e).playerInfo;
-		if(playerInfo != null && playerInfo.features != null)
-		{
-			enrollmentData = playerInfo.features.buriedTreasure;
-		}
-	}
-	
-	private void HandleSpinReturnEvent(object e)
-	{
-		SpinReturnJSONModel spinReturn = ((SpinReturnEvent)e).spinReturn;
-		if(spinReturn != null && spinReturn.features != null && spinReturn.features.buriedTreasure != null)
-		{
-			progressData = spinReturn.features.buriedTreasure;
-			iProgressGameID = GoldFishSceneManager.Instance.iCurrentSceneID;
-		}
+		return features.buriedTreasureJSONModel;
 	}
 }

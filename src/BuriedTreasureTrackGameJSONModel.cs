@@ -13,17 +13,6 @@ using Newtonsoft.Json;
 /// awarded by this spin.
 /// </summary>
 [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
-public class BuriedTreasureTrackGameJSONModel
+public class BuriedTreasureTrackGameJSONModel : PickemMeterTrackGameJSONModel
 {
-	[JsonProperty("progress")]
-	public int iProgress;
-
-	[JsonProperty("max_progress")]
-	public int iMaxProgress;
-
-	[JsonProperty("pickem_ready")]
-	public bool bPickemReady;
-
-	[JsonProperty("award")]
-	public long lAward;
 }

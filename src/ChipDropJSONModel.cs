@@ -12,14 +12,6 @@ using Newtonsoft.Json;
 /// the bet level chosen for it, and the award multiplier.
 /// </summary>
 [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
-public class ChipDropJSONModel
+public class ChipDropJSONModel : PickemMeterJSONModel
 {
-	[JsonProperty("enrolled")]
-	public bool bEnrolled;
-
-	[JsonProperty("bet_index")]
-	public int iBetIndex;
-
-	[JsonProperty("multiplier")]
-	public int iMultiplier;
 }

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using System.Collections.Generic;
 
 /*
 	""chip_drop"" : {
@@ -12,11 +11,6 @@ using System.Collections.Generic;
 /// that fills the meter.
 /// </summary>
 [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
-public class ChipDropTrackGameFeatureJSONModel
+public class ChipDropTrackGameFeatureJSONModel : PickemMeterTrackGameFeatureJSONModel
 {
-	[JsonProperty("bets")]
-	public List<long> bets;
-
-	[JsonProperty("max_progress")]
-	public int iMaxProgress;
 }

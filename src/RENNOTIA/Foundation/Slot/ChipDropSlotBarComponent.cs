@@ -1,18 +1,10 @@
-using System.Collections;
-using UnityEngine;
-using Theming;
-using Theming.ThemableComponents;
-
 namespace RENNOTIA.Foundation.Slot
 {
 	/// <summary>
-	/// The chip drop meter of the slot being played, shown only when the player is enrolled
-	/// and the slot carries the feature. The "ready" text shows when the meter is full.
+	/// The chip drop meter of the slot being played.
 	/// </summary>
-	public class ChipDropSlotBarComponent : ThemedSlotBarComponent
+	public class ChipDropSlotBarComponent : PickemMeterSlotBarComponent<ChipDrop>
 	{
-		private ThemableSpriteComponent progressBarComponent;
-		
 		public ChipDropSlotBarComponent(UniversalSlotBar newParent) : base(newParent)
 		{
 		}
@@ -25,36 +17,6 @@ namespace RENNOTIA.Foundation.Slot
 		protected override string sCollectionKey
 		{
 			get { return "chip_drop_slotbar"; }
-		}
-		
-		protected override bool bDisplaying
-		{
-			get { return base.bDisplaying && SGSingleton<ChipDrop>.Instance.IsActiveForSlot(GoldFishSceneManager.Instance.iCurrentSceneID); }
-		}
-		
-		protected override void InitializeComponents()
-		{
-			progressBarComponent = (ThemableSpriteComponent)componentCollection.GetComponent("full", ThemableComponentCollection.ComponentTypes.Sprite);
-		}
-		
-		protected override void DerivedUpdate()
-		{
-			base.DerivedUpdate();
-			
-			if(componentCollection == null)
-			{
-				return;
-			}
-			
-			int iGameID = GoldFishSceneManager.Instance.iCurrentSceneID;
-			
-			ThemableComponent readyText = componentCollection.GetComponent("ready", ThemableComponentCollection.ComponentTypes.Text);
-			if(readyText != null)
-			{
-				readyText.SetEnabled(SGSingleton<ChipDrop>.Instance.IsPickemReady(iGameID));
-			}
-			
-			SetBarFill(progressBarComponent, SGSingleton<ChipDrop>.Instance.GetProgress(iGameID));
 		}
 	}
 }
