@@ -160,4 +160,29 @@ public class StartTests
 		Assert.Empty(EngineLoop.Exceptions);
 		EngineLoop.Reset();
 	}
+
+	[Fact]
+	public void ASlotDownloadCutShortIsReportedAndCancelled()
+	{
+		EngineLoop.Reset();
+		EngineLoop.LogToConsole = false;
+		string sDir = Path.Combine(Path.GetTempPath(), "starttests-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(sDir);
+		StreamingDownloader.DestinationPath = sDir + Path.DirectorySeparatorChar;
+		try
+		{
+			// A reply of three bytes, unpacked as the downloader does: the header is too short, so no worker
+			// thread starts, and the failed request is cancelled.
+			StreamingDownloader downloader = new StreamingDownloader();
+			SGMonoBehaviourSingleton<Compression>.Instance.StartCoroutine(downloader.DoDecompressToFile(new byte[] { 0x5d, 0, 0 }, "Goldfish.unity3d"));
+			Assert.True(RunUntil(delegate { return downloader.DownloadError(); }, 10.0f), "the short reply was not reported");
+			Assert.Empty(EngineLoop.Exceptions);
+		}
+		finally
+		{
+			EngineLoop.Reset();
+			StreamingDownloader.DestinationPath = null;
+			Directory.Delete(sDir, true);
+		}
+	}
 }

@@ -177,9 +177,11 @@ namespace RENNOTIA.Foundation
         
         virtual internal void Cancel()
         {
-            // Thread is null when the decompress header failed, so Abort is reached only with a
-            // started thread.
-            Thread.Abort();
+            // Thread is null when the decompress header failed: no thread was started to abort.
+            if (Thread != null)
+            {
+                Thread.Abort();
+            }
             Close();
         }
         public abstract void SetProgress(long inSize, long outSize);

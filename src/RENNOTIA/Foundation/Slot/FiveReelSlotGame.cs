@@ -330,12 +330,12 @@ namespace RENNOTIA.Foundation.Slot
 			{
 				// A title whose Init makes no reels (its data is not in the first commit) gets empty
 				// ones that show no symbols, so it loads and idles; with no strips it takes no spins
-				// (HasReelStrips).
+				// (HasReelStrips). The reels are switched off, as the bet actions set every symbol idle.
 				InitSymbolPays();
 				InitReels();
 				for(int i = 0; i < slotReels.Length; i++)
 				{
-					slotReels[i].SetAllSymbolsState(SymbolAnimStates.INVISIBLE);
+					slotReels[i].SetVisible(false);
 				}
 				SetSavedReels();
 			}
