@@ -107,6 +107,7 @@ public static class StaticClient
 	private static bool bNewPlayer = false;
 	private static bool bCheatEnabled = false;
 	private static bool bSessionStarted = false;
+	private static LogInKontagentCall pendingLogInCall = null;
 	private static float fLastActivityTime = 0;
 	#endregion
 
@@ -363,15 +364,17 @@ public static class StaticClient
 		bLoggedIn = true;
 		bCriticalInfoMissing = false;
 		playerID = settings.playerID;
-		bNewPlayer = settings.playerCreated;
+		// A log-in again within the session keeps the flag of the log-in that made the player.
+		bNewPlayer = settings.playerCreated || (bNewPlayer && !bNewSession);
 		SetABTests(settings.abtests);
 		ApplyServerURLs(settings.serverURLs);
 
 		if(guestAccount.features != null)
 			ApplyFeatures(guestAccount.features, typeof(LogInPacket));
 
+		// The login event is queued with the player info that follows, so that it carries the bankroll.
 		if(bNewSession)
-			KontagentList.Instance.Add(new LogInKontagentCall(FacebookManager.instance.HasFacebookID() ? FacebookManager.instance.GetFacebookID() : string.Empty, GetPhoneUUID()));
+			pendingLogInCall = new LogInKontagentCall(FacebookManager.instance.HasFacebookID() ? FacebookManager.instance.GetFacebookID() : string.Empty, GetPhoneUUID());
 
 		// Player info and the games list follow every log-in.
 		PersistentMonobehavior.instance.packetList.Add(new RequestPlayerInfoPacket(), true);
@@ -428,6 +431,12 @@ public static class StaticClient
 			features = playerInfo.features;
 			ApplyFeatures(playerInfo.features, typeof(RequestPlayerInfoPacket));
 			StaticAutomatedTestData.Instance.BuildTestList(playerInfo);
+		}
+
+		if(pendingLogInCall != null)
+		{
+			KontagentList.Instance.Add(pendingLogInCall);
+			pendingLogInCall = null;
 		}
 
 		GameEventDispatcher.Broadcast(new PlayerInfoUpdatedEvent(playerInfo));
@@ -590,7 +599,7 @@ public static class StaticClient
 	}
 
 	/// <summary>
-	/// A player whose account was made at this log-in and who has not spun yet.
+	/// A player whose account was made in this session and who has not spun yet.
 	/// </summary>
 	public static bool IsNewPlayer()
 	{

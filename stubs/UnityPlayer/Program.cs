@@ -19,7 +19,8 @@ options:
   --seconds S         game seconds to run (default 30)
   --frames N          run N frames instead
   --dt S              frame time (default 0.0333)
-  --fast              do not pace frames to the wall clock (default: a frame lasts at least dt)
+  --fast              do not pace frames to the wall clock (default: a frame lasts at least dt); only with --sg or
+                      --no-server: the server stand-in answers in wall-clock time
   --input FILE|TEXT   input script: 'f30 tap 512,384', 't2.5 key Space', ... (lines or ';')
   --until-scene NAME  stop once that scene has loaded
   --offline           Application.internetReachability = NotReachable
@@ -110,7 +111,7 @@ options:
 				}
 			}
 
-			EngineLoop.RealTimePacing = pace;
+			EngineLoop.RealTimePacing = pace || (server && sg == null);
 			Player player = new Player();
 			player.RandomSeed = seed;
 			GameServer.Server gameServer = null;

@@ -200,6 +200,27 @@ public class ServerPacketTests
 		}
 	}
 
+	[Fact]
+	public void NewPlayersFirstSpinIsReportedAfterTheSlotLogsInAgain()
+	{
+		using(ClientRun run = new ClientRun())
+		{
+			// The slot scene logs in again before its first spin; the player made at the first log-in stays new.
+			GoldfishSlotGame game = run.LaunchGoldfish();
+			game.bInstaSpinsEnabled = true;
+			run.Tap(1226 + 65, 674 + 44);
+			run.Settle();
+			List<KeyValuePair<string, string>> events = null;
+			Assert.True(run.RunUntil(delegate
+			{
+				run.server.WithState(delegate(GameServer.ServerApi api) { events = new List<KeyValuePair<string, string>>(api.Players[0].AnalyticsEvents); });
+				return events.Exists(delegate(KeyValuePair<string, string> e) { return e.Key == "spin_started"; });
+			}, 10.0f, ClientRun.Pace.Always));
+			Assert.Single(events.FindAll(delegate(KeyValuePair<string, string> e) { return e.Key == "spin_started_first_time"; }));
+			run.AssertNoExceptions();
+		}
+	}
+
 	private static void Hold(IAsyncResult result)
 	{
 		object[] state = (object[])result.AsyncState;
