@@ -4,7 +4,7 @@ using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot;
 
 /// <summary>
-/// The lobby scene's game: its lobby components (the level and preview tracks of slot launchers), loaded once
+/// The lobby scene's game: its lobby components (the level, quick-spin and preview tracks of slot launchers), loaded once
 /// the player and the games list are known. It sits on the "ParentObject" next to the
 /// LobbyGameController, which drives it.
 /// </summary>
@@ -25,6 +25,7 @@ public class MobileLobby : PhantomGame
 		DrawUtils.UnSetDrawRegion();
 
 		componentManager.Add(new LevelSlotTrackComponent());
+		componentManager.Add(new QuickSpinSlotTrackComponent());
 		componentManager.Add(new PreviewSlotTrackComponent());
 	}
 

@@ -417,4 +417,36 @@ public class ClientTests
 			run.AssertNoExceptions();
 		}
 	}
+
+	/// <summary>
+	/// The lobby's quick-spin track (placeholders slot2 at 378,486 and slot3 at 693,486, icons at 5,0, 280x280):
+	/// a level-1 player's locked tile opens the locked-slot popup and nothing else; at level 55 the track shows
+	/// Samurai Master (66) third, and its tile downloads and launches it.
+	/// </summary>
+	[Fact]
+	public void QuickSpinTrackOpensSlotsByLevel()
+	{
+		using(ClientRun run = new ClientRun())
+		{
+			run.RunToLobby();
+			run.Tap(378 + 5 + 140, 486 + 140);
+			run.RunFor(1.0f);
+			Assert.Equal(1, PopupManager.NumberOfPopupsInQueue());
+			Assert.Equal(SlotGameInfo.States.CanDownload, GameListManager.Instance.GetSlotGameInfo(35).state);
+			Assert.Equal("MobileLobby", EngineLoop.LoadedSceneName);
+		}
+
+		using(ClientRun run = new ClientRun())
+		{
+			run.server.Api.NewPlayerSetup = delegate(GameServer.PlayerState p) { p.Level = 55; p.TotalLifetimeSpins = 5; };
+			run.RunToLobby();
+			SlotGameInfo samurai = GameListManager.Instance.GetSlotGameInfo(66);
+			run.Tap(693 + 5 + 140, 486 + 140);
+			Assert.True(run.RunUntil(delegate { return samurai.state == SlotGameInfo.States.ReadyToPlay; }, 30.0f), "bundles not installed: " + samurai.state);
+			run.Tap(693 + 5 + 140, 486 + 140);
+			Assert.True(run.RunUntil(delegate { return EngineLoop.LoadedSceneName == "SamuraiMaster" && !EngineLoop.SceneLoadPending; }, 60.0f), "scene " + EngineLoop.LoadedSceneName);
+			Assert.Equal(66, GoldFishSceneManager.Instance.iCurrentSceneID);
+			run.AssertNoExceptions();
+		}
+	}
 }

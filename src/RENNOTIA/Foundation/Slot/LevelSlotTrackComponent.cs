@@ -20,6 +20,30 @@ namespace RENNOTIA.Foundation.Slot
 		{
 		}
 
+		/// <summary>
+		/// The theme collection that holds the track's "slot..." placeholders.
+		/// </summary>
+		protected virtual string sCollectionKey
+		{
+			get { return "level_slot_track"; }
+		}
+
+		/// <summary>
+		/// The location of the track's games and launchers.
+		/// </summary>
+		protected virtual SlotGameInfo.Locations location
+		{
+			get { return SlotGameInfo.Locations.Level; }
+		}
+
+		/// <summary>
+		/// The index of the track's first shown game among its games: the level track's index.
+		/// </summary>
+		protected virtual int GetFirstGameIndex(List<SlotGameInfo> games, int iPlaces)
+		{
+			return GameListManager.Instance.iLevelTrackIndex;
+		}
+
 		public override IEnumerator Load()
 		{
 			// The theme loads in the background after it is checked out.
@@ -31,13 +55,13 @@ namespace RENNOTIA.Foundation.Slot
 			if(theme == null)
 			{
 				// Without its theme the track shows nothing, but the lobby still loads.
-				PhantomDebug.Log(PhantomDebug.DebugLevelEnum.CRITICAL, "LevelSlotTrackComponent: no \"lobby\" theme.");
+				PhantomDebug.Log(PhantomDebug.DebugLevelEnum.CRITICAL, GetType().Name + ": no \"lobby\" theme.");
 				InitCoroutineQueue.Increment();
 				InitCoroutineQueue.EndInitCoroutine();
 				yield break;
 			}
 
-			trackComponents = theme.GetComponentCollection("level_slot_track");
+			trackComponents = theme.GetComponentCollection(sCollectionKey);
 			slotIconTextureMap = new SlotIconTextureMap();
 
 			slotPlaceholders.Clear();
@@ -64,16 +88,16 @@ namespace RENNOTIA.Foundation.Slot
 			if(trackComponents == null)
 				return;
 
-			List<SlotGameInfo> levelGames = GameListManager.Instance.GetSlotGamesInLocation(SlotGameInfo.Locations.Level);
-			int iFirstGame = GameListManager.Instance.iLevelTrackIndex;
+			List<SlotGameInfo> games = GameListManager.Instance.GetSlotGamesInLocation(location);
+			int iFirstGame = GetFirstGameIndex(games, slotPlaceholders.Count);
 
 			// Near the end of the list the track shows the last games rather than empty places.
-			if(iFirstGame + slotPlaceholders.Count > levelGames.Count)
-				iFirstGame = System.Math.Max(0, levelGames.Count - slotPlaceholders.Count);
+			if(iFirstGame + slotPlaceholders.Count > games.Count)
+				iFirstGame = System.Math.Max(0, games.Count - slotPlaceholders.Count);
 
-			for(int i = 0; i < slotPlaceholders.Count && iFirstGame + i < levelGames.Count; ++i)
+			for(int i = 0; i < slotPlaceholders.Count && iFirstGame + i < games.Count; ++i)
 			{
-				launchers.Add(new SlotGameLauncher(this, levelGames[iFirstGame + i], SlotGameInfo.Locations.Level, slotPlaceholders[i]));
+				launchers.Add(new SlotGameLauncher(this, games[iFirstGame + i], location, slotPlaceholders[i]));
 			}
 		}
 
