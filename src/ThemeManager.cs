@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
@@ -10,10 +11,16 @@ using Theming;
 /// Knows which bundle holds each UI theme, by theme key, and hands out loaded themes. A theme is
 /// loaded on its first check-out and unloaded when the last holder returns it. Every key of the
 /// default bundles that Setup unpacks is known from the start; the server and the timed
-/// promotions add or replace keys with AddTheme.
+/// promotions add or replace keys with AddTheme, and a bundle so added that is not on disk is
+/// downloaded from the asset server.
 /// </summary>
 public class ThemeManager : SGSingleton<ThemeManager>
 {
+	/// <summary>
+	/// Theme bundles have no version of their own: each is downloaded once, as this version.
+	/// </summary>
+	private const int THEME_BUNDLE_VERSION = 1;
+	
 	/// <summary>
 	/// Where one theme key points. When the key's own bundle is not on disk and bUseDefault is
 	/// set, the key's default bundle stands in.
@@ -87,6 +94,12 @@ public class ThemeManager : SGSingleton<ThemeManager>
 	/// </summary>
 	private Dictionary<string, Theme> loadedThemes = new Dictionary<string, Theme>();
 	
+	/// <summary>
+	/// Bundles being downloaded. They are not on disk until their download is done, however much
+	/// of the file is written.
+	/// </summary>
+	private List<string> downloadingBundles = new List<string>();
+	
 	ThemeManager()
 	{
 		foreach(KeyValuePair<string, string> kvp in defaultBundles)
@@ -101,7 +114,7 @@ public class ThemeManager : SGSingleton<ThemeManager>
 	/// Points sThemeKey at sBundleName, found in sBundleDirectory under persistentDataPath (empty
 	/// for persistentDataPath itself). Replaces whatever the key pointed at; themes already checked
 	/// out keep their bundle until returned. With bUseDefault, the key falls back to its default
-	/// bundle while the new one is not on disk.
+	/// bundle while the new one is not on disk. A bundle not on disk is downloaded.
 	/// </summary>
 	public void AddTheme(string sThemeKey, string sBundleName, string sBundleDirectory, bool bUseDefault)
 	{
@@ -113,6 +126,24 @@ public class ThemeManager : SGSingleton<ThemeManager>
 		
 		string sBundlePath = string.IsNullOrEmpty(sBundleDirectory) ? sBundleName : Path.Combine(sBundleDirectory, sBundleName);
 		themeInfos[sThemeKey] = new ThemeInfo(sThemeKey, sBundlePath, bUseDefault);
+		
+		if(!downloadingBundles.Contains(sBundlePath) && !BundleOnDisk(sBundlePath))
+		{
+			downloadingBundles.Add(sBundlePath);
+			SGMonoBehaviourSingleton<Compression>.Instance.StartCoroutine(DownloadBundle(sBundlePath));
+		}
+	}
+	
+	/// <summary>
+	/// Fetches a theme's bundle from the asset server with StreamingDownloader, as the slots'
+	/// bundles are fetched. A failed download is tried again when the theme is next added.
+	/// </summary>
+	private IEnumerator DownloadBundle(string sBundleName)
+	{
+		StreamingDownloader downloader = new StreamingDownloader();
+		yield return SGMonoBehaviourSingleton<Compression>.Instance.StartCoroutine(downloader.VersionedDownloadCoroutine(StaticClient.GetAssetServerURL(), "/", sBundleName, THEME_BUNDLE_VERSION, 0));
+		
+		downloadingBundles.Remove(sBundleName);
 	}
 	
 	/// <summary>
@@ -196,14 +227,20 @@ public class ThemeManager : SGSingleton<ThemeManager>
 	}
 	
 	/// <summary>
-	/// Bundles already loaded count as present. A bundle is a file where StreamingDownloader
-	/// writes them; in the editor it is a folder under Assets/Resources, as Theme reads it there.
+	/// Bundles already loaded count as present, bundles being downloaded do not. A bundle is a
+	/// file where StreamingDownloader writes them; in the editor it is a folder under
+	/// Assets/Resources, as Theme reads it there.
 	/// </summary>
 	private bool BundleOnDisk(string sBundleName)
 	{
 		if(loadedThemes.ContainsKey(sBundleName))
 		{
 			return true;
+		}
+		
+		if(downloadingBundles.Contains(sBundleName))
+		{
+			return false;
 		}
 		
 		if(StaticConfig.bInEditor)

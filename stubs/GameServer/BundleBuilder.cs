@@ -8,10 +8,10 @@ using SharpCompress.Compressors.LZMA;
 namespace GameServer
 {
 	/// <summary>
-	/// Makes the slot bundles the server hands out. The slots' art is not part of this project, so a
-	/// bundle holds no assets: it is an empty bundle archive, packed the way the client's
-	/// StreamingDownloader unpacks downloads (an LZMA stream: 5 property bytes, the unpacked size as
-	/// 8 little-endian bytes, then the coded data).
+	/// Makes the bundles the server hands out. The art is not part of this project, so a slot
+	/// bundle holds no assets and a theme bundle only text files: a bundle archive, packed the way
+	/// the client's StreamingDownloader unpacks downloads (an LZMA stream: 5 property bytes, the
+	/// unpacked size as 8 little-endian bytes, then the coded data).
 	/// </summary>
 	public static class BundleBuilder
 	{
@@ -24,6 +24,27 @@ namespace GameServer
 			{
 				using(ZipArchive zip = new ZipArchive(archive, ZipArchiveMode.Create, true))
 				{
+				}
+				return archive.ToArray();
+			}
+		}
+
+		/// <summary>
+		/// An archive of text files, given as file name, text, file name, text...
+		/// </summary>
+		public static byte[] TextBundle(string[] files)
+		{
+			using(MemoryStream archive = new MemoryStream())
+			{
+				using(ZipArchive zip = new ZipArchive(archive, ZipArchiveMode.Create, true))
+				{
+					for(int i = 0; i + 1 < files.Length; i += 2)
+					{
+						using(StreamWriter writer = new StreamWriter(zip.CreateEntry(files[i]).Open()))
+						{
+							writer.Write(files[i + 1]);
+						}
+					}
 				}
 				return archive.ToArray();
 			}

@@ -18,6 +18,12 @@ namespace GameServer
 		public int Multiplier;
 		public int LevelModulus;
 		public string Bundle;
+
+		/// <summary>
+		/// The bundle of the promotion's popup, and whether the popup was sent.
+		/// </summary>
+		public string Popup;
+		public bool PopupSent;
 	}
 
 	/// <summary>
@@ -67,6 +73,11 @@ namespace GameServer
 
 		public bool CheatsEnabled;
 		public bool ExceptionLog;
+
+		/// <summary>
+		/// The length of the double experience promotion a new player starts with.
+		/// </summary>
+		public int XpPromotionSeconds = 3600;
 
 		/// <summary>
 		/// Game ID to the end of its timed unlock.
@@ -152,9 +163,16 @@ namespace GameServer
 			AbTests["TimedPromotion"] = "A";
 			AbTests["BetTrack"] = "0";
 
-			// A new player starts with an hour of double experience.
+			StartPromotions(now);
+		}
+
+		/// <summary>
+		/// A new player starts with XpPromotionSeconds of double experience.
+		/// </summary>
+		public void StartPromotions(DateTime now)
+		{
 			Promotions.Clear();
-			Promotions["xp_multiplier"] = new Promotion { Key = "xp_multiplier", Ends = now.AddSeconds(3600), DurationSeconds = 3600, Multiplier = 2, LevelModulus = 0, Bundle = "TPSXPMultiplier.unity3d" };
+			Promotions["xp_multiplier"] = new Promotion { Key = "xp_multiplier", Ends = now.AddSeconds(XpPromotionSeconds), DurationSeconds = XpPromotionSeconds, Multiplier = 2, LevelModulus = 0, Bundle = "TPSXPMultiplier.unity3d", Popup = "TPSXPMultiplierPopup.unity3d" };
 		}
 
 		/// <summary>
@@ -205,10 +223,21 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>
+		/// The promotions are for the players in a group of the "TimedPromotion" test, not in its
+		/// control group, as the client reads the groups.
+		/// </summary>
+		public bool InPromotionGroup()
+		{
+			string group;
+			return AbTests.TryGetValue("TimedPromotion", out group)
+				&& Array.IndexOf(new string[] { "", "0", "false", "off", "control" }, group.Trim().ToLowerInvariant()) < 0;
+		}
+
 		public int XpMultiplier(DateTime now)
 		{
 			Promotion promotion;
-			if(Promotions.TryGetValue("xp_multiplier", out promotion) && promotion.Ends > now)
+			if(InPromotionGroup() && Promotions.TryGetValue("xp_multiplier", out promotion) && promotion.Ends > now)
 				return Math.Max(1, promotion.Multiplier);
 
 			return 1;

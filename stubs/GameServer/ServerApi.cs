@@ -160,7 +160,11 @@ namespace GameServer
 			PlayerState player = new PlayerState(FirstPlayerId + Players.Count, now);
 			Players.Add(player);
 			if(NewPlayerSetup != null)
+			{
 				NewPlayerSetup(player);
+				// The promotions start again, with the length the setup may have given them.
+				player.StartPromotions(now);
+			}
 			return player;
 		}
 
@@ -366,6 +370,46 @@ namespace GameServer
 		}
 
 		/// <summary>
+		/// A running promotion's popup goes once to a player of the promotions' group, with the
+		/// first spin reply that carries the promotion.
+		/// </summary>
+		private JArray PopupsJson(PlayerState player)
+		{
+			JArray popups = new JArray();
+			foreach(Promotion promotion in player.Promotions.Values)
+			{
+				if(promotion.Popup != null && !promotion.PopupSent && player.InPromotionGroup())
+				{
+					popups.Add(new JObject { { "asset_bundle", promotion.Popup }, { "promotion_key", promotion.Key } });
+					promotion.PopupSent = true;
+				}
+			}
+			return popups;
+		}
+
+		/// <summary>
+		/// The promotions' theme bundles, blank art, with only what the client looks up in them:
+		/// the experience multiplier's slot bar part ("slot_bar": the "multiplier" text, whose
+		/// "text_multiplier" wording takes the multiplier, and the "timer" placeholder and text) and
+		/// its popup ("timed_promotion_popup": the "timer" text and the "close" button). Each is a
+		/// file name and its text.
+		/// </summary>
+		private static readonly Dictionary<string, string[]> PromotionBundles = new Dictionary<string, string[]>
+		{
+			{ "TPSXPMultiplier.unity3d", new string[]
+				{
+					"slot_bar_coordinates.txt", "1366,768\ntext_multiplier,1080,6,110,32\nplaceholder_timer,1200,6,156,32\ntext_timer,1200,6,156,32\n",
+					"slot_bar_text.txt", "text_multiplier,{0}X XP\n"
+				}
+			},
+			{ "TPSXPMultiplierPopup.unity3d", new string[]
+				{
+					"timed_promotion_popup_coordinates.txt", "1366,768\ntext_timer,383,440,600,50\nbutton_close,958,194,60,60\n"
+				}
+			}
+		};
+
+		/// <summary>
 		/// Tournaments run for an hour each, from the top of every hour; the score is the credits
 		/// the player won in the running one (sent in hundredths, as the client divides by 100).
 		/// </summary>
@@ -511,7 +555,9 @@ namespace GameServer
 
 		private ApiResponse Bundle(string[] segments, string path)
 		{
-			// bundles/<folder>/<bundle name>.<version>.7z
+			// bundles/<folder>/<bundle name>.<version>.7z, or bundles/<promotion bundle name>.<version>.7z
+			if(segments.Length == 2)
+				return PromotionBundle(segments[1], path);
 			if(segments.Length != 3)
 				return ApiResponse.NotFound(path);
 
@@ -524,6 +570,21 @@ namespace GameServer
 			response.ContentType = "application/octet-stream";
 			response.Body = PackedBundle();
 			return response;
+		}
+
+		private ApiResponse PromotionBundle(string file, string path)
+		{
+			foreach(KeyValuePair<string, string[]> bundle in PromotionBundles)
+			{
+				if(file.StartsWith(bundle.Key + ".", StringComparison.Ordinal) && file.EndsWith(".7z", StringComparison.Ordinal))
+				{
+					ApiResponse response = new ApiResponse();
+					response.ContentType = "application/octet-stream";
+					response.Body = BundleBuilder.Pack(BundleBuilder.TextBundle(bundle.Value));
+					return response;
+				}
+			}
+			return ApiResponse.NotFound(path);
 		}
 
 		private byte[] PackedBundle()
@@ -716,7 +777,7 @@ namespace GameServer
 				{ "abtests", JObject.FromObject(player.AbTests) },
 				{ "tournament", tournament },
 				{ "promo_slots", PromoSlot(player, now) },
-				{ "features", new JObject { { "timed_promotions", new JObject { { "promotions", PromotionsJson(player, now) }, { "popups", new JArray() } } } } }
+				{ "features", new JObject { { "timed_promotions", new JObject { { "promotions", PromotionsJson(player, now) }, { "popups", PopupsJson(player) } } } } }
 			};
 
 			JArray spinPots = JackpotsJson(gameId);
