@@ -209,4 +209,38 @@ public class HydraEngineTests
 			Assert.Empty(EngineLoop.Exceptions);
 		}
 	}
+
+	/// <summary>
+	/// What Samurai Master's slot bar sends: bet up, then max bet, each spin reaching the server as its spin data;
+	/// the pays open, turn a page and go back to the game, which spins again; the lobby button cashes out to the
+	/// lobby.
+	/// </summary>
+	[Fact]
+	public void SamuraiMaster_SlotBar_ChangesTheBetShowsItsPaysAndCashesOutToTheLobby()
+	{
+		using(SlotSession session = SlotSession.Open(SAMURAI_MASTER, null))
+		{
+			SlotEventDispatcher.Broadcast(new SlotEventRequestBetIncrementExternal());
+			session.Spin(1, SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL);
+			Assert.Equal(2, session.Events<SlotEventSpinStarted>()[0].creditsPerLine);
+			Assert.Equal(session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine, session.server.Player.Credits);
+
+			session.Spin(2, SlotEventTypes.REQUEST_MAX_BET_EXTERNAL);
+			SlotEventSpinStarted maxBet = session.Events<SlotEventSpinStarted>()[0];
+			Assert.True(maxBet.creditsPerLine > 2);
+			Assert.Equal(maxBet.maxBetAmount, maxBet.totalBetAmount);
+			Assert.Equal(session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine, session.server.Player.Credits);
+
+			SlotEventDispatcher.Broadcast(new SlotEventRequestPayglassExternal());
+			SlotEventDispatcher.Broadcast(new SlotEventRequestPayglassNextPageExternal());
+			SlotEventDispatcher.Broadcast(new SlotEventRequestPayglassReturnToGameExternal());
+			session.Spin(3, SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL);
+			Assert.Equal(maxBet.totalBetAmount, session.Events<SlotEventSpinStarted>()[0].totalBetAmount);
+
+			SlotEventDispatcher.Broadcast(new SlotEventDoCashout());
+			Assert.True(SlotSession.Until(delegate { return EngineLoop.LoadedSceneName == "MobileLobby"; }, 300), "the cash-out did not go back to the lobby");
+			Assert.Equal(session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine, session.server.Player.Credits);
+			Assert.Empty(EngineLoop.Exceptions);
+		}
+	}
 }

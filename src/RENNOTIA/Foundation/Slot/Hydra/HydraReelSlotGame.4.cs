@@ -454,7 +454,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		#region Slot events
 
 		/// <summary>
-		/// Follows what the host and the slot bar send: money, spins, bets, paycharts, cheats.
+		/// Follows what the host and the slot bar send: money, cash-out, spins, bets, paycharts, cheats.
 		/// </summary>
 		public virtual void AddSlotEventListeners()
 		{
@@ -463,6 +463,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 				pSlotCelebrationManager.AddSlotEventListeners();
 			}
 			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.INSERT_MONEY, HandleInsertMoney);
+			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.DO_CASHOUT, HandleDoCashout);
 			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.SPIN_STARTED, HandleSpinStarted);
 			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.SHOW_WINNING_LINE, HandleShowWinningLine);
 			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL, HandleRequestRepeatBet);
@@ -488,6 +489,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		public virtual void RemoveSlotEventListeners()
 		{
 			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.INSERT_MONEY, HandleInsertMoney);
+			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.DO_CASHOUT, HandleDoCashout);
 			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.SPIN_STARTED, HandleSpinStarted);
 			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.SHOW_WINNING_LINE, HandleShowWinningLine);
 			SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL, HandleRequestRepeatBet);
@@ -525,6 +527,16 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			bDreamWorld = pMoney.bDreamWorldOdds;
 			m_bShowAsCash = pMoney.bShowAsCash;
 			BroadcastDashInfo(true);
+		}
+
+		/// <summary>
+		/// The slot bar or a QA step cashes out: CASH_OUT tells the host how many credits leave the
+		/// machine and whether the player leaves the slot.
+		/// </summary>
+		protected void HandleDoCashout(SlotEvent e)
+		{
+			SlotEventDoCashout pCashout = (SlotEventDoCashout)e;
+			SlotEventDispatcher.Broadcast(new SlotEventCashOut(m_iCredits, pCashout.bDoLeaveSlot));
 		}
 
 		/// <summary>

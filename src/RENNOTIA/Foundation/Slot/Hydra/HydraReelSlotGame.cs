@@ -195,7 +195,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			m_eBonusPhase = BONUS_PHASE_NONE;
 			m_iLinesPerBet = 1;
 			m_iBetPerLine = 1;
-			m_iMaxBetPerLine = 1;
+			m_iMaxBetPerLine = 100;
 			m_eCurrentDenomination = (int)SlotMachineDenominations.PENNY;
 			bAllowLineChanging = true;
 		}

@@ -20,6 +20,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SamuraiMaster
 		private const int MATH_SYMBOL_BONUS = 42;
 		private const int MATH_SYMBOL_FIRST_PAYING = 8;
 		private const int NUMBER_OF_PAYLINES = 40;
+		private const int NUMBER_OF_HELP_PAGES = 2;
 		/// <summary>
 		/// How long the free spins total stays up before the game goes on (ms).
 		/// </summary>
@@ -182,6 +183,20 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SamuraiMaster
 		{
 			base.InitCelebrations();
 			pSlotCelebrationManager.InitFreeSpinSamples(assetMap_SamuraiMaster.pSample_GoldenSamuraiFreespinMusic, null, null);
+		}
+
+		/// <summary>
+		/// The pays pages, HelpScreen_01 and on in its bundle; their art is not in this project,
+		/// so they draw blank.
+		/// </summary>
+		public override void InitPaycharts()
+		{
+			base.InitPaycharts();
+
+			for (int i = 0; i < NUMBER_OF_HELP_PAGES; i++)
+			{
+				m_pPaychartObject.AddPaychartPage(assetMap_SamuraiMaster.GetPhantomTextureFromJSON("HelpScreen_0" + (i + 1)));
+			}
 		}
 
 		/// <summary>
