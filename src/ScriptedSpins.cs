@@ -4,8 +4,8 @@ using RENNOTIA.Foundation.Slot;
 /// <summary>
 /// Scripted first spins of a new player in the Goldfish slot, for players in the "ScriptedSpins"
 /// A/B test. It follows the player's paid spins until the script's length is reached. The script
-/// itself (the reel stops each scripted spin lands on) is title data that is not in the first
-/// commit, so the spins it follows play from the game's own reel strips.
+/// itself (the reel stops each scripted spin lands on) is title data that is not in this
+/// project, so the spins it follows play from the game's own reel strips.
 /// </summary>
 public class ScriptedSpins
 {

@@ -19,8 +19,8 @@ namespace UnityPlayer
 		}
 
 		/// <summary>
-		/// Every scene of GoldFishSceneManager.SlotScenes (game ID in the comment), then the slot controllers of the
-		/// first commit that the scene manager names no scene for: they have no lobby icon and so no game ID, and
+		/// Every scene of GoldFishSceneManager.SlotScenes (game ID in the comment), then the slot controllers of this
+		/// project that the scene manager names no scene for: they have no lobby icon and so no game ID, and
 		/// are opened by scene name only.
 		/// </summary>
 		private void AddSlotScenes()

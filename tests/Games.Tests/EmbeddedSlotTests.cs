@@ -12,7 +12,7 @@ using RENNOTIA.Foundation.Slot.JewelsOfTheNight;
 /// <summary>
 /// An embeddable slot (SGSlotGameController&lt;T&gt;) in the player's --sg shell: one object with the game and its
 /// controller, the shell's SlotInterface handed in, the loop run and an input script. None of the ten embeddable
-/// slots has its reel strips and pays in the first commit; Jewels of the Night goes furthest (it loads on the
+/// slots has its reel strips and pays in this project; Jewels of the Night goes furthest (it loads on the
 /// five-reel engine and idles, taking no spin; the Hydra ones never finish loading without their math), and its
 /// controller switches its view on free spins.
 /// </summary>

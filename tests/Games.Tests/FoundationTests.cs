@@ -98,7 +98,7 @@ public class FoundationTests
 	}
 
 	/// <summary>
-	/// RotatingMessageQueue (no owner in the first commit): of two messages in one region the first shows for the
+	/// RotatingMessageQueue (no owner in this project): of two messages in one region the first shows for the
 	/// display time, fades out, then the second fades in and shows, and round again; removing one leaves the
 	/// other showing whole.
 	/// </summary>

@@ -8,7 +8,7 @@ using RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SamuraiMaster;
 
 /// <summary>
 /// The Hydra engine (HydraReelSlotGame, its reel sets and the G+ family) through Samurai Master in its scene: of
-/// the Hydra titles only SamuraiMaster96Percent has its strips and pays in the first commit (the others read theirs
+/// the Hydra titles only SamuraiMaster96Percent has its strips and pays in this project (the others read theirs
 /// from math text assets that are not in it). Stops, lines, free spins and credits are worked out from its strips
 /// and pays.
 /// </summary>

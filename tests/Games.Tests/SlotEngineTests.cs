@@ -717,7 +717,7 @@ public class SlotEngineTests
 				Assert.Equal(spin == 0 ? 0 : 2, positions);
 			}
 
-			// The cabinet's payline shapes are not in the first commit, so no line pays: the round costs one bet.
+			// The cabinet's payline shapes are not in this project, so no line pays: the round costs one bet.
 			Assert.False(SlotUtilityFunctions.HasPaylineShape(0, type));
 			Assert.Equal(before - spins[0].totalBetAmount, session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine);
 			Assert.Equal(imageOf, SlotSession.ImageOfEachSymbol(strips, SlotSession.Strips(game.GetSlotReels())));

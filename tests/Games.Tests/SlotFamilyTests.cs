@@ -4,7 +4,7 @@ using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Hydra;
 
 /// <summary>
-/// The engine families whose titles have no math data in the first commit. The families with a title whose math
+/// The engine families whose titles have no math data in this project. The families with a title whose math
 /// is in the tree are played through their scenes in SlotEngineTests (OBDEREL classic: Goldfish; OBDEREL money
 /// burst: Jungle Wild II) and HydraEngineTests (Hydra G+ 5x3: Samurai Master). Each title here is opened in its
 /// scene as the lobby opens it, must load without a fault, and must refuse a spin: no reel strips (five-reel) or

@@ -328,7 +328,7 @@ namespace RENNOTIA.Foundation.Slot
 			Init();
 			if(slotReels == null)
 			{
-				// A title whose Init makes no reels (its data is not in the first commit) gets empty
+				// A title whose Init makes no reels (its data is not in this project) gets empty
 				// ones that show no symbols, so it loads and idles; with no strips it takes no spins
 				// (HasReelStrips). The reels are switched off, as the bet actions set every symbol idle.
 				InitSymbolPays();
@@ -990,7 +990,7 @@ namespace RENNOTIA.Foundation.Slot
 		}
 
 		/// <summary>
-		/// Every reel has a strip. A title whose strips are not in the first commit loads but
+		/// Every reel has a strip. A title whose strips are not in this project loads but
 		/// takes no spins.
 		/// </summary>
 		public bool HasReelStrips()

@@ -13,7 +13,7 @@ namespace RENNOTIA.Foundation.Slot
 		public static bool CONFIG_bUseChangeDenomButton = true;
 		/// <summary>
 		/// Hosts set these two for the colossal frame art and its heat meter. The colossal titles
-		/// that draw them are not in the first commit, so nothing in this base reads them.
+		/// that draw them are not in this project, so nothing in this base reads them.
 		/// </summary>
 		public static bool CONFIG_bDisplayColossalUI = true;
 		public static bool CONFIG_bDisplayInvertedHeatMeter = false;

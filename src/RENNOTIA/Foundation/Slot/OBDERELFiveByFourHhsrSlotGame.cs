@@ -5,7 +5,7 @@ namespace RENNOTIA.Foundation.Slot
 	/// on and off from the slot bar (REQUEST_HOTHOT_EXTERNAL) while placing bets, and with
 	/// ActivateHHSROnMaxBet a max bet turns it on. The mode is reported to the slot bar in the
 	/// dashboard info each frame. The respin feature itself belongs to the titles, whose data is
-	/// not in the first commit.
+	/// not in this project.
 	/// </summary>
 	public abstract class OBDERELFiveByFourHhsrSlotGame : OBDERELFiveByFourSlotGame
 	{

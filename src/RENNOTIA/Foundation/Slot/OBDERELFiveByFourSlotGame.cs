@@ -18,8 +18,8 @@ namespace RENNOTIA.Foundation.Slot
 		public new static bool denomFixedAtOneCent = false;
 		/// <summary>
 		/// Asks for the super and mega big wins to be shown as still art. Hosts set it; the 5x4
-		/// titles whose super and mega big-win animations would read it are not in the first
-		/// commit, so nothing in this base reads it.
+		/// titles whose super and mega big-win animations would read it are not in this
+		/// project, so nothing in this base reads it.
 		/// </summary>
 		public static bool CONFIG_StaticSuperAndMegaBigWin = false;
 

@@ -8,8 +8,8 @@ namespace RENNOTIA.Foundation.Slot
 	{
 		/// <summary>
 		/// Asks the win-it-again cash-out to wait for the server's answer before it leaves the
-		/// machine. Hosts set it; the win-it-again titles, whose cash-out reads it, are not in the
-		/// first commit, so nothing in this base reads it.
+		/// machine. Hosts set it; the win-it-again titles, whose cash-out reads it, are not in this
+		/// project, so nothing in this base reads it.
 		/// </summary>
 		public static bool waitForServerOnWinItAgainCashout = false;
 

@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot
 {
 	/// <summary>
 	/// Eighty paylines over six reels of four rows. Its title data (the line shapes and colours)
-	/// is not in the first commit, so it defines no lines; titles on it set their own colours.
+	/// is not in this project, so it defines no lines; titles on it set their own colours.
 	/// </summary>
 	public class PaylineConfiguration_80_Lines_Blade_6x4 : PaylineConfiguration
 	{

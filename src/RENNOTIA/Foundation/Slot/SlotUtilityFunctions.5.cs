@@ -187,7 +187,7 @@ namespace RENNOTIA.Foundation.Slot
 		/// <summary>
 		/// True when the layout has a shape for this payline. Only the custom classic paylines a
 		/// game sets (SetCustomClassicPaylineShapes) exist; the fixed payline tables of the other
-		/// layouts are not in the first commit.
+		/// layouts are not in this project.
 		/// </summary>
 		public static bool HasPaylineShape(int payline, SlotTypes slotType)
 		{
@@ -239,7 +239,7 @@ namespace RENNOTIA.Foundation.Slot
 
 		#region OBDEREL case buttons
 
-		// The OBDEREL case button geometry of the layouts is not in the first commit, so every
+		// The OBDEREL case button geometry of the layouts is not in this project, so every
 		// layout gets empty rects, as the other button-rect functions give unlisted layouts: the
 		// buttons are not drawn or touched, and their key binds still work.
 

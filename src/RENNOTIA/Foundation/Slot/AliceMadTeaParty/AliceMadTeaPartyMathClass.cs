@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 {
 	/// <summary>
 	/// Math base of Alice's Mad Tea Party. The title's math (reel strips, pays, stop weights and
-	/// the pick and multiplier tables) is not in the first commit, and no percentage class fills
+	/// the pick and multiplier tables) is not in this project, and no percentage class fills
 	/// this base; it holds only what AliceMadTeaPartySlotGame asks of its math model.
 	/// </summary>
 	public abstract class AliceMadTeaPartyMathClass : PhantomMathModel

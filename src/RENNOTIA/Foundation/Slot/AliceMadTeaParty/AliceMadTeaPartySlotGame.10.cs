@@ -1,10 +1,10 @@
 namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 {
 	/// <summary>
-	/// The members of the game that the other parts use and no first-commit part holds: the
+	/// The members of the game that the other parts use and no part of this project holds: the
 	/// free-spin pick prizes by their FS_PRIZE_ names, the Mad Hatter and Queen state names, the
-	/// Mad Hatter prize draws and the super mad respin pick. The respin round itself is not in the
-	/// first commit.
+	/// Mad Hatter prize draws and the super mad respin pick. The respin round itself is not in this
+	/// project.
 	/// </summary>
 	public partial class AliceMadTeaPartySlotGame : OBDERELFiveReelSlotGame
 	{

@@ -1,8 +1,8 @@
-// The title data of Eye of Horus (reel strips, pays, art, bonus rounds) is not in the first commit.
+// The title data of Eye of Horus (reel strips, pays, art, bonus rounds) is not in this project.
 namespace RENNOTIA.Foundation.Slot.EyeOfHorus
 {
 	/// <summary>
-	/// Eye of Horus on the OBDEREL five-reel engine. The title's data is not in the first commit, so this is
+	/// Eye of Horus on the OBDEREL five-reel engine. The title's data is not in this project, so this is
 	/// the thinnest class its controller needs: the game loads on its family's base and holds the
 	/// math model the controller hands it, which has no strips to spin.
 	/// </summary>

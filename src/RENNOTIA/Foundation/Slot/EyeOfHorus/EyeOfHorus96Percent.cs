@@ -1,9 +1,9 @@
-// The title data of Eye of Horus (reel strips, pays and floating-wild weight tables) is not in the first commit.
+// The title data of Eye of Horus (reel strips, pays and floating-wild weight tables) is not in this project.
 namespace RENNOTIA.Foundation.Slot.EyeOfHorus
 {
 	/// <summary>
 	/// The 96% math the Eye of Horus controllers give their game. The title's strips, pays and
-	/// weight tables are not in the first commit, so the reels get no strip and the pays stay 0.
+	/// weight tables are not in this project, so the reels get no strip and the pays stay 0.
 	/// </summary>
 	public class EyeOfHorus96Percent : EyeOfHorusMathClass
 	{

@@ -6,7 +6,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 	/// The gold fish prizes (5, 8, 10, 15 and 20 free spins) and multipliers (2, 3, 5, 7 and 10)
 	/// are the ones GoldfishSlotGame shows. The other prize tables (green fish bubbles, red fish
 	/// starting values and fish actions, blue fish spins, purple fish values, fish food grid) are
-	/// not in the first commit: they start empty, and an empty table draws no prize (0, or no
+	/// not in this project: they start empty, and an empty table draws no prize (0, or no
 	/// action at all).
 	/// </summary>
 	public abstract class GoldfishMathClass : PhantomMathModel
@@ -23,12 +23,12 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 		protected int[] iGoldFishPrizes = new int[] { 5, 8, 10, 15, 20 };
 		/// <summary>
 		/// Multipliers of the gold fish free spins, the ones the game has art for. Their weights are
-		/// not in the first commit, so each is equally likely.
+		/// not in this project, so each is equally likely.
 		/// </summary>
 		protected PhantomWeightTable pwtGoldFishMultipliers = new PhantomWeightTable();
 
 		/// <summary>
-		/// Prize tables whose title data is not in the first commit; they stay empty.
+		/// Prize tables whose title data is not in this project; they stay empty.
 		/// iGreenFishPrizeValues lists the nine bubble values (one may be GREEN_FISH_AWARD_ALL),
 		/// iRedFishStartingValues the three starting prizes, and the red fish action tables the
 		/// fish (Symbols) that kiss after the pick with the line-bet multiple each adds.

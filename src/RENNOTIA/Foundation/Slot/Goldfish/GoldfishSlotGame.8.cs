@@ -3,21 +3,21 @@ using UnityEngine;
 namespace RENNOTIA.Foundation.Slot.Goldfish
 {
 	/// <summary>
-	/// The members the other GoldfishSlotGame parts use but that the first commit does not hold:
+	/// The members the other GoldfishSlotGame parts use but that this project does not hold:
 	/// the fields of the five fish bonuses and the fish food bonus, the bonus ids, the life-cycle
 	/// overrides that plug Goldfish96Percent (through GoldfishMathClass) into the five-reel engine,
 	/// and the dispatch of the bonus rounds by id.
 	///
-	/// What the first commit holds and what it does not:
+	/// What this project holds and what it does not:
 	/// - The base game plays: reel strips and pays come from Goldfish96Percent, the 25 payline
 	///   shapes from SetCustomGameSettings, the scatter pays from SetScatterPayout.
-	/// - The rule that picks which fish feature a spin triggers is not in the first commit, so no
+	/// - The rule that picks which fish feature a spin triggers is not in this project, so no
 	///   spin triggers one, and the fish rounds (gold fish free spins, blue fish free spins, green
 	///   and purple fish picks, the red fish round) wait for it.
-	/// - The fish food bonus (ids 15 to 18) has only its graphics and reset in the first commit:
+	/// - The fish food bonus (ids 15 to 18) has only its graphics and reset in this project:
 	///   its rounds end at once and its pick buttons stay disabled.
-	/// - The screen positions of the fish food layout (the Get*MidPos functions) are not in the
-	///   first commit: they are a plain grid here (sidebar of fish on the left, 5 x 5 food on the
+	/// - The screen positions of the fish food layout (the Get*MidPos functions) are not in this
+	///   project: they are a plain grid here (sidebar of fish on the left, 5 x 5 food on the
 	///   right, turtles in a row).
 	/// </summary>
 	public partial class GoldfishSlotGame : OBDERELFiveReelSlotGame
@@ -46,7 +46,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 		protected const int GOLDFISH_BONUS_GOLD_TALLY = 3;
 		/// <summary>
 		/// The gold fish multiplier bubble (InitGoldSpinMultiplier / UpdateGoldSpinMultiplier).
-		/// The first commit has the round but not its queueing; it is queued after the first gold
+		/// This project has the round but not its queueing; it is queued after the first gold
 		/// free spin lands, before that spin pays, so every gold free spin pays with it.
 		/// </summary>
 		protected const int GOLDFISH_BONUS_GOLD_MULTIPLIER = 4;
@@ -137,7 +137,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 
 		/// <summary>
 		/// Consolation prizes (times the line bet) of gold and blue fish free spins that win
-		/// nothing. Their values are not in the first commit: 0, no consolation is paid.
+		/// nothing. Their values are not in this project: 0, no consolation is paid.
 		/// </summary>
 		protected int iGoldFishConsolationPrize = 0;
 		protected int iBlueFishConsolationPrize = 0;
@@ -602,7 +602,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 		}
 
 		/// <summary>
-		/// The cheat overlays of the fish food picks are not in the first commit; only their
+		/// The cheat overlays of the fish food picks are not in this project; only their
 		/// list is made here.
 		/// </summary>
 		private void InitCheatGraphics()
@@ -732,7 +732,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 					InitGoldSpinMultiplier();
 					break;
 				case GOLDFISH_BONUS_RED:
-					// The first commit's InitRedFishBonus is empty: the state machine of
+					// This project's InitRedFishBonus is empty: the state machine of
 					// UpdateRedFishBonus is started here, at the drop-in wait.
 					m_eRedBonusState = RedFishBonusStates.DropInFish;
 					mathModel.ShuffleRedFishPrizeValues();
@@ -752,7 +752,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 					InitGreenFishBonus();
 					break;
 				default:
-					// The fish food rounds are not in the first commit.
+					// The fish food rounds are not in this project.
 					CheckPayoutStatus();
 					break;
 			}
@@ -880,7 +880,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 
 		#region Fish food layout and picks
 
-		// Fish food screen layout (not in the first commit): a sidebar of six rows on the left
+		// Fish food screen layout (not in this project): a sidebar of six rows on the left
 		// (the five fish and the turtle), the 5 x 5 food grid on the right, meters under it.
 		private const float FISHFOOD_SIDEBAR_X = 0.14f;
 		private const float FISHFOOD_SIDEBAR_TOP = 0.14f;
@@ -948,17 +948,17 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 		}
 
 		/// <summary>
-		/// The fish food round is not in the first commit; its pick buttons are never enabled,
+		/// The fish food round is not in this project; its pick buttons are never enabled,
 		/// and a pick that still arrives is ignored.
 		/// </summary>
 		private void HandleFishFoodPick(ButtonEvent e)
 		{
-			PhantomDebug.Log(PhantomDebug.DebugLevelEnum.TESTING, "Goldfish: fish food pick ignored (the round is not in the first commit)");
+			PhantomDebug.Log(PhantomDebug.DebugLevelEnum.TESTING, "Goldfish: fish food pick ignored (the round is not in this project)");
 		}
 
 		private void HandleTurtlePick(ButtonEvent e)
 		{
-			PhantomDebug.Log(PhantomDebug.DebugLevelEnum.TESTING, "Goldfish: turtle pick ignored (the round is not in the first commit)");
+			PhantomDebug.Log(PhantomDebug.DebugLevelEnum.TESTING, "Goldfish: turtle pick ignored (the round is not in this project)");
 		}
 
 		#endregion

@@ -1,8 +1,8 @@
-// Nothing of Hot Molten Money but its controller is in the first commit: no asset map, math, reel strips, pays or art.
+// Nothing of Hot Molten Money but its controller is in this project: no asset map, math, reel strips, pays or art.
 namespace RENNOTIA.Foundation.Slot.HotMoltenMoney
 {
 	/// <summary>
-	/// Hot Molten Money, an OBDEREL five-reel game. The first commit has only its controller, so this is the
+	/// Hot Molten Money, an OBDEREL five-reel game. This project has only its controller, so this is the
 	/// thinnest class the controller needs: the family's base, loading as a blank placeholder.
 	/// </summary>
 	public class HotMoltenMoneySlotGame : OBDERELFiveReelSlotGame

@@ -57,7 +57,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		/// </summary>
 		public PhantomMathModel mathModel;
 		/// <summary>
-		/// The math could not be loaded (its data is not in the first commit): the game shows
+		/// The math could not be loaded (its data is not in this project): the game shows
 		/// nothing and refuses spins.
 		/// </summary>
 		protected bool bMathIsBlank;
@@ -255,7 +255,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 		/// <summary>
 		/// Builds the game once its art and math are loaded. A game whose math data is missing
-		/// (not in the first commit) logs it and never finishes loading: its host keeps the
+		/// (not in this project) logs it and never finishes loading: its host keeps the
 		/// loading screen and runs none of the title's frame code on objects never built.
 		/// </summary>
 		protected virtual void OnAllAssetMapsLoaded()
@@ -282,7 +282,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			if (IsMathBlank())
 			{
 				bMathIsBlank = true;
-				Debug.LogWarning(GetSlotName() + ": the math data of this game is not in the first commit; the game does not finish loading");
+				Debug.LogWarning(GetSlotName() + ": the math data of this game is not in this project; the game does not finish loading");
 				return;
 			}
 

@@ -72,7 +72,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 			if (bBlank)
 			{
-				Debug.Log("MathLoader: " + sName + ": math data not in the first commit.");
+				Debug.Log("MathLoader: " + sName + ": math data not in this project.");
 			}
 		}
 

@@ -1,8 +1,8 @@
-// The title data of Jewels of the Night (reel strips, pays, art, bonus rounds) is not in the first commit.
+// The title data of Jewels of the Night (reel strips, pays, art, bonus rounds) is not in this project.
 namespace RENNOTIA.Foundation.Slot.JewelsOfTheNight
 {
 	/// <summary>
-	/// Jewels of the Night on the OBDEREL five-reel engine. The title's data is not in the first commit, so this is
+	/// Jewels of the Night on the OBDEREL five-reel engine. The title's data is not in this project, so this is
 	/// the thinnest class its controller needs: the game loads on its family's base and holds the
 	/// math model the controller hands it, which has no strips to spin.
 	/// </summary>
@@ -10,7 +10,7 @@ namespace RENNOTIA.Foundation.Slot.JewelsOfTheNight
 	{
 		/// <summary>
 		/// The draw region of the vault transition into the bonus. The controller sets them; the
-		/// vault bonus is part of the title data that is not in the first commit, so nothing here
+		/// vault bonus is part of the title data that is not in this project, so nothing here
 		/// reads them.
 		/// </summary>
 		public static bool CONFIG_UseVaultTransitionSubRegion = false;

@@ -6,7 +6,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Clue2
 	/// Art, sounds and data of Clue 2 as the game reads them: the magnifying glass compositions,
 	/// the big win particles, the room infotexts and spin intros, the win meter font, the sounds,
 	/// the coordinates and the math data. InitAssetConfigs lists the files of the bundle and
-	/// InitializeAssets binds them by the same names. The art is not in the first commit: missing
+	/// InitializeAssets binds them by the same names. The art is not in this project: missing
 	/// files load as blanks.
 	/// </summary>
 	public class Clue2AssetMap : AssetMap

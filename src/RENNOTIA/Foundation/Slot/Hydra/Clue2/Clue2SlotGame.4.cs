@@ -8,7 +8,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Clue2
 	/// The state of Clue 2 that the other parts share: the asset map and math, the reel set being
 	/// played and the rooms around it, the sprites of the landings, the banners and the cheats,
 	/// the room spin bookkeeping, the timings, and the small helpers the other parts call.
-	/// Clue 2 has no controller in the first commit, and neither its math data nor its room
+	/// Clue 2 has no controller in this project, and neither its math data nor its room
 	/// effects (IRoomEffect) nor its pick'em presentations are in it: the room layouts and effect
 	/// tables stay empty, and the detective pick'em ends as soon as it starts.
 	/// </summary>
@@ -388,7 +388,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Clue2
 		}
 
 		/// <summary>
-		/// The detective pick'em's presentation is not in the first commit: the bonus ends at once.
+		/// The detective pick'em's presentation is not in this project: the bonus ends at once.
 		/// </summary>
 		protected void InitDetectivePickemBonus()
 		{
@@ -437,7 +437,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Clue2
 		}
 
 		/// <summary>
-		/// The cheat reel stops of the features are title data that is not in the first commit;
+		/// The cheat reel stops of the features are title data that is not in this project;
 		/// these cheats only report so.
 		/// </summary>
 		protected void HandleTriggerIndividualRooms(ButtonEvent e)
@@ -472,7 +472,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Clue2
 
 		private void LogCheatStopsMissing(string sCheat)
 		{
-			Debug.Log(GetSlotName() + ": the cheat stops of \"" + sCheat + "\" are not in the first commit");
+			Debug.Log(GetSlotName() + ": the cheat stops of \"" + sCheat + "\" are not in this project");
 		}
 
 		#endregion

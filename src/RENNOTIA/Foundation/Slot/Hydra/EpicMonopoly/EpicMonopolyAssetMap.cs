@@ -8,7 +8,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 	/// coordinates
 	/// (coords_EpicMonopoly) and the math data (ml_EpicMonopoly). The removable art is in
 	/// EpicMonopolyRemovablesAssetMap, the board bonus in EpicMonopolyAroundTheBoardAssetMap. The
-	/// art and the math data are not in the first commit: missing files load as blanks.
+	/// art and the math data are not in this project: missing files load as blanks.
 	/// </summary>
 	public class EpicMonopolyAssetMap : AssetMap
 	{

@@ -10,7 +10,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 	/// math. Once the rolls are used the total goes back to the game. The cheat window can set the
 	/// dice of the next roll.
 	/// The board's presentation (its art and the square animations) and the board prizes are not
-	/// in the first commit: the board draws blank and the squares pay nothing.
+	/// in this project: the board draws blank and the squares pay nothing.
 	/// </summary>
 	public class EpicMonopolyBoardController
 	{

@@ -6,7 +6,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 	/// wheel (twelve stops, each with a prize: credits, or a code for board rolls, a chance card,
 	/// free spins or a wheel multiplier), the chance card prizes, and the on-reel feature of a spin
 	/// (Epic Wild Reels with the reels they make wild, or Epic Monopoly Money with a multiplier per
-	/// reel set). The math data is not in the first commit, so every table is empty and the game
+	/// reel set). The math data is not in this project, so every table is empty and the game
 	/// stays a blank placeholder.
 	/// </summary>
 	public class EpicMonopolyMathModel : HydraPhantomMathModel

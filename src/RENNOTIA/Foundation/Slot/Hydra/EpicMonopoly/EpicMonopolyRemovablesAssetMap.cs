@@ -3,8 +3,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 	/// <summary>
 	/// Art of Epic Monopoly the game unloads while the paycharts or the around the board bonus
 	/// show, and loads again after: the reel frames, the wheel, the chance cards, the free spins
-	/// intro, retrigger and tally compositions, the logo and the win texts. The art is not in the
-	/// first commit: missing files load as blanks.
+	/// intro, retrigger and tally compositions, the logo and the win texts. The art is not in this
+	/// project: missing files load as blanks.
 	/// </summary>
 	public class EpicMonopolyRemovablesAssetMap : AssetMap
 	{

@@ -9,8 +9,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 	/// together), the asset maps and the managers that swap the removable art with the paycharts
 	/// and the around the board bonus behind a loading screen, the math, the wheel and chance card
 	/// state, the sprites and the cheats.
-	/// The title's math data ("EpicMonopoly96") is not in the first commit, so the game loads as a
-	/// blank placeholder; the sprites whose art the first commit does not name are made blank.
+	/// The title's math data ("EpicMonopoly96") is not in this project, so the game loads as a
+	/// blank placeholder; the sprites whose art this project does not name are made blank.
 	/// </summary>
 	public partial class EpicMonopolySlotGame : HydraReelSlotGame
 	{
@@ -394,8 +394,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 
 		/// <summary>
 		/// The sprites of the base layer: the black box of the base game, the feature and landing
-		/// sprites over the symbols, the chance card buttons' palette and the timers. The first
-		/// commit names no art for the feature and landing sprites, so they are made blank at
+		/// sprites over the symbols, the chance card buttons' palette and the timers. This
+		/// project names no art for the feature and landing sprites, so they are made blank at
 		/// the places they show.
 		/// </summary>
 		private void InitBasePhantomSprites()

@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.JackpotBlockParty
 {
 	/// <summary>
 	/// Jackpot Block Party. Its asset map is in the tree; its math data ("JackpotBlockParty96") and
-	/// the rest of the game are not in the first commit, so the game stays a blank placeholder.
+	/// the rest of the game are not in this project, so the game stays a blank placeholder.
 	/// </summary>
 	public class JackpotBlockPartySlotGame : HydraReelSlotGame
 	{

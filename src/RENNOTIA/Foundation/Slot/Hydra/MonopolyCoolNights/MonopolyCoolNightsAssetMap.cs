@@ -3,7 +3,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyCoolNights
 	/// <summary>
 	/// Art, sounds and coordinates of Super Monopoly Cool Nights that its community chest bonus
 	/// reads: the wheel bonus meters and stars with their fonts, the chest sounds and voice lines,
-	/// and the coordinates (coordLoader_MCN). The art is not in the first commit: missing files
+	/// and the coordinates (coordLoader_MCN). The art is not in this project: missing files
 	/// load as blanks.
 	/// </summary>
 	public class MonopolyCoolNightsAssetMap : AssetMap

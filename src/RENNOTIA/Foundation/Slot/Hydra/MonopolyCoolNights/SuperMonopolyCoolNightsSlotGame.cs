@@ -1,8 +1,8 @@
-// The title data of Super Monopoly Cool Nights (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Super Monopoly Cool Nights (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyCoolNights
 {
 	/// <summary>
-	/// Super Monopoly Cool Nights, a Hydra game. The first commit has its asset map
+	/// Super Monopoly Cool Nights, a Hydra game. This project has its asset map
 	/// (MonopolyCoolNightsAssetMap), but not the title's data, so the game loads as a blank placeholder.
 	/// </summary>
 	public class SuperMonopolyCoolNightsSlotGame : HydraReelSlotGame

@@ -4,7 +4,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyPartyTrain
 	/// Art, sounds and coordinates of Monopoly Party Train's pick'em bonuses (Boardwalk / Park
 	/// Place, the four corners, the character pick'em). The pick'em media controllers get ready
 	/// made sprites from it: every Get* of a sprite makes a new sprite (compositions are cloned),
-	/// so each card or button has its own. The art is not in the first commit: missing files load
+	/// so each card or button has its own. The art is not in this project: missing files load
 	/// as blanks.
 	/// </summary>
 	public class MonopolyPartyTrainAssetMap : AssetMap

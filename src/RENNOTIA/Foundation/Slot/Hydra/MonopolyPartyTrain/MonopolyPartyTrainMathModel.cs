@@ -3,7 +3,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyPartyTrain
 	/// <summary>
 	/// Math of Monopoly Party Train, read from the title's math data: the base game and free
 	/// spins strips and the tables of its features; the four corners wheel lands on a wedge
-	/// drawn from its weights. The math data is not in the first commit.
+	/// drawn from its weights. The math data is not in this project.
 	/// </summary>
 	public class MonopolyPartyTrainMathModel : HydraPhantomMathModel
 	{

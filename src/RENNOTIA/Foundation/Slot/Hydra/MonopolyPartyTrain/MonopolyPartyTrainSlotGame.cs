@@ -1,8 +1,8 @@
-// The title data of Monopoly Party Train (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Monopoly Party Train (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyPartyTrain
 {
 	/// <summary>
-	/// Monopoly Party Train, a Hydra game. The first commit has its asset map (MonopolyPartyTrainAssetMap) and
+	/// Monopoly Party Train, a Hydra game. This project has its asset map (MonopolyPartyTrainAssetMap) and
 	/// its math class (MonopolyPartyTrainMathModel), but not the title's data, so the game loads as a blank
 	/// placeholder.
 	/// </summary>
@@ -28,7 +28,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyPartyTrain
 		}
 
 		/// <summary>
-		/// The title's math class; its data is not in the first commit, so it gets a blank loader.
+		/// The title's math class; its data is not in this project, so it gets a blank loader.
 		/// </summary>
 		public override void InitMathModel()
 		{

@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.StarTrek
 {
 	/// <summary>
 	/// The Star Trek slot game. Its title data (reel strips, pays, symbol ids of the crew) is not
-	/// in the first commit: this is the part the win warps call, the running game (Instance),
+	/// in this project: this is the part the win warps call, the running game (Instance),
 	/// its main reel set and the id of the Kirk symbol, left to the title.
 	/// </summary>
 	public abstract class HydraStarTrekSlotGame : HydraReelSlotGame

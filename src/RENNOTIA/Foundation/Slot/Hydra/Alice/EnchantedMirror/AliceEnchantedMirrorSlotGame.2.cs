@@ -7,9 +7,9 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Alice.EnchantedMirror
 	/// other part builds on: the common Alice art and coordinates, the title's own art and math,
 	/// the symbols and the sprites of the character features (Cheshire Cat, Alice, Caterpillar,
 	/// the Queen's card soldiers and the Mad Hatter's teacups).
-	/// The title's math data ("AliceEnchantedMirror96") and coordinate data are not in the first
-	/// commit, so the game loads as a blank placeholder; the features' own play (their update
-	/// steps) is not in the first commit either: the pick handlers only record the pick.
+	/// The title's math data ("AliceEnchantedMirror96") and coordinate data are not in this
+	/// project, so the game loads as a blank placeholder; the features' own play (their update
+	/// steps) is not in this project either: the pick handlers only record the pick.
 	/// </summary>
 	public partial class AliceEnchantedMirrorSlotGame : HydraReelSlotGame
 	{
@@ -199,7 +199,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Alice.EnchantedMirror
 		}
 
 		/// <summary>
-		/// The free spins presentation of the title is not in the first commit: free spins play
+		/// The free spins presentation of the title is not in this project: free spins play
 		/// on reel set 1 with the sprites the base game shares.
 		/// </summary>
 		protected void InitFreeSpinSprites()

@@ -1,8 +1,8 @@
-// Nothing of Tiger's Realm II but its controller is in the first commit: no asset map, math, reel strips, pays or art.
+// Nothing of Tiger's Realm II but its controller is in this project: no asset map, math, reel strips, pays or art.
 namespace RENNOTIA.Foundation.Slot.Hydra.AwesomeReels.TigersRealm2
 {
 	/// <summary>
-	/// Tiger's Realm II, an Awesome Reels game. The first commit has only its controller, so this is the
+	/// Tiger's Realm II, an Awesome Reels game. This project has only its controller, so this is the
 	/// thinnest class the controller needs: the family's base, loading as a blank placeholder.
 	/// </summary>
 	public class TigersRealmIISlotGame : HydraReelSlotGame

@@ -1,8 +1,8 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.Blade.GreatZeus
 {
 	/// <summary>
-	/// Great Zeus, a Blade game. The title's data (reel strips, pays, art) is not in the first
-	/// commit: no asset map and no math for it stand in the tree, so the game stays a blank
+	/// Great Zeus, a Blade game. The title's data (reel strips, pays, art) is not in this
+	/// project: no asset map and no math for it stand in the tree, so the game stays a blank
 	/// placeholder.
 	/// </summary>
 	public class GreatZeusSlotGame : HydraBladeSlotGame
@@ -29,7 +29,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Blade.GreatZeus
 				mathModel = new GreatZeus96Percent();
 			}
 
-			// The title's math data is not in the first commit: a blank loader keeps the
+			// The title's math data is not in this project: a blank loader keeps the
 			// game a placeholder.
 			MathLoader pBlankLoader = new MathLoader(null, false, false);
 			pBlankLoader.SetName("GreatZeus96");

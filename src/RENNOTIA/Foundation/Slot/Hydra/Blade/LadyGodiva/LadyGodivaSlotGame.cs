@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Blade.LadyGodiva
 {
 	/// <summary>
 	/// Lady Godiva, a Blade game (its win stack, LadyGodivaWinstack, is in the tree). The title's
-	/// data (reel strips, pays, art) is not in the first commit: no asset map and no math, so the
+	/// data (reel strips, pays, art) is not in this project: no asset map and no math, so the
 	/// game stays a blank placeholder.
 	/// </summary>
 	public class LadyGodivaSlotGame : HydraBladeSlotGame
@@ -29,7 +29,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Blade.LadyGodiva
 				mathModel = new LadyGodivaMathClass();
 			}
 
-			// The title's math data is not in the first commit: a blank loader keeps the
+			// The title's math data is not in this project: a blank loader keeps the
 			// game a placeholder.
 			MathLoader pBlankLoader = new MathLoader(null, false, false);
 			pBlankLoader.SetName("LadyGodiva96");

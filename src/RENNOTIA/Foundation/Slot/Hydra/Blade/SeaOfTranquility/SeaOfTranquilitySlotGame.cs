@@ -1,8 +1,8 @@
-// The title data of Sea of Tranquility (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Sea of Tranquility (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.Blade.SeaOfTranquility
 {
 	/// <summary>
-	/// Sea of Tranquility, a Blade game. The first commit has its math class (SeaOfTranquilityMathModel), but
+	/// Sea of Tranquility, a Blade game. This project has its math class (SeaOfTranquilityMathModel), but
 	/// not the title's data, so the game loads as a blank placeholder.
 	/// </summary>
 	public class SeaOfTranquilitySlotGame : HydraBladeSlotGame
@@ -17,7 +17,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Blade.SeaOfTranquility
 		}
 
 		/// <summary>
-		/// The title's math class; its data is not in the first commit, so it gets a blank loader.
+		/// The title's math class; its data is not in this project, so it gets a blank loader.
 		/// </summary>
 		public override void InitMathModel()
 		{

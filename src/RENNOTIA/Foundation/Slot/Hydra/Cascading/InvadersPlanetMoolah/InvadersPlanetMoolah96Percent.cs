@@ -4,7 +4,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah
 	/// The 96 percent math of Invaders Planet Moolah, read from its math data ("InvadersMathData"):
 	/// the Main and Free strips, pay table 0, per reel the weights of the symbols cascading in and
 	/// of the full reel wild, and the weight of the mystery free games trigger. The math data is
-	/// not in the first commit.
+	/// not in this project.
 	/// </summary>
 	public class InvadersPlanetMoolah96Percent : InvadersPlanetMoolahMathClass
 	{

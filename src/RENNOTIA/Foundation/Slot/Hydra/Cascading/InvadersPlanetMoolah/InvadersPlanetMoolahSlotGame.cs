@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah
 {
 	/// <summary>
 	/// Invaders Planet Moolah, a cascading game. Its asset map, celebrations, 64 lines and math
-	/// class are in the tree, but its math data ("InvadersMathData") is not in the first commit, so
+	/// class are in the tree, but its math data ("InvadersMathData") is not in this project, so
 	/// the game stays a blank placeholder.
 	/// </summary>
 	public class InvadersPlanetMoolahSlotGame : HydraReelSlotGame

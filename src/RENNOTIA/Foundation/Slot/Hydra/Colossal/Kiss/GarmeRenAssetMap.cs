@@ -4,7 +4,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Colossal.Kiss
 	/// Art, sounds and data of KISS (the "GarmeRen" files): the symbol animations of the main and
 	/// colossal reels (pAnims_BaseSymbols, by symbol id), the big win plates, texts, fireworks and
 	/// fire, the count-up sounds, the coordinates and the math data. The art and the math data are
-	/// not in the first commit: missing files load as blanks.
+	/// not in this project: missing files load as blanks.
 	/// </summary>
 	public class GarmeRenAssetMap : AssetMap
 	{

@@ -4,7 +4,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Colossal.Kiss
 	/// Math of KISS (the "GarmeRen" files), read from the title's math data
 	/// (GarmeRenAssetMap.mathLoader_Kiss): the main and colossal strips of the base game and free
 	/// spins, and the pays of pay table 0. The bonus symbols are the two of each area. The math
-	/// data is not in the first commit.
+	/// data is not in this project.
 	/// </summary>
 	public class GarmeRenMathClass : HydraColossalMathClass
 	{

@@ -1,8 +1,8 @@
-// The title data of GarmeRen (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of GarmeRen (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.Colossal.Kiss
 {
 	/// <summary>
-	/// GarmeRen, a Colossal game. The first commit has its asset map (GarmeRenAssetMap) and its math class
+	/// GarmeRen, a Colossal game. This project has its asset map (GarmeRenAssetMap) and its math class
 	/// (GarmeRenMathClass), but not the title's data, so the game loads as a blank placeholder.
 	/// </summary>
 	public class GarmeRenSlotGame : HydraColossalSlotGameHD

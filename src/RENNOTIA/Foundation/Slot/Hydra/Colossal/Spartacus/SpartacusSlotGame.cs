@@ -1,8 +1,8 @@
-// The title data of Spartacus (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Spartacus (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.Colossal.Spartacus
 {
 	/// <summary>
-	/// Spartacus, a Colossal game. The first commit has its math class (SpartacusMathClass), but not the
+	/// Spartacus, a Colossal game. This project has its math class (SpartacusMathClass), but not the
 	/// title's data, so the game loads as a blank placeholder.
 	/// </summary>
 	public class SpartacusSlotGame : HydraColossalSlotGameHD
@@ -17,7 +17,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Colossal.Spartacus
 		}
 
 		/// <summary>
-		/// The title's math class; its data is not in the first commit, so it gets a blank loader.
+		/// The title's math class; its data is not in this project, so it gets a blank loader.
 		/// </summary>
 		public override void InitMathModel()
 		{

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace RENNOTIA.Foundation.Slot.Hydra.ColossalHD.BattleshipColossalReels
 {
 	/// <summary>
-	/// The state the two bonus rounds start from. The first commit holds only their sprites (built
+	/// The state the two bonus rounds start from. This project holds only their sprites (built
 	/// in InitPhantomSprites); the rounds themselves (the ship battle of the free spins and the
 	/// battle board pick) are not in it, so nothing plays them yet.
 	/// </summary>

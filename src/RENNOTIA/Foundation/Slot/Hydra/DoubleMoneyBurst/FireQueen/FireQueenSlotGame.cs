@@ -3,7 +3,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurst.FireQueen
 	/// <summary>
 	/// Fire Queen, a Double Money Burst game. Its math (FireQueenMathClass pays, FireQueen96Percent
 	/// free spins) is in the tree, but the reel strips it reads ("Main" and "Free") and the art are
-	/// not in the first commit, so the game stays a blank placeholder.
+	/// not in this project, so the game stays a blank placeholder.
 	/// </summary>
 	public class FireQueenSlotGame : HydraDoubleMoneyBurstSlotGame
 	{
@@ -29,7 +29,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurst.FireQueen
 				mathModel = new FireQueen96Percent();
 			}
 
-			// The title's math data is not in the first commit: a blank loader keeps the
+			// The title's math data is not in this project: a blank loader keeps the
 			// game a placeholder.
 			MathLoader pBlankLoader = new MathLoader(null, false, false);
 			pBlankLoader.SetName("FireQueen96");

@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurstHD.NymphsGarden
 {
 	/// <summary>
 	/// Art of Nymph's Garden that its infotext manager reads: the base game infotext banners (one
-	/// tile each) and the free spins banner. The art is not in the first commit: missing files
+	/// tile each) and the free spins banner. The art is not in this project: missing files
 	/// load as blanks.
 	/// </summary>
 	public class NymphsGardenAssetMap : AssetMap

@@ -1,10 +1,10 @@
-// The title data of Nymph's Garden (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Nymph's Garden (reel strips, pays, feature tables, art) is not in this project.
 using RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurst;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurstHD.NymphsGarden
 {
 	/// <summary>
-	/// Nymph's Garden, a Double Money Burst HD game. The first commit has its asset map (NymphsGardenAssetMap)
+	/// Nymph's Garden, a Double Money Burst HD game. This project has its asset map (NymphsGardenAssetMap)
 	/// and its math class (NymphsGardenMathModel), but not the title's data, so the game loads as a blank
 	/// placeholder.
 	/// </summary>
@@ -30,7 +30,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurstHD.NymphsGarden
 		}
 
 		/// <summary>
-		/// The title's math class; its data is not in the first commit, so it gets a blank loader.
+		/// The title's math class; its data is not in this project, so it gets a blank loader.
 		/// </summary>
 		public override void InitMathModel()
 		{

@@ -1,10 +1,10 @@
-// The title data of Mystical Bayou (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Mystical Bayou (reel strips, pays, feature tables, art) is not in this project.
 using RENNOTIA.Foundation.Slot.Hydra.GPlus.Deluxe;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.GPlusDeluxe.MysticalBayouHD
 {
 	/// <summary>
-	/// Mystical Bayou, a G+ Deluxe HD game. The first commit has its asset map (MysticalBayouHDAssetMap) and
+	/// Mystical Bayou, a G+ Deluxe HD game. This project has its asset map (MysticalBayouHDAssetMap) and
 	/// its math class (MysticalBayouHDMathModel), but not the title's data, so the game loads as a blank
 	/// placeholder.
 	/// </summary>

@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.HotHotPenny.PlanetLoot
 {
 	/// <summary>
 	/// Planet Loot (its symbol and frame numbering, PlanetLootSlotEnums, is in the tree). The
-	/// title's data (reel strips, pays, art) is not in the first commit: no asset map and no math,
+	/// title's data (reel strips, pays, art) is not in this project: no asset map and no math,
 	/// so the game stays a blank placeholder.
 	/// </summary>
 	public class PlanetLootSlotGame : HydraReelSlotGame
@@ -34,7 +34,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.HotHotPenny.PlanetLoot
 				mathModel = new PlanetLootMathClass();
 			}
 
-			// The title's math data is not in the first commit: a blank loader keeps the
+			// The title's math data is not in this project: a blank loader keeps the
 			// game a placeholder.
 			MathLoader pBlankLoader = new MathLoader(null, false, false);
 			pBlankLoader.SetName("PlanetLoot96");

@@ -1,7 +1,7 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014.GoldmineGulch
 {
 	/// <summary>
-	/// Goldmine Gulch. The title's data (reel strips, pays, art) is not in the first commit: no
+	/// Goldmine Gulch. The title's data (reel strips, pays, art) is not in this project: no
 	/// asset map and no math, so the game stays a blank placeholder. The controller turns the
 	/// button mouse-overs off while it runs.
 	/// </summary>
@@ -34,7 +34,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014.GoldmineGulch
 				mathModel = new GoldmineGulch96Percent();
 			}
 
-			// The title's math data is not in the first commit: a blank loader keeps the
+			// The title's math data is not in this project: a blank loader keeps the
 			// game a placeholder.
 			MathLoader pBlankLoader = new MathLoader(null, false, false);
 			pBlankLoader.SetName("GoldmineGulch96");

@@ -1,7 +1,7 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014.NemosVoyage
 {
 	/// <summary>
-	/// Nemo's Voyage. The title's data (reel strips, pays, art) is not in the first commit: no
+	/// Nemo's Voyage. The title's data (reel strips, pays, art) is not in this project: no
 	/// asset map and no math, so the game stays a blank placeholder.
 	/// </summary>
 	public class NemosVoyageSlotGame : HydraReelSlotGame
@@ -28,7 +28,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014.NemosVoyage
 				mathModel = new NemosVoyageMathClass();
 			}
 
-			// The title's math data is not in the first commit: a blank loader keeps the
+			// The title's math data is not in this project: a blank loader keeps the
 			// game a placeholder.
 			MathLoader pBlankLoader = new MathLoader(null, false, false);
 			pBlankLoader.SetName("NemosVoyage96");

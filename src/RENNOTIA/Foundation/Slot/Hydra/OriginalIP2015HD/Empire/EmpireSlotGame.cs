@@ -1,8 +1,8 @@
-// The title data of Empire (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Empire (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.Empire
 {
 	/// <summary>
-	/// Empire, an Original IP 2015 HD game. The first commit has its asset map (OriginalIP2015AssetMapHD) and
+	/// Empire, an Original IP 2015 HD game. This project has its asset map (OriginalIP2015AssetMapHD) and
 	/// its math class (EmpireMathClass), but not the title's data, so the game loads as a blank placeholder.
 	/// </summary>
 	public class EmpireSlotGame : HydraReelSlotGame
@@ -27,7 +27,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.Empire
 		}
 
 		/// <summary>
-		/// The title's math class; its data is not in the first commit, so it gets a blank loader.
+		/// The title's math class; its data is not in this project, so it gets a blank loader.
 		/// </summary>
 		public override void InitMathModel()
 		{

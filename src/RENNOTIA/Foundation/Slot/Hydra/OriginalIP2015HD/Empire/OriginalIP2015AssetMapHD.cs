@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.Empire
 {
 	/// <summary>
 	/// The shared art of the Original IP 2015 HD games, which EmpireMediaController is handed.
-	/// Nothing in the first commit reads a member of it, and its art is not in the first commit:
+	/// Nothing in this project reads a member of it, and its art is not in this project:
 	/// it registers its bundle only.
 	/// </summary>
 	public class OriginalIP2015AssetMapHD : AssetMap

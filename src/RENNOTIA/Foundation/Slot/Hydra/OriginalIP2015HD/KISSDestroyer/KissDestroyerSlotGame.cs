@@ -1,8 +1,8 @@
-// The title data of KISS Destroyer (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of KISS Destroyer (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.KISSDestroyer
 {
 	/// <summary>
-	/// KISS Destroyer, an Original IP 2015 HD game. The first commit has its asset map (KISSDestroyerAssetMap),
+	/// KISS Destroyer, an Original IP 2015 HD game. This project has its asset map (KISSDestroyerAssetMap),
 	/// but not the title's data, so the game loads as a blank placeholder.
 	/// </summary>
 	public class KissDestroyerSlotGame : HydraReelSlotGame
@@ -27,7 +27,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.KISSDestroyer
 		}
 
 		/// <summary>
-		/// No math class of the title is in the first commit: the engine's math model reads the title's
+		/// No math class of the title is in this project: the engine's math model reads the title's
 		/// math data from the asset map's loader, and its tables only when that data is there.
 		/// </summary>
 		public override void InitMathModel()

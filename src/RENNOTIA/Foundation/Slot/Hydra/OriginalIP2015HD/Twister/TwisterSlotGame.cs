@@ -1,8 +1,8 @@
-// The title data of Twister (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Twister (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.Twister
 {
 	/// <summary>
-	/// Twister, an Original IP 2015 HD game. The first commit has its asset map (TwisterAssetMap), but not the
+	/// Twister, an Original IP 2015 HD game. This project has its asset map (TwisterAssetMap), but not the
 	/// title's data, so the game loads as a blank placeholder.
 	/// </summary>
 	public class TwisterSlotGame : HydraReelSlotGame

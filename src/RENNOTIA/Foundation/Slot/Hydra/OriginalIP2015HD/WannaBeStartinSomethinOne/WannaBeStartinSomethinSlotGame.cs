@@ -1,8 +1,8 @@
-// Nothing of Wanna Be Startin' Somethin' but its controller is in the first commit: no asset map, math, reel strips, pays or art.
+// Nothing of Wanna Be Startin' Somethin' but its controller is in this project: no asset map, math, reel strips, pays or art.
 namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.WannaBeStartinSomethinOne
 {
 	/// <summary>
-	/// Wanna Be Startin' Somethin', an Original IP 2015 HD game. The first commit has only its controller, so
+	/// Wanna Be Startin' Somethin', an Original IP 2015 HD game. This project has only its controller, so
 	/// this is the thinnest class the controller needs: the family's base, loading as a blank placeholder.
 	/// </summary>
 	public class WannaBeStartinSomethinSlotGame : HydraReelSlotGame

@@ -3,7 +3,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.RoyalSeries.GameOfDragonsI
 	/// <summary>
 	/// Game of Dragons, a Royal Series game. Its asset map, symbol numbering and math
 	/// (GameOfDragonsIMathClass, GameOfDragonsI96Percent) are in the tree, but its math data
-	/// ("GameOfDragons96") is not in the first commit, so the game stays a blank placeholder.
+	/// ("GameOfDragons96") is not in this project, so the game stays a blank placeholder.
 	/// </summary>
 	public class GameOfDragonsISlotGame : HydraRoyalSeriesSlotGameHD
 	{

@@ -1,8 +1,8 @@
-// The title data of Pawn Stars (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Pawn Stars (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PawnStars
 {
 	/// <summary>
-	/// Pawn Stars, a Velranex game. The first commit has its asset map (PawnStarsAssetMap) and its math class
+	/// Pawn Stars, a Velranex game. This project has its asset map (PawnStarsAssetMap) and its math class
 	/// (PawnStarsMathModel), but not the title's data, so the game loads as a blank placeholder.
 	/// </summary>
 	public class PawnStarsSlotGame : HydraReelSlotGame

@@ -10,7 +10,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 	/// wilds or Mr WorldWide wild reels) and the gigs with their reel set multipliers.
 	/// Every gig reel set the game builds spins on one of the two gig math sets; the game names it
 	/// through SetReelStopSubstituteForGigReelset.
-	/// The title's math data is not in the first commit, so every table is empty and the game
+	/// The title's math data is not in this project, so every table is empty and the game
 	/// stays a blank placeholder.
 	/// </summary>
 	public class PlayboyDontStopThePartyMathModel : HydraPhantomMathModel

@@ -1,8 +1,8 @@
-// The title data of Cool Jewels (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Cool Jewels (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.ExplodingPays.CoolJewels
 {
 	/// <summary>
-	/// Cool Jewels, an Exploding Pays game. The first commit has its math class (CoolJewelsMathClass), but not
+	/// Cool Jewels, an Exploding Pays game. This project has its math class (CoolJewelsMathClass), but not
 	/// the title's data, so the game loads as a blank placeholder.
 	/// </summary>
 	public class CoolJewelsSlotGame : HydraReelSlotGame
@@ -17,7 +17,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.ExplodingPays.CoolJewels
 		}
 
 		/// <summary>
-		/// The title's math class; its data is not in the first commit, so it gets a blank loader.
+		/// The title's math class; its data is not in this project, so it gets a blank loader.
 		/// </summary>
 		public override void InitMathModel()
 		{

@@ -1,8 +1,8 @@
 namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.Deluxe.DesertMoon
 {
 	/// <summary>
-	/// Desert Moon, a G+ Deluxe game. The title's data (reel strips, pays, art) is not in the first
-	/// commit: no asset map and no math, so the game stays a blank placeholder.
+	/// Desert Moon, a G+ Deluxe game. The title's data (reel strips, pays, art) is not in this
+	/// project: no asset map and no math, so the game stays a blank placeholder.
 	/// </summary>
 	public class DesertMoonSlotGame : HydraGPlusDeluxeSlotGame
 	{
@@ -28,7 +28,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.Deluxe.DesertMoon
 				mathModel = new DesertMoonMathClass();
 			}
 
-			// The title's math data is not in the first commit: a blank loader keeps the
+			// The title's math data is not in this project: a blank loader keeps the
 			// game a placeholder.
 			MathLoader pBlankLoader = new MathLoader(null, false, false);
 			pBlankLoader.SetName("DesertMoon96");

@@ -1,8 +1,8 @@
-// Nothing of Dragon's Fire but its controller is in the first commit: no asset map, math, reel strips, pays or art.
+// Nothing of Dragon's Fire but its controller is in this project: no asset map, math, reel strips, pays or art.
 namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.Deluxe.DragonsFire
 {
 	/// <summary>
-	/// Dragon's Fire, a G+ Deluxe game. The first commit has only its controller, so this is the thinnest class
+	/// Dragon's Fire, a G+ Deluxe game. This project has only its controller, so this is the thinnest class
 	/// the controller needs: the family's base, loading as a blank placeholder.
 	/// </summary>
 	public class DragonsFireSlotGame : HydraGPlusDeluxeSlotGame

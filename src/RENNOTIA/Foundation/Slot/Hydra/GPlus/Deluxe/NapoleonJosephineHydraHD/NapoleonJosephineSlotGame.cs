@@ -1,8 +1,8 @@
-// The title data of Napoleon & Josephine (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Napoleon & Josephine (reel strips, pays, feature tables, art) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.Deluxe.NapoleonJosephineHydraHD
 {
 	/// <summary>
-	/// Napoleon & Josephine, a G+ Deluxe game. The first commit has its asset map
+	/// Napoleon & Josephine, a G+ Deluxe game. This project has its asset map
 	/// (NapoleonJosephineHydraHDAssetMap) and its math class (NapoleonJosephineHydraHDMathModel), but not the
 	/// title's data, so the game loads as a blank placeholder.
 	/// </summary>

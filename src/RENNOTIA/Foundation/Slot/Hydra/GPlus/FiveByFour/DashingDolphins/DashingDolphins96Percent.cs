@@ -4,7 +4,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.DashingDolphins
 	/// The 96 percent math of Dashing Dolphins, read from its math data ("DashingDolphins96"): the
 	/// Main and Free strips, pay table 0, and the weights of the clump symbol, the random wilds
 	/// feature, the number of wilds it gives and the free spins wild reels. The math data is not in
-	/// the first commit.
+	/// this project.
 	/// </summary>
 	public class DashingDolphins96Percent : DashingDolphinsMathClass
 	{

@@ -3,7 +3,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.DashingDolphins
 	/// <summary>
 	/// Dashing Dolphins, a G+ 5x4 game. Its asset map, symbol numbering, 100 lines and math class
 	/// are in the tree, but its math data ("DashingDolphins96": strips, pays, feature weights) is
-	/// not in the first commit, so the game stays a blank placeholder.
+	/// not in this project, so the game stays a blank placeholder.
 	/// </summary>
 	public class DashingDolphinsSlotGame : HydraGPlusFiveByFourSlotGame
 	{

@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.WildStampede
 {
 	/// <summary>
 	/// The 96 percent math of Wild Stampede: the pays of WildStampedeMathClass. Its reel strips are
-	/// not in the first commit.
+	/// not in this project.
 	/// </summary>
 	public class WildStampede96Percent : WildStampedeMathClass
 	{

@@ -2,7 +2,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.WildStampede
 {
 	/// <summary>
 	/// Wild Stampede, a G+ 5x4 game. Its asset map, symbol numbering and pays
-	/// (WildStampedeMathClass) are in the tree, but its reel strips are not in the first commit, so
+	/// (WildStampedeMathClass) are in the tree, but its reel strips are not in this project, so
 	/// the game stays a blank placeholder.
 	/// </summary>
 	public class WildStampedeSlotGame : HydraGPlusFiveByFourSlotGame
@@ -39,7 +39,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.WildStampede
 				mathModel = new WildStampede96Percent();
 			}
 
-			// The title's math data is not in the first commit: a blank loader keeps the
+			// The title's math data is not in this project: a blank loader keeps the
 			// game a placeholder.
 			MathLoader pBlankLoader = new MathLoader(null, false, false);
 			pBlankLoader.SetName("WildStampede96");

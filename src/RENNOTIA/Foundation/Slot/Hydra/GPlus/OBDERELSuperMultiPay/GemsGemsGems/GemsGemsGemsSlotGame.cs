@@ -1,8 +1,8 @@
-// The title data of Gems Gems Gems (reel strips, art, sounds) is not in the first commit.
+// The title data of Gems Gems Gems (reel strips, art, sounds) is not in this project.
 namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.OBDERELSuperMultiPay.GemsGemsGems
 {
 	/// <summary>
-	/// Gems Gems Gems on the Hydra G+ engine. The title's data is not in the first commit, so this
+	/// Gems Gems Gems on the Hydra G+ engine. The title's data is not in this project, so this
 	/// is the thinnest class its controller needs: the game loads on its family's base and keeps
 	/// the math model the controller hands it.
 	/// </summary>
@@ -10,7 +10,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.OBDERELSuperMultiPay.GemsGemsGems
 	{
 		/// <summary>
 		/// The controller asks for the dashboards to be used as transition screens, drawn in this
-		/// region. The transitions are part of the title data that is not in the first commit, so
+		/// region. The transitions are part of the title data that is not in this project, so
 		/// nothing here reads them.
 		/// </summary>
 		public static bool CONFIG_UseTransitionSubregion = false;

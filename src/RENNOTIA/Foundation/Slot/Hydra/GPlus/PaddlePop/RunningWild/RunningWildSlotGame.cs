@@ -1,8 +1,8 @@
-// Nothing of Running Wild but its controller is in the first commit: no asset map, math, reel strips, pays or art.
+// Nothing of Running Wild but its controller is in this project: no asset map, math, reel strips, pays or art.
 namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.PaddlePop.RunningWild
 {
 	/// <summary>
-	/// Running Wild, a G+ Paddle Pop game. The first commit has only its controller, so this is the thinnest
+	/// Running Wild, a G+ Paddle Pop game. This project has only its controller, so this is the thinnest
 	/// class the controller needs: the family's base, loading as a blank placeholder.
 	/// </summary>
 	public class RunningWildSlotGame : HydraGPlusSlotGame

@@ -1,10 +1,10 @@
-// The title data of Margaritaville (reel strips, pays, feature tables, art) is not in the first commit.
+// The title data of Margaritaville (reel strips, pays, feature tables, art) is not in this project.
 using RENNOTIA.Foundation.Slot.Hydra.DoubleMoneyBurst;
 
 namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.DoubleMoneyBurst.Margaritaville
 {
 	/// <summary>
-	/// Margaritaville, a Double Money Burst game. The first commit has its math class
+	/// Margaritaville, a Double Money Burst game. This project has its math class
 	/// (MargaritavilleMathClass), but not the title's data, so the game loads as a blank placeholder.
 	/// </summary>
 	public class MargaritavilleSlotGame : HydraDoubleMoneyBurstSlotGame
@@ -19,7 +19,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015HD.DoubleMoneyBurst.Marga
 		}
 
 		/// <summary>
-		/// The title's math class; its data is not in the first commit, so it gets a blank loader.
+		/// The title's math class; its data is not in this project, so it gets a blank loader.
 		/// </summary>
 		public override void InitMathModel()
 		{
