@@ -211,16 +211,25 @@ public class HydraEngineTests
 	}
 
 	/// <summary>
-	/// What Samurai Master's slot bar sends: bet up, then max bet, each spin reaching the server as its spin data;
-	/// the pays open, turn a page and go back to the game, which spins again; the lobby button cashes out to the
-	/// lobby.
+	/// Samurai Master by taps on the themes' 1366x768 screen (pixels from the bottom-left): the slot bar's bet up,
+	/// before any spin, then max bet, each spin reaching the server as its spin data; the bar's pays button, then the
+	/// pays' own next and return buttons turn a page and go back to the game, which spins again; the bar's lobby
+	/// button cashes out to the lobby.
 	/// </summary>
 	[Fact]
 	public void SamuraiMaster_SlotBar_ChangesTheBetShowsItsPaysAndCashesOutToTheLobby()
 	{
-		using(SlotSession session = SlotSession.Open(SAMURAI_MASTER, null))
+		EngineLoop.SetScreen(1366, 768, 132f);
+		// No promotion popup comes between the taps.
+		using(SlotSession session = SlotSession.Open(SAMURAI_MASTER, delegate(GameServer.PlayerState p) { p.Promotions["xp_multiplier"].PopupSent = true; }))
 		{
-			SlotEventDispatcher.Broadcast(new SlotEventRequestBetIncrementExternal());
+			System.Action<string> tap = delegate(string at)
+			{
+				EngineLoop.SetInputScript(InputScript.Parse("f" + (Time.frameCount + 10) + " tap " + at));
+				SlotSession.Until(delegate { return false; }, 20);
+			};
+			// Bet up (480,700, 60x56): the bar takes it once the game has told it the bet.
+			tap("510,40");
 			session.Spin(1, SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL);
 			Assert.Equal(2, session.Events<SlotEventSpinStarted>()[0].creditsPerLine);
 			Assert.Equal(session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine, session.server.Player.Credits);
@@ -231,13 +240,22 @@ public class HydraEngineTests
 			Assert.Equal(maxBet.maxBetAmount, maxBet.totalBetAmount);
 			Assert.Equal(session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine, session.server.Player.Credits);
 
-			SlotEventDispatcher.Broadcast(new SlotEventRequestPayglassExternal());
-			SlotEventDispatcher.Broadcast(new SlotEventRequestPayglassNextPageExternal());
-			SlotEventDispatcher.Broadcast(new SlotEventRequestPayglassReturnToGameExternal());
+			// Pays (1246,70, 110x50), then the pays' next and return buttons, which sit in the slot's region
+			// where the five-reel engine puts its paychart buttons.
+			List<int> pays = new List<int>();
+			SlotEventDispatcher.EventHandler record = delegate(SlotEvent e) { pays.Add(e.eventType); };
+			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.SHOW_PAYCHARTS, record);
+			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.CLOSE_PAYCHARTS, record);
+			tap("1301,673");
+			tap("841,141");
+			Assert.Equal(new int[] { SlotEventTypes.SHOW_PAYCHARTS }, pays.ToArray());
+			tap("683,142");
+			Assert.Equal(new int[] { SlotEventTypes.SHOW_PAYCHARTS, SlotEventTypes.CLOSE_PAYCHARTS }, pays.ToArray());
 			session.Spin(3, SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL);
 			Assert.Equal(maxBet.totalBetAmount, session.Events<SlotEventSpinStarted>()[0].totalBetAmount);
 
-			SlotEventDispatcher.Broadcast(new SlotEventDoCashout());
+			// Lobby (10,680, 110x76).
+			tap("65,50");
 			Assert.True(SlotSession.Until(delegate { return EngineLoop.LoadedSceneName == "MobileLobby"; }, 300), "the cash-out did not go back to the lobby");
 			Assert.Equal(session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine, session.server.Player.Credits);
 			Assert.Empty(EngineLoop.Exceptions);

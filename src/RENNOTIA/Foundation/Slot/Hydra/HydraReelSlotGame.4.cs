@@ -22,7 +22,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 			UpdateGameState();
 			UpdateGameObjects();
-			BroadcastDashInfo(false);
+			BroadcastDashInfo(true);
 		}
 
 		/// <summary>

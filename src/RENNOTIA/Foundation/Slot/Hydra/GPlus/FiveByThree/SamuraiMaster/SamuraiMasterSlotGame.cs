@@ -186,8 +186,9 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SamuraiMaster
 		}
 
 		/// <summary>
-		/// The pays pages, HelpScreen_01 and on in its bundle; their art is not in this project,
-		/// so they draw blank.
+		/// The pays pages, HelpScreen_01 and on in its bundle, and their previous, return to game
+		/// and next buttons, on the five-reel engine's paychart button rects. The art of both is not
+		/// in this project, so they draw blank.
 		/// </summary>
 		public override void InitPaycharts()
 		{
@@ -196,6 +197,19 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SamuraiMaster
 			for (int i = 0; i < NUMBER_OF_HELP_PAGES; i++)
 			{
 				m_pPaychartObject.AddPaychartPage(assetMap_SamuraiMaster.GetPhantomTextureFromJSON("HelpScreen_0" + (i + 1)));
+			}
+
+			string[] sButtonNames = { "PaychartPrevious_0", "PaychartReturnToGame_0", "PaychartNext_0" };
+			PhantomRect[] pButtonRects = { new PhantomRect(0.3078125f, 0.73333335f, 0.075f, 0.06111111f), new PhantomRect(0.4421875f, 0.7291666f, 0.11484375f, 0.06666667f), new PhantomRect(0.61640626f, 0.73333335f, 0.075f, 0.06111111f) };
+			PhantomSample[][] pButtonSounds = { assetMap_HydraBase.pSample_helpPrevious, assetMap_HydraBase.pSample_helpReturnToGame, assetMap_HydraBase.pSample_helpNext };
+			for (int i = 0; i < sButtonNames.Length; i++)
+			{
+				PhantomTexture[] pTextures = new PhantomTexture[4];
+				for (int j = 0; j < pTextures.Length; j++)
+				{
+					pTextures[j] = assetMap_SamuraiMaster.GetPhantomTextureFromJSON(sButtonNames[i] + (j + 1));
+				}
+				m_pPaychartObject.ActivateNavigationButton(i, pTextures, pButtonRects[i], pButtonRects[i].Center(), pButtonSounds[i]);
 			}
 		}
 
