@@ -34,8 +34,10 @@ internal sealed class ClientRun : IDisposable
 		EngineLoop.InternetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		EngineLoop.SetScreen(1366, 768, 132f);
 
-		// What the client keeps across scenes (statics) is left as an earlier run ended it.
+		// What the client keeps across scenes (statics) is left as an earlier run ended it; the themes too,
+		// with the downloads that run's end cut short.
 		PopupManager.Clear();
+		ThemeManager.Release();
 		StaticClient.SetWaitingForServerResponse(false);
 
 		server = GameServer.Server.Start();
@@ -156,6 +158,8 @@ internal sealed class ClientRun : IDisposable
 		{
 			return EngineLoop.LoadedSceneName == "MobileLobby" && !EngineLoop.SceneLoadPending && Lobby != null && Lobby.doneLoadingAssets;
 		}, 60.0f), "the lobby did not load; scene " + EngineLoop.LoadedSceneName);
+		// The promotion's popup, sent with a spin reply, would come between a test's taps: its own test asks for it.
+		server.WithState(delegate(GameServer.ServerApi api) { api.Players.ForEach(delegate(GameServer.PlayerState p) { p.Promotions["xp_multiplier"].PopupSent = true; }); });
 	}
 
 	/// <summary>
