@@ -84,7 +84,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			{
 				pSlotCelebrationManager.SetBetPerLine(m_iBetPerLine);
 			}
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 		}
 
 		protected void SetPaylinesBetCount(int iCount)
@@ -94,7 +94,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			{
 				pListReelSets.At(i).SetPaylinesBetCount(m_iPaylinesBetCount);
 			}
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 		}
 
 		/// <summary>
@@ -259,7 +259,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			{
 				SpinActiveReels();
 			}
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 		}
 
 		/// <summary>
@@ -450,7 +450,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 		{
 			PostSpinCleanup();
 			RecordSlotAnalyticsThisSpin();
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 
 			if (!bTestBaseGameOnly)
 			{
@@ -643,7 +643,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 				m_iCredits += lWinAmount;
 				UpdateSessionStats(PaidForSpin());
 			}
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 		}
 
 		/// <summary>

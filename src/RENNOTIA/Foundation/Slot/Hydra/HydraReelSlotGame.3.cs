@@ -187,7 +187,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			m_fStateUpdateTimer = PhantomUtil.PhantomGetTimeMS();
 			SlotEventDispatcher.Broadcast(new SlotEventSpinEnded(false));
 			SlotEventDispatcher.Broadcast(new SlotEventReadyForNewSpin(m_iCredits));
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 		}
 
 		/// <summary>
@@ -375,13 +375,13 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 					pFreeSpins.iFreeSpinCount += iSpins;
 				}
 			}
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 		}
 
 		public void SetNumberOfFreeSpins(int iSpins)
 		{
 			m_iNumberOfFreeSpins = (iSpins > 0) ? iSpins : 0;
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 		}
 
 		/// <summary>

@@ -22,7 +22,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 			UpdateGameState();
 			UpdateGameObjects();
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 		}
 
 		/// <summary>
@@ -526,7 +526,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			m_eCurrentDenomination = pMoney.denom;
 			bDreamWorld = pMoney.bDreamWorldOdds;
 			m_bShowAsCash = pMoney.bShowAsCash;
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 		}
 
 		/// <summary>
@@ -697,19 +697,11 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			pDashboard.SetMeterText(iLayout, HydraDashboard.METER_FREE_SPINS_REMAINING, m_iNumberOfFreeSpins.ToString());
 		}
 
-		private long lLastDashBet = -1;
-		private long lLastDashCredits = -1;
-		private long lLastDashWon = -1;
-		private int iLastDashLines = -1;
-		private int iLastDashFreeSpins = -1;
-		private bool bLastDashCanSpin;
-		private bool bLastDashSpinning;
-
 		/// <summary>
-		/// Tells the host's slot bar the meters and whether the game takes a spin (DASH_INFO), when
-		/// any of it has changed.
+		/// Tells the host's slot bar the meters and whether the game takes a spin (DASH_INFO): every
+		/// frame, and at once when the game changes them.
 		/// </summary>
-		protected void BroadcastDashInfo(bool bForce)
+		protected void BroadcastDashInfo()
 		{
 			if (!doneLoadingAssets)
 			{
@@ -718,19 +710,6 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			long lWon = (pSlotCelebrationManager != null) ? pSlotCelebrationManager.GetCurrentValue() : 0;
 			bool bCanSpin = !bMathIsBlank && m_eGameState == GameStates.PLACING_BETS && !m_bDoingFreeSpins && m_CurrentBonusStack.Size() == 0 && !bShowingPaycharts;
 			bool bSpinning = m_eGameState == GameStates.SPINNING_REELS;
-
-			if (!bForce && lLastDashBet == m_iBetPerLine && lLastDashCredits == m_iCredits && lLastDashWon == lWon && iLastDashLines == m_iPaylinesBetCount
-				&& iLastDashFreeSpins == m_iNumberOfFreeSpins && bLastDashCanSpin == bCanSpin && bLastDashSpinning == bSpinning)
-			{
-				return;
-			}
-			lLastDashBet = m_iBetPerLine;
-			lLastDashCredits = m_iCredits;
-			lLastDashWon = lWon;
-			iLastDashLines = m_iPaylinesBetCount;
-			iLastDashFreeSpins = m_iNumberOfFreeSpins;
-			bLastDashCanSpin = bCanSpin;
-			bLastDashSpinning = bSpinning;
 
 			SlotEventDispatcher.Broadcast(new SlotEventDashInfo(m_iPaylinesBetCount, m_iBetPerLine, GetTotalBetAmount(true), m_iCredits, lWon, m_iNumberOfFreeSpins, bCanSpin || bSpinning, CONFIG_UsingInGameDashboard, false, string.Empty, bCanSpin, bCanSpin, bSpinning));
 		}

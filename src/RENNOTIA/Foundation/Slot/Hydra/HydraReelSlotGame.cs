@@ -307,7 +307,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			SlotEventDispatcher.Broadcast(new SlotEventFinishedLoading());
 			// The host answers with the player's bankroll (SlotEventInsertMoney).
 			SlotEventDispatcher.Broadcast(new SlotEventShowInsertMoney());
-			BroadcastDashInfo(true);
+			BroadcastDashInfo();
 		}
 
 		/// <summary>
