@@ -29,6 +29,7 @@ public class AutomatedTestActionDownloadSlotAssets : AutomatedTestAction
 		if(slotGameInfo == null)
 		{ 
 			SetFailed("Asset bundles failed.  Slot does not exist in the game list.");
+			isComplete = true;
 		}
 		else
 		{ 
@@ -48,6 +49,7 @@ public class AutomatedTestActionDownloadSlotAssets : AutomatedTestAction
 					if(downloadRequestCount == maximumDownloadRequestsToAllow)
 					{ 
 						SetFailed("Asset bundles failed.  Maximum retries exceeded.  Retry count: " + downloadRequestCount.ToString());	
+						isComplete = true;
 					}
 					else
 					{ 
