@@ -36,6 +36,10 @@ public class GoldfishGameController : GameController
 	protected bool lobbyButtonEnabled = true;
 	
 	SlotBetHelper slotBetHelper;
+	
+	private bool helpRegionsScaled = false;
+	private PhantomRect mechanicalHelpSubRegion;
+	private PhantomRect hydraHelpSubRegion;
 
 	public override void Awake()
 	{
@@ -148,6 +152,9 @@ public class GoldfishGameController : GameController
 		// reset, they are scaled a second time.
 		OBDERELFiveReelSlotGame.helpScreenSubRegion = ModifyRectForScreenRatio(OBDERELFiveReelSlotGame.helpScreenSubRegion);
 		OBDERELFiveByFourSlotGame.helpScreenSubRegion = ModifyRectForScreenRatio(OBDERELFiveByFourSlotGame.helpScreenSubRegion);
+		mechanicalHelpSubRegion = OBDERELMechanicalFiveReelSlotGame.helpScreenSubRegion;
+		hydraHelpSubRegion = HydraReelSlotGame.CONFIG_HelpScreenSubregion;
+		helpRegionsScaled = true;
 		OBDERELMechanicalFiveReelSlotGame.helpScreenSubRegion = ModifyRectForScreenRatio(OBDERELMechanicalFiveReelSlotGame.helpScreenSubRegion);
 		HydraReelSlotGame.CONFIG_HelpScreenSubregion = ModifyRectForScreenRatio(HydraReelSlotGame.CONFIG_HelpScreenSubregion);
 	}
@@ -181,7 +188,12 @@ public class GoldfishGameController : GameController
 	{
 		OBDERELFiveReelSlotGame.helpScreenSubRegion = new PhantomRect(0, 0, 1, 1);
 		OBDERELFiveByFourSlotGame.helpScreenSubRegion = new PhantomRect(0, 0, 1, 1);
-		
+		if (helpRegionsScaled)
+		{
+			OBDERELMechanicalFiveReelSlotGame.helpScreenSubRegion = mechanicalHelpSubRegion;
+			HydraReelSlotGame.CONFIG_HelpScreenSubregion = hydraHelpSubRegion;
+			helpRegionsScaled = false;
+		}
 	}
 	
 	public void AddSlotEventListeners()
@@ -203,7 +215,7 @@ public class GoldfishGameController : GameController
 	
 	public void RemoveSlotEventListeners()
 	{
-		SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.SHOW_INSERT_MONEY, HandleShowInsertMoney);
+		SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.SHOW_INSERT_MONEY, HandleShowInsertMoney, VetoShowInsertMoney);
 		SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.FINISHED_LOADING, HandleFinishedLoading);
 		SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.CASH_OUT, HandleSlotCashOut, VetoSlotCashOut);
 		SlotEventDispatcher.RemoveSlotEventListener(SlotEventTypes.PAYOUT, OnPayout);
