@@ -112,7 +112,7 @@ public class LoadingScreen
 	
 	private void UpdateText()
 	{		
-		if (sLoadingText != loadingTextComponent.GetTextSprite().GetText())
+		if (sLoadingText != null && sLoadingText != loadingTextComponent.GetTextSprite().GetText())
 		{
 			loadingTextComponent.SetText(sLoadingText.ToUpper(), true);
 		}
