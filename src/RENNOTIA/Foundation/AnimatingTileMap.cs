@@ -418,10 +418,10 @@ namespace RENNOTIA.Foundation
 
 		public float GetFrameRate() { return fps; }
 		/// <summary>
-		/// Uses endFrame as the frame count, so a start frame above zero is not subtracted. At 10
-		/// fps with endFrame 30 this gives 3000 ms.
+		/// Uses the span from startFrame to endFrame as the frame count. At 10 fps with startFrame 0
+		/// and endFrame 30 this gives 3000 ms.
 		/// </summary>
-		public float GetAnimationDuration() { return 1000.0f / GetFrameRate() * GetEndFrame(); }
+		public float GetAnimationDuration() { return 1000.0f / GetFrameRate() * (GetEndFrame() - GetStartFrame()); }
 
 		public void SetStartFrame(int start) { startFrame = start; }
 		public void SetEndFrame(int end)     { endFrame   = end;   }
