@@ -104,10 +104,10 @@ namespace RENNOTIA.Foundation
                 
                 if (request.Value.Exception != null)
                 {
-                    if (request.Value.OnError != null)
+                    // A failure that the request's own Update has reported (it is then finished)
+                    // is not reported again.
+                    if (request.Value.OnError != null && !request.Value.Isfinished)
                     {
-                        // Combined with the request's own Update, OnError may be called twice for
-                        // the same failure.
                         request.Value.OnError(request.Value.Src, request.Value.Dst, request.Value.Exception);
                     }
                     

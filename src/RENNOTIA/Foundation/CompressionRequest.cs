@@ -157,13 +157,20 @@ namespace RENNOTIA.Foundation
             }
             else if (Exception != null)
             {
-                if (OnError != null)
+                // Reported once. The exception is kept, so the caller removes the request as
+                // failed rather than complete.
+                if (!Isfinished)
                 {
-                    OnError(Src, Dst, m_exception); 
-                }
-                else
-                {
-                    throw Exception;
+                    Thread = null;
+                    Isfinished = true;
+                    if (OnError != null)
+                    {
+                        OnError(Src, Dst, m_exception); 
+                    }
+                    else
+                    {
+                        throw Exception;
+                    }
                 }
             }
             else
