@@ -10,9 +10,11 @@ namespace RENNOTIA.Foundation {
 	public class CoroutineQueue : MonoBehaviour
 	{
 		protected PhantomArrayList<IEnumerator> coroutineQueue = new PhantomArrayList<IEnumerator>();
+		private bool hasStarted;
 		
 		public void Start()
 		{
+			hasStarted = true;
 			// Starts only the head of the queue; the rest wait until EndInitCoroutine is called.
 			if(coroutineQueue.Size() > 0)
 			{
@@ -34,9 +36,9 @@ namespace RENNOTIA.Foundation {
 		{
 			coroutineQueue.Add(coroutineToAdd);
 
-			// A size of one means nothing was running, so start at once; otherwise the new entry
-			// waits its turn.
-			if(coroutineQueue.Size() == 1)
+			// A size of one means nothing was running, so start at once if Unity has already run
+			// Start (otherwise Start will); otherwise the new entry waits its turn.
+			if(coroutineQueue.Size() == 1 && hasStarted)
 			{
 				Start();
 			}
