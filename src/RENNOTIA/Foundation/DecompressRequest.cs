@@ -58,9 +58,8 @@ namespace RENNOTIA.Foundation
         }
         public override void SetProgress(long inSize, long outSize) 
         {
-            // This ratio is input bytes over output bytes, not a fraction of the total, so it can
-            // be above 1 and its growth is not steady.
-            Progress = (float)((double)inSize / (double)outSize);
+            // Output bytes written so far over the decompressed size read from the header.
+            Progress = (float)((double)outSize / (double)DecompressedSize);
         }
         private bool ReadHeader(out long decompressedSize)
         {
