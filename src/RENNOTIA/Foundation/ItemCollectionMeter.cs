@@ -184,10 +184,9 @@ namespace RENNOTIA.Foundation
 		{
 			if(iItemsCollected < MaximumCount() && howMany > 0) {
 				int iOldDivision = (int)iItemsCollected/(int)iItemsPerDivision;
-				// The cap uses the full capacity instead of the room left, so iItemsCollected can
-				// go past MaximumCount.
-				if(howMany > MaximumCount()) {
-					howMany = MaximumCount();
+				// The cap uses the room left, so iItemsCollected never goes past MaximumCount.
+				if(howMany > MaximumCount() - iItemsCollected) {
+					howMany = MaximumCount() - iItemsCollected;
 				}
 				iItemsCollected += howMany;
 				int iNewDivision = (int)iItemsCollected/(int)iItemsPerDivision;
@@ -230,7 +229,7 @@ namespace RENNOTIA.Foundation
   					  // the moment the move ends.
   					  fStartTime += pFill_Sprite.QueueMoveAtSpeed(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(pFill_Sprite.GetMidPosition().x, emptyMeterScreenPoint.y - fTargetFillValue), 0.1f);
   				  } else {
-  					  fStartTime += pFill_Sprite.QueueMoveAtSpeed(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(pFill_Sprite.GetMidPosition().x + fTargetFillValue, pFill_Sprite.GetMidPosition().y), 0.1f);
+  					  fStartTime += pFill_Sprite.QueueMoveAtSpeed(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(clip_Rect.Center().x - fMeterSize + fTargetFillValue, pFill_Sprite.GetMidPosition().y), 0.1f);
   				  }
 					  if(pFillMeterSample != null) {
 						  pFill_Sprite.QueueFadeOutSound(fStartTime, 500, pFillMeterSample, false);
@@ -260,10 +259,13 @@ namespace RENNOTIA.Foundation
 			float fDuration,
 			float fWhen )
 		{
-			// Unlike Add, this does not cap howMany, and both the effect and the sound run even
-			// while insta-spins are on.
+			// Like Add, this caps howMany to the room left, but both the effect and the sound run
+			// even while insta-spins are on.
 			if(iItemsCollected < MaximumCount() && howMany > 0) {
 				int iOldDivision = (int)iItemsCollected/(int)iItemsPerDivision;
+				if(howMany > MaximumCount() - iItemsCollected) {
+					howMany = MaximumCount() - iItemsCollected;
+				}
 				iItemsCollected += howMany;
 				int iNewDivision = (int)iItemsCollected/(int)iItemsPerDivision;
 				
@@ -293,7 +295,7 @@ namespace RENNOTIA.Foundation
 				  if(bIsVerticalMeter) {
 					  pFill_Sprite.QueueMove(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(pFill_Sprite.GetMidPosition().x, emptyMeterScreenPoint.y - fTargetFillValue), fDuration);
 				  } else {
-					  pFill_Sprite.QueueMove(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(pFill_Sprite.GetMidPosition().x + fTargetFillValue, pFill_Sprite.GetMidPosition().y), fDuration);
+					  pFill_Sprite.QueueMove(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(clip_Rect.Center().x - fMeterSize + fTargetFillValue, pFill_Sprite.GetMidPosition().y), fDuration);
 				  }
 				  fStartTime += fDuration;
 				  if(pFillMeterSample != null) {
@@ -420,9 +422,8 @@ namespace RENNOTIA.Foundation
 				}
 				
 				if(bMoveFillSprite) {
-					// The moving fill's target uses only the removed count, while the clip-control
-					// branch uses the remaining total.
-					fTargetFillValue = fFillMovementPerAdd*(float)howMany;
+					// Like the clip-control branch, the moving fill's target uses the remaining total.
+					fTargetFillValue = fFillMovementPerAdd*(float)iItemsCollected;
 					pFill_Sprite.ClearActionsQueue();
 					if(!bInstaSpinsEnabled) {
 						if(pFillMeterSample != null) {
@@ -432,7 +433,7 @@ namespace RENNOTIA.Foundation
 						if(bIsVerticalMeter) {
 							fStartTime += pFill_Sprite.QueueMoveAtSpeed(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(pFill_Sprite.GetMidPosition().x, emptyMeterScreenPoint.y - fTargetFillValue), 0.1f);
 						} else {
-							fStartTime += pFill_Sprite.QueueMoveAtSpeed(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(pFill_Sprite.GetMidPosition().x - fTargetFillValue, pFill_Sprite.GetMidPosition().y), 0.1f);
+							fStartTime += pFill_Sprite.QueueMoveAtSpeed(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(clip_Rect.Center().x - fMeterSize + fTargetFillValue, pFill_Sprite.GetMidPosition().y), 0.1f);
 						}
 						if(pFillMeterSample != null) {
 							pFill_Sprite.QueueFadeOutSound(fStartTime, 500, pFillMeterSample, false);
@@ -486,7 +487,7 @@ namespace RENNOTIA.Foundation
 				}
 				
 				if(bMoveFillSprite) {
-					fTargetFillValue = fFillMovementPerAdd*(float)howMany;
+					fTargetFillValue = fFillMovementPerAdd*(float)iItemsCollected;
 					pFill_Sprite.ClearActionsQueue();
 					if (pFillMeterSample != null)
 					{
@@ -496,7 +497,7 @@ namespace RENNOTIA.Foundation
 					if(bIsVerticalMeter) {
 						pFill_Sprite.QueueMove(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(pFill_Sprite.GetMidPosition().x, emptyMeterScreenPoint.y - fTargetFillValue), fDuration);
 					} else {
-						pFill_Sprite.QueueMove(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(pFill_Sprite.GetMidPosition().x - fTargetFillValue, pFill_Sprite.GetMidPosition().y), fDuration);
+						pFill_Sprite.QueueMove(fStartTime, pFill_Sprite.GetMidPosition(), new PhantomPoint(clip_Rect.Center().x - fMeterSize + fTargetFillValue, pFill_Sprite.GetMidPosition().y), fDuration);
 					}
 					fStartTime += fDuration;
 					if(pFillMeterSample != null) {
@@ -544,9 +545,8 @@ namespace RENNOTIA.Foundation
 		
 		public float GetPercentFull()
 		{
-		  // Divides by the division count, not by the capacity, so the result is not limited to
-		  // 0..1.
-		  return ((float)iItemsCollected/(float)iDivisions);
+		  // Divides by the capacity, so the result is a 0..1 fraction.
+		  return ((float)iItemsCollected/(float)MaximumCount());
 		}
 
 		public void SetItemsPerDivision(
@@ -586,6 +586,9 @@ namespace RENNOTIA.Foundation
 			// The empty point and the sprite placement are recomputed the same way as in the
 			// constructor; fill progress that is already queued is not adjusted.
 			emptyMeterScreenPoint = new PhantomPoint(clip_Rect.x, clip_Rect.y + clip_Rect.h);
+			if(bIsVerticalMeter && bMoveFillSprite) {
+				emptyMeterScreenPoint.y += fMeterSize*0.5f;
+			}
 			if(!bMoveFillSprite) {
 				pFill_Sprite.SetMidPosition(clip_Rect.Center());
 			} else {
