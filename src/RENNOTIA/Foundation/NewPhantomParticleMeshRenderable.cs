@@ -102,8 +102,8 @@ namespace RENNOTIA.Foundation
                     // uvs calculation
                     uvLeft = 0.0f;
                     uvRight = 1.0f;
-                    uvTop = 0.0f;
-                    uvBottom = 1.0f;
+                    uvTop = 1.0f;
+                    uvBottom = 0.0f;
 
                     if (Parent.bUsesTilemap)
                     {
