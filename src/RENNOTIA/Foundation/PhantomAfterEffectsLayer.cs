@@ -315,7 +315,7 @@ namespace RENNOTIA.Foundation
 				// Get rid of the extension on the texture name if there is one
 				if ( textureName.LastIndexOf( '.' ) != -1 )
 				{
-					textureName = textureName.Remove( textureName.LastIndexOf('.') - 1 );				
+					textureName = textureName.Remove( textureName.LastIndexOf('.') );				
 				}
 				
 				// Get rid of the path if one was passed into the texture name
@@ -702,11 +702,12 @@ namespace RENNOTIA.Foundation
 					}
 				}
 	
-				// If we have clip rect's ( Has to be done after we are done clipping in ) remove the old one
-				if ( _bUseAnchorClipRect )
-				{
-					DrawUtils.RemoveLastClipRectAdded();
-				}
+			}
+			
+			// If we have clip rect's ( Has to be done after we are done clipping in ) remove the old one
+			if ( _bUseAnchorClipRect )
+			{
+				DrawUtils.RemoveLastClipRectAdded();
 			}
 		}
 		
