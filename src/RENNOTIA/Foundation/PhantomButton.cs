@@ -616,8 +616,8 @@ namespace RENNOTIA.Foundation
                 // Use the UV'd rect method
                 if( bEnabled == false && bUseDisabledUVRect == true )
                 {
-                    // A null transform is passed here, unlike the other branches.
-                    m_Drawable.Draw( m_buttonDrawRect, m_disabledUVRect, null );
+                    // The caller's transform is passed here, as in the other branches.
+                    m_Drawable.Draw( m_buttonDrawRect, m_disabledUVRect, rTrans );
                 }
                 else if( m_bIsBeingClicked == false && m_bIsBeingMousedOver == false )
                 {
