@@ -190,10 +190,7 @@ namespace RENNOTIA.Foundation
 
                 for ( int i = 0; i < m_children.Count; ++i )
                 {
-                    // Buttons that are disabled, or all buttons when the palette is hidden, are
-                    // not told to stop and can keep flashing.
-                    if ( m_bVisible == true && m_children[i].GetEnabled() == true)
-                        m_children[i].SetButtonFlashing( m_bFlashingMouseOversForPrompt, m_fPromptFadeInOutTime );
+                    m_children[i].SetButtonFlashing( m_bFlashingMouseOversForPrompt, m_fPromptFadeInOutTime );
                 }
             }
         }
@@ -215,8 +212,7 @@ namespace RENNOTIA.Foundation
 
             for ( int i = 0; i < m_children.Count; ++i )
             {
-                if ( m_bVisible == true && m_children[i].GetEnabled() == true)
-                    m_children[i].SetButtonFlashing( m_bFlashingMouseOversForPrompt, m_fPromptFadeInOutTime );
+                m_children[i].SetButtonFlashing( m_bFlashingMouseOversForPrompt, m_fPromptFadeInOutTime );
             }
 
             // Resets the idle timer, so a new prompt needs another 750 ms with no hover.

@@ -649,14 +649,12 @@ namespace RENNOTIA.Foundation.Slot
 			}
 			else
 			{
-				// Turning the prompt off also clears the current flash on visible, enabled
-				// children.
+				// Turning the prompt off also clears the current flash on every child.
 				m_bFlashingMouseOversForPrompt = false;
 				
 				for(int i = 0; i < m_children.Size(); ++i)
 				{
-					if(m_bVisible == true && m_children[i].GetEnabled() == true)
-						m_children[i].SetButtonFlashing(m_bFlashingMouseOversForPrompt, m_fPromptFadeInOutTime);
+					m_children[i].SetButtonFlashing(m_bFlashingMouseOversForPrompt, m_fPromptFadeInOutTime);
 				}
 			}
 		}
@@ -680,10 +678,7 @@ namespace RENNOTIA.Foundation.Slot
 			
 			for(int i = 0; i < m_children.Size(); ++i)
 			{
-				// Hidden palettes and disabled children are skipped here, so a child flashing at
-				// that time keeps flashing until it is stopped again.
-				if(m_bVisible == true && m_children[i].GetEnabled() == true)
-					m_children[i].SetButtonFlashing(m_bFlashingMouseOversForPrompt, m_fPromptFadeInOutTime);
+				m_children[i].SetButtonFlashing(m_bFlashingMouseOversForPrompt, m_fPromptFadeInOutTime);
 			}
 			
 			// Restarts the idle wait, so a new prompt flash needs another 750 ms without a hover.
