@@ -142,6 +142,9 @@ namespace RENNOTIA.Foundation
         //used to determine if this item just tabbed out or if tab button is being pressed
         protected bool bTabOut = false;
 
+        //set when tab arrives in the typed input, until the tab key is released
+        private bool m_bTabPending = false;
+
         //Allows editing
         protected bool bAllowEditing = true;
 
@@ -282,11 +285,11 @@ namespace RENNOTIA.Foundation
         /// <param name="text"></param>
         public override void SetText(string text) //Only the editbox should be able to forcibly change its text.  Otherwise, this should use SetCurrentText.
         {
-            // The scroll, the cursor and the blink all go back to the start because the old
-            // indices may run past the new string.
+            // The scroll and the blink go back to the start and the cursor goes to the end,
+            // because the old indices may run past the new string.
             m_iDisplayedSubStringBase = 0;
-            m_iCursorPosition = 0;
             currentTextString = text;
+            m_iCursorPosition = currentTextString.Length;
             string tempString = currentTextString;
             if (m_bPasswordDisplay)
             {
@@ -389,6 +392,7 @@ namespace RENNOTIA.Foundation
                     {
                         // Tab only drops focus here. WasTabbedOut reports it through the key-up
                         // check in Update.
+                        m_bTabPending = true;
                         SetFocus(false);
                     }
                     else if ((character == "\n"[0]) || (character == "\r"[0])) //enter / return pressed
@@ -470,9 +474,10 @@ namespace RENNOTIA.Foundation
             base.Update();
             // GetKeyUp is true for one frame only, so bTabOut lasts just the frame the key is
             // released.
-            if (bHasFocus && UnityEngine.Input.GetKeyUp("tab"))
+            if ((bHasFocus || m_bTabPending) && UnityEngine.Input.GetKeyUp("tab"))
             {
                 bTabOut = true;
+                m_bTabPending = false;
             }
             else
             {
@@ -637,7 +642,7 @@ namespace RENNOTIA.Foundation
                     // The screen-space offset into the rect becomes font pixels, so it can be
                     // compared with glyph widths. For example, 0.1 of screen width at 1000 px per
                     // width is x = 100.
-                    m_iCursorPosition = GetCursorPositionForXPosition((int)((mousePoint.x - rActiveRect.x) * GetFont().GetPixelsPerScreenWidth()));
+                    m_iCursorPosition = GetCursorPositionForXPosition((int)((mousePoint.x - rActiveRect.x - m_fInternalPadding) * GetFont().GetPixelsPerScreenWidth()));
                     SetCursorPosition();
                 }
             }
@@ -769,14 +774,14 @@ namespace RENNOTIA.Foundation
                 }
 
                 // Without manual adjustment the rect must still be set, because the x is relative
-                // to rActiveRect.x.
-                m_pCursor.SetAnchorPosition(rActiveRect.x + xPos / GetFont().GetPixelsPerScreenWidth(), GetAnchorPosition().y);
+                // to rActiveRect.x plus the padding.
+                m_pCursor.SetAnchorPosition(rActiveRect.x + m_fInternalPadding + xPos / GetFont().GetPixelsPerScreenWidth(), GetAnchorPosition().y);
             }
             else
             {
                 // The scroll base is never changed on this path. The width scalar applies only
                 // here, not on the scrolling path above.
-                m_pCursor.SetAnchorPosition(rActiveRect.x + (GetXPositionForCursorPosition() + m_iCursorOffset) * m_fWidthScalar / GetFont().GetPixelsPerScreenWidth(), GetAnchorPosition().y);
+                m_pCursor.SetAnchorPosition(rActiveRect.x + m_fInternalPadding + (GetXPositionForCursorPosition() + m_iCursorOffset) * m_fWidthScalar / GetFont().GetPixelsPerScreenWidth(), GetAnchorPosition().y);
             }
         }
 
