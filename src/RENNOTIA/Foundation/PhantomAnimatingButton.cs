@@ -81,9 +81,7 @@ namespace RENNOTIA.Foundation
 				return;
 
 			if(!bEnabled && bUseDisabledUVRect) {
-	      		// The disabled image here gets a null transform, so the fade level is not passed
-	      		// to it.
-	      		m_Drawable.Draw(m_buttonDrawRect,m_disabledUVRect,(RenderTransform)null);
+	      		m_Drawable.Draw(m_buttonDrawRect,m_disabledUVRect,xform);
 			} else {
 				m_TileMap.Draw(currentFrame, GetDrawRect(),xform);
 			}

@@ -351,9 +351,9 @@ namespace RENNOTIA.Foundation
 			
 			if( !bEnabled && bUseDisabledUVRect )
 			{
-                // Unlike the other branches, this one passes no transform, so the faded alpha is
-                // not given to the draw call.
-                m_Drawable.Draw(m_buttonDrawRect, m_disabledUVRect);
+                // Like the other branches, this one passes the transform, so the faded alpha is
+                // given to the draw call.
+                m_Drawable.Draw(m_buttonDrawRect, m_disabledUVRect, transform);
 			}
             else if (!m_bIsBeingClicked && !m_bIsBeingMousedOver)
             {
