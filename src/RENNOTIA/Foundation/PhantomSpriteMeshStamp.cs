@@ -15,9 +15,9 @@ namespace RENNOTIA.Foundation {
 		/// </summary>
 		public PhantomSpriteMeshRenderable Stamp {
 			get {
-				if (StampIndex >= Stamps.Count)
-					Stamps.Add(CloneStamp(StampIndex));
-				else if (Stamps[StampIndex] == null)
+				while (StampIndex >= Stamps.Count)
+					Stamps.Add(CloneStamp(Stamps.Count));
+				if (Stamps[StampIndex] == null)
 					Stamps[StampIndex] = CloneStamp(StampIndex);
 				return Stamps[StampIndex];
 			}
