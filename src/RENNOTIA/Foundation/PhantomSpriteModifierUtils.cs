@@ -444,7 +444,7 @@ namespace RENNOTIA.Foundation {
 					numFrames = framesInOneLoop * (loopCount + 1);
 				} else if (startTile == loopFrameOffset && (endTile + 1) != (framesInOneLoop + startTile)) {
 					numFrames = framesInOneLoop * loopCount + (endTile - startTile);			
-				} else if (startTile != loopFrameOffset && (endTile + 1) == (framesInOneLoop + startTile)) {
+				} else if (startTile != loopFrameOffset && (endTile + 1) == (framesInOneLoop + loopFrameOffset)) {
 					numFrames = framesInOneLoop * loopCount + (framesInOneLoop + loopFrameOffset - startTile);	
 				} else {
 					numFrames = framesInOneLoop * loopCount 
