@@ -115,7 +115,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 			var startingTime = PhantomUtil.PhantomGetTimeMS();
 			if (eMadHatterSubgameState == eMadHatterSubgameStates.eMadHatterWait)
 			{
-				if (!bInstaSpinsEnabled && pSprite_MadHatterIdleDummyTimer.ActionsComplete())
+				if (bInstaSpinsEnabled || pSprite_MadHatterIdleDummyTimer.ActionsComplete())
 				{
 					// Even odds between the Mad Hatter animation and the "pick a teacup" voice
 					// line, then a 10 s wait before the next idle cue.
