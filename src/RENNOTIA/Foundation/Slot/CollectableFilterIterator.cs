@@ -59,6 +59,7 @@ namespace RENNOTIA.Foundation.Slot
 			else 
 			{
 				m_targetInfo = m_pSymbolInfos[m_iRowID];
+				m_iSymbolID = m_targetInfo.iSymbolID;
 				m_iRowID++;
 				return true;
 			}
