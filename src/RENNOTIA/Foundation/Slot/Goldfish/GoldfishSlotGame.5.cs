@@ -241,7 +241,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 					// 프리게임 횟수 지정
 					iGoldFreeSpins = iGoldFish_StoredPrizeValues[iFreeSpinSelection];
 					CheckPayoutStatus();
-					AdjustNumberOfFreeSpins(iGoldFreeSpins, true);
+					AdjustNumberOfFreeSpins(iGoldFreeSpins - 1, true);
 					return;
 				}
 
