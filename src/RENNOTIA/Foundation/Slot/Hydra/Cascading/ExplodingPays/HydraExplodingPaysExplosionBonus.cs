@@ -1226,9 +1226,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.ExplodingPays
         }
 
         /// <summary>
-        /// Grows the list with -1 padding so that iSymbolIndex can be used as an index. Note that
-        /// the padding adds iSymbolIndex entries on top of the current size, so the new entry lands
-        /// past iSymbolIndex unless the list was empty.
+        /// Grows the list with -1 padding so that iSymbolIndex can be used as an index. The padding
+        /// fills only the gap after the current size, so the new entry lands at iSymbolIndex.
         /// </summary>
         public virtual void AddUniqueIDAndCorrespondingWildType(int iSymbolIndex, int iCorrespondingWildIndex)
         {
@@ -1238,7 +1237,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.ExplodingPays
             }
             else
             {
-                for (int i = 0; i < iSymbolIndex; i++)
+                for (int i = pList_UniqueIDToWildIndex.Size(); i < iSymbolIndex; i++)
                 {
                     pList_UniqueIDToWildIndex.Add(-1);
                 }
@@ -1254,7 +1253,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.ExplodingPays
             }
             else
             {
-                for (int i = 0; i < iSymbolIndex; i++)
+                for (int i = pList_UniqueWild_Activations.Size(); i < iSymbolIndex; i++)
                 {
                     pList_UniqueWild_Activations.Add(null);
                 }
