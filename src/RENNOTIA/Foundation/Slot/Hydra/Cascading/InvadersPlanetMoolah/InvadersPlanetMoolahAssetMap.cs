@@ -568,23 +568,23 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah
 			pAnimTilemap_Main[11] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,11,0,0,16f);
 			pAnimTilemap_Main[12] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,12,0,0,16f);
 			pAnimTilemap_Main[13] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,13,0,0,16f);
-			// The free-spin entries use the same static map and the same four animated maps as
-			// pAnimTilemap_Main, index for index.
+			// The free-spin entries use the free-spin static map and the same four animated maps
+			// as pAnimTilemap_Main, index for index.
 			pAnimTilemap_Free = new AnimatingTileMap[14];
-			pAnimTilemap_Free[0] = new AnimatingTileMap(pTileMap_MainStaticSymbols,pTileMap_WildSymbol,0,0,0,16f);
-			pAnimTilemap_Free[1] = new AnimatingTileMap(pTileMap_MainStaticSymbols,pTileMap_Bubba,1,0,0,16f);
-			pAnimTilemap_Free[2] = new AnimatingTileMap(pTileMap_MainStaticSymbols,pTileMap_Grandpa,2,0,0,16f);
-			pAnimTilemap_Free[3] = new AnimatingTileMap(pTileMap_MainStaticSymbols,pTileMap_Sheriff,3,0,0,16f);
-			pAnimTilemap_Free[4] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,4,0,0,16f);
-			pAnimTilemap_Free[5] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,5,0,0,16f);
-			pAnimTilemap_Free[6] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,6,0,0,16f);
-			pAnimTilemap_Free[7] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,7,0,0,16f);
-			pAnimTilemap_Free[8] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,8,0,0,16f);
-			pAnimTilemap_Free[9] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,9,0,0,16f);
-			pAnimTilemap_Free[10] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,10,0,0,16f);
-			pAnimTilemap_Free[11] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,11,0,0,16f);
-			pAnimTilemap_Free[12] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,12,0,0,16f);
-			pAnimTilemap_Free[13] = new AnimatingTileMap(pTileMap_MainStaticSymbols,null,13,0,0,16f);
+			pAnimTilemap_Free[0] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,pTileMap_WildSymbol,0,0,0,16f);
+			pAnimTilemap_Free[1] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,pTileMap_Bubba,1,0,0,16f);
+			pAnimTilemap_Free[2] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,pTileMap_Grandpa,2,0,0,16f);
+			pAnimTilemap_Free[3] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,pTileMap_Sheriff,3,0,0,16f);
+			pAnimTilemap_Free[4] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,null,4,0,0,16f);
+			pAnimTilemap_Free[5] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,null,5,0,0,16f);
+			pAnimTilemap_Free[6] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,null,6,0,0,16f);
+			pAnimTilemap_Free[7] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,null,7,0,0,16f);
+			pAnimTilemap_Free[8] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,null,8,0,0,16f);
+			pAnimTilemap_Free[9] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,null,9,0,0,16f);
+			pAnimTilemap_Free[10] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,null,10,0,0,16f);
+			pAnimTilemap_Free[11] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,null,11,0,0,16f);
+			pAnimTilemap_Free[12] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,null,12,0,0,16f);
+			pAnimTilemap_Free[13] = new AnimatingTileMap(pTileMap_FreeStaticSymbols,null,13,0,0,16f);
 	
 			//SND FILES
 			pSample_INVADERS_BIG_WIN = GetPhantomSample("SND_INVADERS_BIG_WIN");
