@@ -639,6 +639,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.ColossalHD.BattleshipColossalReels
 			pAEComp_BG_LogoFade_AECompData = GetAeComposition("BG_LogoFade_AECompData");
 			pAEComp_BG_BONUS_BattleBoard_BoardBkg_AECompData = GetAeComposition("BG_BONUS_BattleBoard_BoardBkg_AECompData");
 			pAEComp_BG_BONUS_BattleBoard_Button_Loop_AECompData = GetAeComposition("BG_BONUS_BattleBoard_Button_Loop_AECompData");
+			pAEComp_BG_BONUS_BattleBoard_Button_Loop_AECompData.SetLoopFlag(true);
 			pAEComp_BG_BONUS_BattleBoard_CreditAward_AECompData = GetAeComposition("BG_BONUS_BattleBoard_CreditAward_AECompData");
 			pAEComp_BG_BONUS_BattleBoard_FullWildAward_AECompData = GetAeComposition("BG_BONUS_BattleBoard_FullWildAward_AECompData");
 			pAEComp_BG_BONUS_BattleBoard_MultiplierAward_AECompData = GetAeComposition("BG_BONUS_BattleBoard_MultiplierAward_AECompData");
