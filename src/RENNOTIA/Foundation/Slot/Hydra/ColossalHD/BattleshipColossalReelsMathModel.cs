@@ -281,17 +281,24 @@ namespace RENNOTIA.Foundation.Slot.Hydra.ColossalHD
 						firstReelFullCount += 1 - GetWeightTable(FULL_REEL_WILD_SET_CHOICE).GetRandomID();
 					}
 				}
+				PhantomPrizeList<TypedSymbolPosition>[] revealedWilds = new PhantomPrizeList<TypedSymbolPosition>[rowndTotal];
+				int[] revealedOrder = new int[rowndTotal];
 				for(int i = 0; i < rowndTotal; i++)
 				{
-					extra = pickemPicks[i];
+					revealedWilds[i] = GetWildsList(pickemPicks[i]);
+					revealedOrder[i] = i;
+				}
+				// Only the revealed prizes are shuffled, keeping the extra-pick flags in their
+				// counted order, and the unrevealed ones are appended after them.
+				this.RandomizeArray(revealedOrder);
+				for(int i = 0; i < rowndTotal; i++)
+				{
+					extra = pickemPicks[revealedOrder[i]];
 					creds = extra == MULT || extra == CRED ? GetWeightTable(extra == MULT ? PICKEM_MULT : PICKEM_CREDITS).GetRandomID() : -1;
 					// Prize type is 0-3, plus 4 when the prize grants an extra pick. Only types 0
 					// (multiplier) and 3 (credits) get a drawn value; the others get -1.
-					_pickemPrizes.Add(new BattleShipPickemPrize(creds, extra + 4*(int)extraPicks.GetNext().iPrizeValue, GetWildsList(extra)));
+					_pickemPrizes.Add(new BattleShipPickemPrize(creds, extra + 4*(int)extraPicks.GetNext().iPrizeValue, revealedWilds[revealedOrder[i]]));
 				}
-				// Only the revealed prizes are shuffled, and the unrevealed ones are appended
-				// after them.
-				_pickemPrizes.Shuffle();
 				for(int i = rowndTotal; i < TOTAL_PICKS; i++)
 				{
 					extra = pickemPicks[i];
