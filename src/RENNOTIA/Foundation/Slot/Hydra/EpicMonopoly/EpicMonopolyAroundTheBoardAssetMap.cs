@@ -751,6 +751,30 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 					pParts_RRSparkle[i].Unload();
 					pParts_RRSparkle[i] = null;
 				}
+
+				for (i = 0; i < pParts_CCChaserLightsOneWinner.Length; ++i)
+				{
+					pParts_CCChaserLightsOneWinner[i].Unload();
+					pParts_CCChaserLightsOneWinner[i] = null;
+				}
+				for (i = 0; i < pParts_CCChaserLightsTwoWinner.Length; ++i)
+				{
+					pParts_CCChaserLightsTwoWinner[i].Unload();
+					pParts_CCChaserLightsTwoWinner[i] = null;
+				}
+				for (i = 0; i < pParts_CCChaserLightsOneLoser.Length; ++i)
+				{
+					pParts_CCChaserLightsOneLoser[i].Unload();
+					pParts_CCChaserLightsOneLoser[i] = null;
+				}
+				for (i = 0; i < pParts_CCChaserLightsTwoLoser.Length; ++i)
+				{
+					pParts_CCChaserLightsTwoLoser[i].Unload();
+					pParts_CCChaserLightsTwoLoser[i] = null;
+				}
+
+				pPart_WWWaterFaucet.Unload();
+				pPart_WWWaterFaucet = null;
 				
 				// Same pairing as in loading: pParts_DiceHold.Length also bounds
 				// pParts_DiceHighlight, so both need the same length.
