@@ -76,15 +76,15 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 			ResetAllPayParticlesAndWinboxes();
 			HydraReelSet pReelSet;
 			int iSet = 0;
-			iSet = 1;
-			// This loop runs only for set 1 and hides it again. The base sets' state is left as it
-			// was.
-			for (; iSet == 1; iSet++)
+			iSet = 0;
+			// This loop hides set 1 again and makes the base sets active, visible and broadcasting
+			// line info once more, as they were before the bonus.
+			for (; iSet < 5; iSet++)
 			{
 				pReelSet = pListReelSets.At(iSet);
 				pReelSet.SetIsActive(!(iSet == 1));
 				pReelSet.SetIsVisible(!(iSet == 1));
-				pReelSet.SetDoBroadcastLineInfo(iSet == 0);
+				pReelSet.SetDoBroadcastLineInfo(!(iSet == 1));
 			}
 			pSlotCelebrationManager.SetMainAreaParticleSystemMidPosition(GetCoinSprayMidPosition(0), 1);
 		}
