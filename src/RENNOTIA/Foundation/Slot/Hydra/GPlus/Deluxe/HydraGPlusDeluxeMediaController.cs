@@ -339,15 +339,14 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.Deluxe
         }
 
         public void SetRectForReel(int iReelId, PhantomRect pRect) {
-            // Pads with empty rects up to iReelId, then appends. The rect lands at index iReelId
-            // only when the list has exactly iReelId entries. Calling twice for one reel, or out
-            // of order, appends a second copy at a later index. Example: size 1, id 3 pads indexes
-            // 1 and 2, then stores at 3.
-            while (pList_ReelRects.Size() < iReelId) {
+            // Pads with empty rects up to and including iReelId, then stores the rect at index
+            // iReelId. Calling twice for one reel, or out of order, replaces that reel's rect.
+            // Example: size 1, id 3 pads indexes 1 to 3, then stores at 3.
+            while (pList_ReelRects.Size() <= iReelId) {
                 pList_ReelRects.PushBack( new PhantomRect());
             }
             // A clone is stored, so later changes to the caller's rect do not move the reel.
-            pList_ReelRects.PushBack(pRect.Clone());
+            pList_ReelRects.ReplaceAt(iReelId, pRect.Clone());
         }
 
         public PhantomRect GetRectForReel(int iReelId) {
@@ -364,16 +363,16 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.Deluxe
         /// <param name="reelframeTexture">Texture tu set</param>
         protected void SetReelframeTexture(PhantomTexture reelframeTexture) {
 
-            // The rect returned for reel 0 is changed in place below, so its width and height in
-            // the list are overwritten with the frame extent.
+            // PhantomRect is a value type, so rectfirst is a copy and the stored rect for reel 0
+            // keeps its width and height.
             PhantomRect rectfirst = GetRectForReel(0);
             PhantomRect rectLast = GetRectForReel(NumReels - 1);
 
-            // The width and height become the far right and bottom edges of the last reel.
-            // Example: last reel at x 400 with w 100 gives w 500. The centre of this rect is then
-            // only the frame centre when the first reel starts at 0.
-            rectfirst.w = rectLast.x + rectLast.w;
-            rectfirst.h = rectLast.y + rectLast.h;
+            // The width and height run from the first reel's origin to the far right and bottom
+            // edges of the last reel. Example: first reel at x 0, last reel at x 400 with w 100
+            // gives w 500.
+            rectfirst.w = rectLast.x + rectLast.w - rectfirst.x;
+            rectfirst.h = rectLast.y + rectLast.h - rectfirst.y;
 
 			ReelFrameTexture = reelframeTexture;
             pSprite_ReelFrame.CreateFromPhantomTexture(reelframeTexture);
