@@ -137,9 +137,9 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.Deluxe.WickedBeauty
 			pAnims_Main[12] = new AnimatingTileMap(pTileMap_BonusSymbol, pTileMap_BonusSymbol, 0, 0, animationsBonus.Length-1, 16.0f, false, 0, 0, 0);
 			
 			pAnims_Free = new AnimatingTileMap[13];
-			// Unlike the main game, the free-spin wild has no animation strip, even though
-			// pTileMap_FSWildSymbol is loaded.
-			pAnims_Free[0] = new AnimatingTileMap(pTileMap_Free, null, 0, 0, 0, 16.0f);
+			// As in the main game, the free-spin wild animates from its own strip,
+			// pTileMap_FSWildSymbol.
+			pAnims_Free[0] = new AnimatingTileMap(pTileMap_Free, pTileMap_FSWildSymbol, 0, 0, animationFSWild.Length-1, 16.0f, false, 0, 0, 0);
 			pAnims_Free[1] = new AnimatingTileMap(pTileMap_Free, null, 1, 0, 0, 16.0f);
 			pAnims_Free[2] = new AnimatingTileMap(pTileMap_Free, null, 2, 0, 0, 16.0f);
 			pAnims_Free[3] = new AnimatingTileMap(pTileMap_Free, null, 3, 0, 0, 16.0f);
