@@ -227,7 +227,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.DashingDolphins {
             pAnimTilemap_Main[12] = new AnimatingTileMap(pTileMap_MainStaticSymbols, pTileMap_BonusSymbol, 12, 0, 49, 16f, false, 0.0f, 0, 0);
             pAnimTilemap_Free = new AnimatingTileMap[DashingDolphinsSlotEnums.SYMBOL_COUNT];
             pAnimTilemap_Free[0] = new AnimatingTileMap(pTileMap_FreeStaticSymbols, null, 0, 0, 7, 16f, false, 0.0f, 0, 0);
-            pAnimTilemap_Free[1] = new AnimatingTileMap(pTileMap_FreeStaticSymbols, pTileMap_WildSymbol, 1, 0, 14, 16f, false, 0.0f, 0, 0);
+            pAnimTilemap_Free[1] = new AnimatingTileMap(pTileMap_FreeStaticSymbols, pTileMap_FSWildSymbol, 1, 0, 14, 16f, false, 0.0f, 0, 0);
             pAnimTilemap_Free[2] = new AnimatingTileMap(pTileMap_FreeStaticSymbols, null, 2, 0, 0);
             pAnimTilemap_Free[3] = new AnimatingTileMap(pTileMap_FreeStaticSymbols, null, 3, 0, 0);
             pAnimTilemap_Free[4] = new AnimatingTileMap(pTileMap_FreeStaticSymbols, null, 4, 0, 0);
