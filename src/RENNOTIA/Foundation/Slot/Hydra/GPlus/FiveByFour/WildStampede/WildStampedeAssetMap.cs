@@ -212,21 +212,21 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByFour.WildStampede
 			
 			for (int i = 9; i < 23; i++)
 			{
-				strAnimWildStampede_Moon[i] = "MoonAnim_0" + (i + 1).ToString();
-				strFSMoonAnim[i] = "FSMoonAnim_0" + (i + 1).ToString();
+				strAnimWildStampede_Moon[i] = "MoonAnim_" + (i + 1).ToString();
+				strFSMoonAnim[i] = "FSMoonAnim_" + (i + 1).ToString();
 			}
 			
 			// Fills frames 10 to 16 of all eight 16-frame horse sequences, which share one length.
 			for (int i = 9; i < 16; i++)
 			{
-				strAnimWildStampede_Horses01[i] = "Horses01Anim_0" + (i + 1).ToString();
-				strAnimWildStampede_Horses02[i] = "Horses02Anim_0" + (i + 1).ToString();
-				strAnimWildStampede_Horses03[i] = "Horses03Anim_0" + (i + 1).ToString();
-				strAnimWildStampede_Horses04[i] = "Horses04Anim_0" + (i + 1).ToString();
-				strAnimWildStampede_FSHorses01[i] = "FSHorses01Anim_0" + (i + 1).ToString();
-				strAnimWildStampede_FSHorses02[i] = "FSHorses02Anim_0" + (i + 1).ToString();
-				strAnimWildStampede_FSHorses03[i] = "FSHorses03Anim_0" + (i + 1).ToString();
-				strAnimWildStampede_FSHorses04[i] = "FSHorses04Anim_0" + (i + 1).ToString();
+				strAnimWildStampede_Horses01[i] = "Horses01Anim_" + (i + 1).ToString();
+				strAnimWildStampede_Horses02[i] = "Horses02Anim_" + (i + 1).ToString();
+				strAnimWildStampede_Horses03[i] = "Horses03Anim_" + (i + 1).ToString();
+				strAnimWildStampede_Horses04[i] = "Horses04Anim_" + (i + 1).ToString();
+				strAnimWildStampede_FSHorses01[i] = "FSHorses01Anim_" + (i + 1).ToString();
+				strAnimWildStampede_FSHorses02[i] = "FSHorses02Anim_" + (i + 1).ToString();
+				strAnimWildStampede_FSHorses03[i] = "FSHorses03Anim_" + (i + 1).ToString();
+				strAnimWildStampede_FSHorses04[i] = "FSHorses04Anim_" + (i + 1).ToString();
 			}
 			
 			// Cache a tile map handle
