@@ -633,12 +633,14 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlusHD.FiveByFourHD
             pSprite_FiveOfAKindSoundTimer.ClearActionsQueue();
 
             pSprite_FiveOfAKindNumber.ClearActionsQueue();
-            // Only the singular sprite and the number are cleared and hidden here; the plural
-            // sprite is not touched in this method.
+            // The singular sprite, the plural sprite and the number are all cleared and hidden
+            // here.
             pSprite_FiveOfAKindSingular.ClearActionsQueue();
+            pSprite_FiveOfAKindPlural.ClearActionsQueue();
 
             pSprite_FiveOfAKindNumber.SetFadeLevel(0);
             pSprite_FiveOfAKindSingular.SetFadeLevel(0);
+            pSprite_FiveOfAKindPlural.SetFadeLevel(0);
 
             assetMap_GPlusSounds.pSample_GPLUSSymbolTransition.SetFadeOut(150);
         }
