@@ -155,9 +155,12 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 			pList_ShuffleListOfWobbles.Add(1);
 			pList_ShuffleListOfWobbles.Add(2);
 			pList_ShuffleListOfWobbles.Shuffle();
-			// Both fields now refer to the same list. Taking from either removes from both, and
-			// only three entries exist between them.
-			pList_ShuffleListOfSeams = pList_ShuffleListOfWobbles;
+			// The seam list holds its own copy of the same shuffled order, so taking from one
+			// leaves the other intact.
+			for (int i = 0; i < 3; i++)
+			{
+				pList_ShuffleListOfSeams.Add(pList_ShuffleListOfWobbles.At(i));
+			}
 		}
 
 		public	int GetShuffledWobbleList()
