@@ -999,21 +999,21 @@ public class JackpotBlockPartyAssetMap : AssetMap {
             {
                 // This branch covers indices 9 to 12, the rest of the 13-slot Special list.
                 // Special is not written again after this branch.
-                tags_PresentPrizes_Special[i]   = "PrivatePartyPrize_" + (i).ToString();
-                tags_PresentPrizes_BuzzKill[i]  = "BuzzKillPrize_" + (i).ToString();
-                tags_PresentPrizes_Pooper[i]    = "PooperPrize_" + (i).ToString();
-                tags_PresentPrizes_SuperPl[i]   = "SuperPlungerPrize_" + (i).ToString();
+                tags_PresentPrizes_Special[i]   = "PrivatePartyPrize_" + (i + 1).ToString();
+                tags_PresentPrizes_BuzzKill[i]  = "BuzzKillPrize_" + (i + 1).ToString();
+                tags_PresentPrizes_Pooper[i]    = "PooperPrize_" + (i + 1).ToString();
+                tags_PresentPrizes_SuperPl[i]   = "SuperPlungerPrize_" + (i + 1).ToString();
             } else if( i < tags_PresentPrizes_SuperPl.Length )
             {
                 // This branch covers indices 13 to 17, which finish the 18-slot SuperPl list.
-                tags_PresentPrizes_BuzzKill[i]  = "BuzzKillPrize_" + (i).ToString();
-                tags_PresentPrizes_Pooper[i]    = "PooperPrize_" + (i).ToString();
-                tags_PresentPrizes_SuperPl[i]   = "SuperPlungerPrize_" + (i).ToString();
+                tags_PresentPrizes_BuzzKill[i]  = "BuzzKillPrize_" + (i + 1).ToString();
+                tags_PresentPrizes_Pooper[i]    = "PooperPrize_" + (i + 1).ToString();
+                tags_PresentPrizes_SuperPl[i]   = "SuperPlungerPrize_" + (i + 1).ToString();
             } else { 
                 // This branch covers indices 18 to 22. Only the BuzzKill and Pooper lists, with 23
                 // slots each, are still open here.
-                tags_PresentPrizes_BuzzKill[i]  = "BuzzKillPrize_" + (i).ToString();
-                tags_PresentPrizes_Pooper[i]    = "PooperPrize_" + (i).ToString();
+                tags_PresentPrizes_BuzzKill[i]  = "BuzzKillPrize_" + (i + 1).ToString();
+                tags_PresentPrizes_Pooper[i]    = "PooperPrize_" + (i + 1).ToString();
             }
         }
 
@@ -1022,7 +1022,7 @@ public class JackpotBlockPartyAssetMap : AssetMap {
             if( i < 9 ) {
                 tags_PlungerItteration[i] = "PlungerLarge_0" + (i + 1).ToString();
             } else {
-                tags_PlungerItteration[i] = "PlungerLarge_" + (i).ToString();
+                tags_PlungerItteration[i] = "PlungerLarge_" + (i + 1).ToString();
             }
         }
 
