@@ -203,8 +203,8 @@ namespace RENNOTIA.Foundation.Slot.Hydra.MonopolyPartyTrain
 			_pSample_CreditPick.Play();
 			
 
-			// In quick-spin mode no animations are queued and the start time is returned.
-			return _bInstsSpinsEnabled ? fStartTime : fTime - fStartTime;
+			// In quick-spin mode no animations are queued and a zero duration is returned.
+			return _bInstsSpinsEnabled ? 0 : fTime - fStartTime;
 		}
 
 		public void ResetForNewPick()
