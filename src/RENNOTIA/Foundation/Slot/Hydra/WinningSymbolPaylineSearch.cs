@@ -10,7 +10,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra
 
 			// Starts at -1 so the first payline symbol always counts as a new reel.
 			int currentReel = -1;
-			for (int i = 0; i < pWinningLine.GetSymbolsInPayline().Size(); i++) {
+			for (int i = 0; i < pWinningLine.symbolsOfInterest.Size(); i++) {
 				int paylineReelIndex = pWinningLine.symbolsOfInterest.At(i).reel;
 
 				if (currentReel != paylineReelIndex) {
