@@ -101,9 +101,9 @@ namespace RENNOTIA.Foundation.Slot{
 		
 		static public void Update()
 		{	
-			// Adding a timer while this loop runs, for example from a callback, makes the
-			// enumeration throw.
-			foreach(HydraTimer pTimer in pDict_Timers.Values)
+			// A timer may be added while this loop runs, for example from a callback; it is
+			// updated from the next call on.
+			foreach(HydraTimer pTimer in new List<HydraTimer>(pDict_Timers.Values))
 			{
 				pTimer.Update();
 			}
