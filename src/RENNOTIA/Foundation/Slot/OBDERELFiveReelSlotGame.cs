@@ -2839,6 +2839,11 @@ namespace RENNOTIA.Foundation.Slot
 				m_iPaylinesBetCount = 1;
 			}
 			
+			// The line count never ends above the number of paylines this game has.
+			if(m_iPaylinesBetCount > m_iNumberOfPaylines)
+			{
+				m_iPaylinesBetCount = m_iNumberOfPaylines;
+			}
 			
 		    // Same line-count-to-sound mapping as in HandleIncreaseBetButton.
 		    if(m_iPaylinesBetCount<10)
