@@ -30,8 +30,10 @@ namespace RENNOTIA.Foundation.Slot
         {
             for (int i = 0; i < pListCombos.Size(); i++)
             {
-                if (pListCombos[i].Matches(pScreen, ref line))
+                WinningLineInfo candidate = line.Clone();
+                if (pListCombos[i].Matches(pScreen, ref candidate))
                 {
+                    line = candidate;
                     return pListCombos[i];
                 }
             }
