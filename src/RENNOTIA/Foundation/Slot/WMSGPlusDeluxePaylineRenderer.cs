@@ -19,7 +19,7 @@ namespace RENNOTIA.Foundation.Slot
 
             new PaylineShape(2,3,1,3,2), new PaylineShape(1,1,3,1,1), new PaylineShape(3,3,1,3,3), new PaylineShape(2,1,2,1,2),
             new PaylineShape(2,3,2,3,2), new PaylineShape(3,3,3,2,1), new PaylineShape(3,2,1,1,1), new PaylineShape(1,1,1,2,3),
-            new PaylineShape(3,3,3,2,1), new PaylineShape(2,1,2,2,2), new PaylineShape(2,3,2,2,2), new PaylineShape(2,2,2,1,2),
+            new PaylineShape(1,2,3,3,3), new PaylineShape(2,1,2,2,2), new PaylineShape(2,3,2,2,2), new PaylineShape(2,2,2,1,2),
             new PaylineShape(2,2,2,3,2), new PaylineShape(1,2,2,2,3), new PaylineShape(3,2,2,2,1), new PaylineShape(1,2,3,3,2)
         };
 
