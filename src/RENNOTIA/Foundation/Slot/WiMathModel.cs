@@ -194,9 +194,9 @@ namespace RENNOTIA.Foundation.Slot
         {
             PhantomMathConfiguration pNewConfig = new PhantomMathConfiguration();
             // Every configuration receives the same payline combo, scatter combo and geometry
-            // objects. Each gets a new empty count-scatter list instead of
-            // pListCountScatterComboSets.
-            pNewConfig.Initialize( this.GetGameDirectory(), dSymbolSets[str_SymbolSetIdentifier], dReelstripSets[str_ReelstripSetIdentifier], pListPaylineComboSets, pListScatterComboSets, new PhantomArrayList<PhantomCountScatterComboSet>(), pScreenGeometry, slotPaylineConfig);
+            // objects. Each also receives the same pListCountScatterComboSets
+            // list.
+            pNewConfig.Initialize( this.GetGameDirectory(), dSymbolSets[str_SymbolSetIdentifier], dReelstripSets[str_ReelstripSetIdentifier], pListPaylineComboSets, pListScatterComboSets, pListCountScatterComboSets, pScreenGeometry, slotPaylineConfig);
             dMathConfigs.Add(strConfigLabel, pNewConfig);
         }
 
