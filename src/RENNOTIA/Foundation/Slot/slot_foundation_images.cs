@@ -296,12 +296,12 @@ namespace RENNOTIA.Foundation.Slot
 					// % operator is valid for float values. (2f * m_fButtonFlashFadeInOutTime) represents a full fade-in & out cycle.
 					// Subtract base time to ensure increasing animation time
 					float fPercentage = (PhantomUtil.PhantomGetTimeMS() - m_fBaseFadeTime) % (2.0f * m_fButtonFlashFadeInOutTime) / m_fButtonFlashFadeInOutTime;
+					float fSavedAlpha = m_RenderTransform.color.a;
 					
 					if(fPercentage >= 1.0f)
 					{
-						// This writes into the shared m_RenderTransform, so the flashed alpha
-						// stays on it for every later draw until SetFadeLevel or SetColor sets it
-						// again.
+						// This writes into the shared m_RenderTransform; the previous alpha is
+						// put back after the flash overlay is drawn.
 						m_RenderTransform.color.a = 2.0f - fPercentage;
 					}
 					else
@@ -316,6 +316,8 @@ namespace RENNOTIA.Foundation.Slot
 					{
 						m_MOTexture.DrawMid(m_buttonMidPosition,m_RenderTransform);
 					}
+					
+					m_RenderTransform.color.a = fSavedAlpha;
 				}
 			}
 		}
@@ -371,8 +373,10 @@ namespace RENNOTIA.Foundation.Slot
 		{
 			m_buttonMidPosition = drawMidPoint;
 			
-			m_moRect.x = m_buttonMidPosition.x + m_Point_MidPositionToMORect_Offset.x;
-			m_moRect.y = m_buttonMidPosition.y + m_Point_MidPositionToMORect_Offset.y;
+			float fHalfWidth = m_moRect.Center().x - m_moRect.x;
+			float fHalfHeight = m_moRect.Center().y - m_moRect.y;
+			m_moRect.x = m_buttonMidPosition.x + m_Point_MidPositionToMORect_Offset.x - fHalfWidth;
+			m_moRect.y = m_buttonMidPosition.y + m_Point_MidPositionToMORect_Offset.y - fHalfHeight;
 		}
 		
 		public void SetMOAdditive(bool isAdditive)
