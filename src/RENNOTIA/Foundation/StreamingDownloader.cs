@@ -79,13 +79,14 @@ namespace RENNOTIA.Foundation {
 				{
 					CurrentState = StreamingDownloader.State.Downloading;
 					
-					if(server.Contains("/"))
+					int pathStart = server.IndexOf("://") < 0 ? 0 : server.IndexOf("://") + 3;
+					if(server.IndexOf('/', pathStart) >= 0)
 					{
 						foldername = server.Substring(server.LastIndexOf('/')) + foldername;
 						server = server.Substring(0, server.LastIndexOf('/'));
 					}
 					
-					if(!server.StartsWith("http://")) server = "http://" + server;
+					if(!server.Contains("://")) server = "http://" + server;
 					
 					string useThisVersion = (useUnityVersion ? Application.unityVersion.ToString() + "." : string.Empty) + version.ToString();
 					string url = server + foldername + filename + "." + useThisVersion + ".7z";
