@@ -90,7 +90,7 @@ public class Setup : MonoBehaviour
         SetServer();
 
         // Debug
-        if(StaticClient.ServerToUse() == GFCMobileServerName.ProductionServer)
+        if(StaticClient.ServerToUse() != GFCMobileServerName.ProductionServer)
         {
             QAExceptionHandler.Instance.Init();
         }

@@ -120,7 +120,7 @@ public class SetupAndroid : MonoBehaviour
         SetServer();
 
         // Debug and QA Object
-        if(StaticClient.ServerToUse() == GFCMobileServerName.ProductionServer)
+        if(StaticClient.ServerToUse() != GFCMobileServerName.ProductionServer)
         {
             QAExceptionHandler.Instance.Init();
         }
