@@ -81,8 +81,6 @@ internal class SlotPlanetLootGameController : GoldfishGameController
 		invW = 1f / rect.w;
 		invH = 1f / rect.h;
 		pickemRect = new PhantomRect(-rect.x * invW, -rect.y * invH, invW, invH);
-
-		subregionRect = ModifyRectForScreenRatio(subregionRect);
 	}
 
 	public override void OnBonusStarted(SlotEvent se)
