@@ -115,10 +115,12 @@ public static class StandardKontagentJSON
 			// from the call-specific entry
 			overlappingDataKeys.ForEach(x => callSpecificData.Remove(x));
 			
-			// Braces are stripped to leave bare pairs, which are spliced in before the final
+			// The outer braces are stripped to leave bare pairs, which are spliced in before the final
 			// brace. For example, {"p":1} merged with {"k":2} becomes {"p":1,"k":2}.
-			string call_specific_results = JsonConvert.SerializeObject(callSpecificData).Replace("{", string.Empty).Replace("}", string.Empty);
-			callSpecificJson = callSpecificJson.Insert(callSpecificJson.LastIndexOf('}'), "," + call_specific_results);
+			string call_specific_results = JsonConvert.SerializeObject(callSpecificData);
+			call_specific_results = call_specific_results.Substring(1, call_specific_results.Length - 2);
+			if (callSpecificData.Count > 0)
+				callSpecificJson = callSpecificJson.Insert(callSpecificJson.LastIndexOf('}'), "," + call_specific_results);
         }
 
 		return callSpecificJson;
