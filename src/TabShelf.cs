@@ -300,6 +300,11 @@ public class TabShelf
 		removedPanel.Unload();
 		panelList.RemoveAt(indexRemoved);
 		
+		if (indexRemoved < iFocusedPanel)
+		{
+			iFocusedPanel--;
+		}
+		
 		if (bFocusRemoved)
 		{
 			// This runs after RemoveAt, so panelList[0] is a remaining panel.
@@ -375,8 +380,14 @@ public class TabShelf
 	
 	public void RemovePanelsOfType(Type panelType)
 	{
-		// Panel IDs, tab positions and iFocusedPanel are not recomputed here.
+		// Panel IDs, tab positions and iFocusedPanel are recomputed after removal.
+		Panel focusedPanel = (iFocusedPanel >= 0 && iFocusedPanel < panelList.Count) ? panelList[iFocusedPanel] : null;
 		panelList.RemoveAll(x => x.GetType() == panelType);
+		if (focusedPanel != null && panelList.Count > 0)
+		{
+			SetFocus(panelList.Contains(focusedPanel) ? focusedPanel : panelList[0]);
+		}
+		OrganizePanels();
 	}
 	
 	public bool PanelTypeExists(Type panelType)
