@@ -103,7 +103,7 @@ namespace TimedPromotions
 		{
 			// Unique for each packet type and array position, for example index 2 becomes "..._2".
 			// A reparsed packet therefore reuses the same theme keys.
-			sThemeKey = "timed_promotion_popup_" + relatedPacketType.ToString() + "_" + iIndex.ToString();
+			sThemeKey = "timed_promotion_popup_" + ( relatedPacketType != null ? relatedPacketType.ToString() : string.Empty ) + "_" + iIndex.ToString();
 			ThemeManager.Instance.AddTheme( sThemeKey, timedPromotionsPopupJSONModel.sAssetBundleName, string.Empty, false );
 		}
 	}
