@@ -177,9 +177,9 @@ public class TimedPromotionsManager : SGSingleton<TimedPromotionsManager>
 				// Cleared after queueing so the next packet does not show the same popups again.
 				ClearStoredPopups( popupInfoList.First().relatedPacketType );
 			}
-			else if( !storedPopups.ContainsKey( popupInfoList.First().relatedPacketType ) )
+			else
 			{
-				storedPopups.Add( popupInfoList.First().relatedPacketType, popupInfoList );
+				storedPopups[popupInfoList.First().relatedPacketType] = popupInfoList;
 			}
 		}
 	}
