@@ -61,8 +61,8 @@ namespace TournamentsComponents
 			{
 				avatarSprite = new PhantomSprite(avatarTexture);
 
-				avatarSprite.SetXScale(avatarTexture.GetWidth() / (float)(parentComponent.componentCoords.w));
-				avatarSprite.SetYScale(avatarTexture.GetHeight() / (float)(parentComponent.componentCoords.h));
+				avatarSprite.SetXScale(parentComponent.componentCoords.w / (float)avatarTexture.GetWidth());
+				avatarSprite.SetYScale(parentComponent.componentCoords.h / (float)avatarTexture.GetHeight());
 			}
 			else
 			{
@@ -101,8 +101,8 @@ namespace TournamentsComponents
 					avatarSprite = new PhantomSprite(avatarTexture);
 					avatarSprite.SetMidPosition(parentComponent.componentCoords.Center());
 
-					avatarSprite.SetXScale(avatarTexture.GetWidth() / (float)(parentComponent.componentCoords.w));
-					avatarSprite.SetYScale(avatarTexture.GetHeight() / (float)(parentComponent.componentCoords.h));
+					avatarSprite.SetXScale(parentComponent.componentCoords.w / (float)avatarTexture.GetWidth());
+					avatarSprite.SetYScale(parentComponent.componentCoords.h / (float)avatarTexture.GetHeight());
 
 					avatarSprite.SetFadeLevel(0f);
 					avatarSprite.QueueFade(PhantomUtil.PhantomGetTimeMS(), 1f, 200);
