@@ -168,6 +168,9 @@ namespace TournamentsComponents
 				playerAvatar.SetNewGuestAvatar(lPlayerID);
 			}
 
+			rankValueComponent.SetText(iPlayerRank < 1 ? "--" : iPlayerRank.ToString());
+			scoreValueComponent.SetText(iPlayerRank < 1 ? "--" : lPlayerScore.ToString("N0"));
+
 			UpdateRankFrill();
         }
 		protected override void IncrementValues()
