@@ -74,12 +74,15 @@ namespace TournamentsComponents
 			}
 
 			// Update and draw callbacks are wired by hand for slots 0 to 2 only.
+			if (cardPlaceholderComponents.Count < 1) return;
 			cardPlaceholderComponents[0].updateCallback = CardsFirstUpdateCallback;
 			cardPlaceholderComponents[0].drawCallback = CardsFirstDrawCallback;
 
+			if (cardPlaceholderComponents.Count < 2) return;
 			cardPlaceholderComponents[1].updateCallback = CardsSecondUpdateCallback;
 			cardPlaceholderComponents[1].drawCallback = CardsSecondDrawCallback;
 
+			if (cardPlaceholderComponents.Count < 3) return;
 			cardPlaceholderComponents[2].updateCallback = CardsThirdUpdateCallback;
 			cardPlaceholderComponents[2].drawCallback = CardsThirdDrawCallback;
 		}
