@@ -1,30 +1,44 @@
-using UnityEngine;
-using RENNOTIA.Foundation;
+using System;
+using RENNOTIA.Foundation.Slot.Hydra;
 
 namespace RENNOTIA.Foundation.Slot
 {
 	/// <summary>
-	/// Queued action that starts the parent sprite when its start time is reached; zero duration,
-	/// so it has nothing to update or end.
+	/// Base for timed steps run on a HydraSprite. The sprite is kept in Parent when the step
+	/// begins, so the subclasses' FireAction, UpdateAction and EndAction take no argument.
 	/// </summary>
-	public class HydraSpriteQueueStart : HydraSpriteAction
+	public abstract class HydraSpriteAction : HydraAction
 	{
-		public HydraSpriteQueueStart(float fStartTime) : base(fStartTime, 0.0f) { }
+		protected HydraSprite Parent;
 
-		protected override void FireAction()  { Parent.Start(); }
-		protected override void UpdateAction() { }
-		protected override void EndAction() { }
-	}
+		protected abstract void FireAction();
+		protected abstract void UpdateAction();
+		protected abstract void EndAction();
 
-	/// <summary>
-	/// Queued action that stops the parent sprite at its start time; zero duration.
-	/// </summary>
-	public class HydraSpriteQueueStop : HydraSpriteAction
-	{
-		public HydraSpriteQueueStop(float fStartTime) : base(fStartTime, 0.0f) { }
+		public HydraSpriteAction(float fStartTime, float fDuration)
+			: base(fStartTime, fDuration)
+		{
+		}
 
-		protected override void FireAction()  { Parent.Stop(); }
-		protected override void UpdateAction() { }
-		protected override void EndAction() { }
+		public override sealed void BeginAction(object pParent)
+		{
+			if (!(pParent is HydraSprite))
+			{
+				throw new Exception("This action requires a HydraSprite.");
+			}
+
+			Parent = pParent as HydraSprite;
+			this.FireAction();
+		}
+
+		public override sealed void ContinueAction(object pParent)
+		{
+			this.UpdateAction();
+		}
+
+		public override sealed void FinishAction(object pParent)
+		{
+			this.EndAction();
+		}
 	}
 }
