@@ -204,7 +204,7 @@ internal class LockProbeModule : SlotGameLauncherBaseModule
 }
 
 /// <summary>
-/// Issue 8: log-in to the lobby, the launcher's lock rules, spin data reaching the server, and
+/// Log-in to the lobby, the launcher's lock rules, spin data reaching the server, and
 /// the cash-out back to the lobby.
 /// </summary>
 public class ClientTests

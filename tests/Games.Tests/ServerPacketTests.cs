@@ -9,7 +9,7 @@ using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Goldfish;
 
 /// <summary>
-/// Issue 9: the small packets, each sent by the client's own caller to the server stand-in with
+/// The small packets, each sent by the client's own caller to the server stand-in with
 /// its reply landing in the client's state, and the error path of a request that gets no answer.
 /// </summary>
 public class ServerPacketTests

@@ -10,7 +10,7 @@ using RENNOTIA;
 using RENNOTIA.Foundation;
 
 /// <summary>
-/// Issue 2: the start. Setup unpacks the theme bundles of src/Resources into persistentDataPath once and asks
+/// The start. Setup unpacks the theme bundles of src/Resources into persistentDataPath once and asks
 /// for the first scene; Compression packs and unpacks LZMA streams on its worker threads.
 /// </summary>
 public class StartTests
