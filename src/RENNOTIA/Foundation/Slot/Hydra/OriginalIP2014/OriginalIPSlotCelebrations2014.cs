@@ -209,37 +209,37 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014
 		protected override void HandleMainAreaCelebrations()
 		{
 			base.HandleMainAreaCelebrations();
-			float num = PhantomUtil.PhantomGetTimeMS();
-			int num2 = GetCurrentCelebrationLevel();
-			if (pSprite_CelebrationAnims[num2] != null)
+			float fTime = PhantomUtil.PhantomGetTimeMS();
+			int iLevel = GetCurrentCelebrationLevel();
+			if (pSprite_CelebrationAnims[iLevel] != null)
 			{
-				pSprite_CelebrationAnims[num2].ClearActionsQueue();
-				pSprite_CelebrationAnims[num2].SetScale(0f);
-				pSprite_CelebrationAnims[num2].SetFadeLevel(0f);
+				pSprite_CelebrationAnims[iLevel].ClearActionsQueue();
+				pSprite_CelebrationAnims[iLevel].SetScale(0f);
+				pSprite_CelebrationAnims[iLevel].SetFadeLevel(0f);
 				// Makes the sprite fully visible at once (zero duration), then scales it from 0 to
 				// 0.9 over 250 ms and settles to 0.8 over 125 ms.
-				pSprite_CelebrationAnims[num2].QueueFade(num, 0f, 1f, 0f);
-				pSprite_CelebrationAnims[num2].QueueScale(num, 0f, 0.9f, 250f);
-				pSprite_CelebrationAnims[num2].QueueScale(num + 250f, 0.9f, 0.8f, 125f);
-				if (pSample_CelebrationVoices[num2] != null)
+				pSprite_CelebrationAnims[iLevel].QueueFade(fTime, 0f, 1f, 0f);
+				pSprite_CelebrationAnims[iLevel].QueueScale(fTime, 0f, 0.9f, 250f);
+				pSprite_CelebrationAnims[iLevel].QueueScale(fTime + 250f, 0.9f, 0.8f, 125f);
+				if (pSample_CelebrationVoices[iLevel] != null)
 				{
 					// Voice and win sounds both start at the same time as the banner.
-					pSprite_CelebrationAnims[num2].QueuePlaySound(num, pSample_CelebrationVoices[num2]);
+					pSprite_CelebrationAnims[iLevel].QueuePlaySound(fTime, pSample_CelebrationVoices[iLevel]);
 				}
-				if (pSample_CelebrationWins[num2] != null)
+				if (pSample_CelebrationWins[iLevel] != null)
 				{
-					pSprite_CelebrationAnims[num2].QueuePlaySound(num, pSample_CelebrationWins[num2]);
+					pSprite_CelebrationAnims[iLevel].QueuePlaySound(fTime, pSample_CelebrationWins[iLevel]);
 				}
 				// Holds for 5000 ms, then fades out over 500 ms, so the banner lasts about 5.5 s.
-				num += 5000f;
-				pSprite_CelebrationAnims[num2].QueueFade(num, 1f, 0f, 500f);
+				fTime += 5000f;
+				pSprite_CelebrationAnims[iLevel].QueueFade(fTime, 1f, 0f, 500f);
 			}
 		}
 		
 		protected override void StopMainAreaCelebrations()
 		{
 			base.StopMainAreaCelebrations();
-			float num = PhantomUtil.PhantomGetTimeMS();
+			float fTime = PhantomUtil.PhantomGetTimeMS();
 			for (int i = 0; i < 10; i++)
 			{
 				if (pSprite_CelebrationAnims[i] != null)
@@ -248,7 +248,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014
 					// Only sprites still visible fade out, over 250 ms from their current level.
 					if (pSprite_CelebrationAnims[i].GetFadeLevel() > 0f)
 					{
-						pSprite_CelebrationAnims[i].QueueFade(num, 0f, 250f);
+						pSprite_CelebrationAnims[i].QueueFade(fTime, 0f, 250f);
 					}
 				}
 			}
@@ -258,13 +258,13 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014
 		{
 			// 4:3 ratio. Width as a fraction of the screen is 4/3 divided by the aspect ratio: on
 			// 16:9 that is about 0.75, centred.
-			float num = 1.3333334f;
-			PhantomRect pRect = PhantomUtil.CreateRectFromCenterCoord(0.5f, 0.5f, num / DrawUtils.GetAspectRatio(), 1f);
-			PhantomRect pRect2 = DrawUtils.GetDrawRegionRect();
+			float fFourByThreeRatio = 1.3333334f;
+			PhantomRect pRect = PhantomUtil.CreateRectFromCenterCoord(0.5f, 0.5f, fFourByThreeRatio / DrawUtils.GetAspectRatio(), 1f);
+			PhantomRect pPreviousRegion = DrawUtils.GetDrawRegionRect();
 			DrawUtils.SetDrawRegion(pRect);
 			base.DrawMainAreaParticleSystems();
 			// Restores the saved region so later drawing is not clipped to the 4:3 area.
-			DrawUtils.SetDrawRegion(pRect2);
+			DrawUtils.SetDrawRegion(pPreviousRegion);
 		}
 	}
 }
