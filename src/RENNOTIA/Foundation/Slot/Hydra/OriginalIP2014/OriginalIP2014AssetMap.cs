@@ -45,22 +45,22 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014
 			int i;
 			// Seven voice prefixes; the count must match the 7 used by every voice loop and by
 			// pSample_CelebrationVoice.
-			string[] array = new string[7];
-			string[] array2 = new string[4];
-			array[0] = "AmFemale1";
-			array[1] = "AmMale1";
-			array[2] = "BritishFemale1";
-			array[3] = "BritishMale1";
-			array[4] = "EpicMale";
-			array[5] = "GameShow";
-			array[6] = "YoungMale";
+			string[] pVoiceNames = new string[7];
+			string[] pWinTypeNames = new string[4];
+			pVoiceNames[0] = "AmFemale1";
+			pVoiceNames[1] = "AmMale1";
+			pVoiceNames[2] = "BritishFemale1";
+			pVoiceNames[3] = "BritishMale1";
+			pVoiceNames[4] = "EpicMale";
+			pVoiceNames[5] = "GameShow";
+			pVoiceNames[6] = "YoungMale";
 			// Index order is GoodWin 0, AmazingWin 1, IncredibleWin 2, ExcellentWin 3, not rising
 			// strength; AddCelebrationVoiceSamples depends on this order when it maps them to
 			// levels.
-			array2[1] = "AmazingWin";
-			array2[3] = "ExcellentWin";
-			array2[0] = "GoodWin";
-			array2[2] = "IncredibleWin";
+			pWinTypeNames[1] = "AmazingWin";
+			pWinTypeNames[3] = "ExcellentWin";
+			pWinTypeNames[0] = "GoodWin";
+			pWinTypeNames[2] = "IncredibleWin";
 			for (i = 0; i < 7; i++)
 			{
 				string_VoiceTypeCelebrations[i] = new string[4];
@@ -68,7 +68,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2014
 				{
 					// Example: voice 2, type 3 gives "BritishFemale1ExcellentWin", which is both
 					// the asset file name and the lookup key.
-					string_VoiceTypeCelebrations[i][j] = array[i] + array2[j];
+					string_VoiceTypeCelebrations[i][j] = pVoiceNames[i] + pWinTypeNames[j];
 				}
 			}
 		}
