@@ -443,8 +443,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.RoyalSeries
 
 		protected virtual void HandlePossibilityOfBonusSymbolLanding(int iSetID, int iReelID)
 		{
-			int num = GetNumberOfBonusSymbolsOnReel(iSetID, iReelID);
-			if (num > 0)
+			if (GetNumberOfBonusSymbolsOnReel(iSetID, iReelID) > 0)
 			{
 				// Play must happen before the increment. The sample index is the count of bonus
 				// reels landed before this one, so the first plays sample 0, and the array needs
