@@ -691,14 +691,13 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 			pSample_PBSlotIntro = GetPhantomSample("SND_PBSlotIntro");
 			pSample_spinstop = GetPhantomSample("SND_spinstop");
 			pTextures_ExplodingWild = new PhantomTexture[20];
-			// Index num holds FSStaticOne(num + 1): index 0 is FSStaticOne1 and index 19 is
+			// Index i holds FSStaticOne(i + 1): index 0 is FSStaticOne1 and index 19 is
 			// FSStaticOne20. These textures are read with GetPhantomTextureFromJSON and have no
 			// AddFileToLoad entry of their own.
-			for (int num = 0; num < 20; num++)
+			for (int i = 0; i < 20; i++)
 			{
-				int num2 = num + 1;
-				string pTextureFilename = "FSStaticOne" + num2;
-				pTextures_ExplodingWild[num] = GetPhantomTextureFromJSON(pTextureFilename);
+				string pTextureFilename = "FSStaticOne" + (i + 1);
+				pTextures_ExplodingWild[i] = GetPhantomTextureFromJSON(pTextureFilename);
 			}
 			pTextures_BaseImages = new PhantomTexture[3];
 			pTextures_BaseImages[0] = GetPhantomTextureFromJSON("BaseImageOne");
