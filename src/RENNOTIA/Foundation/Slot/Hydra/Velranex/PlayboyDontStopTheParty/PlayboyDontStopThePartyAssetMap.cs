@@ -463,11 +463,11 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 			pMaths = GetMathLoader("PlayboyDontStopTheParty90", true, false);
 			pPaylines = new PaylineConfigData(GetTextAsset("PlayboyDontStopTheParty_PaylineConfiguration").text);
 			// Only entries 0 and 1 are filled, with the base and free-game symbol name lists.
-			string[][] array = new string[4][];
+			string[][] pSymbolNameLists = new string[4][];
 			// Position in this list is the symbol index used by pAnims_SymbolsBase, so names
 			// repeat rather than being removed: 14, 15 and 16 reuse the names at 0, 12 and 13.
 			// Deleting or reordering an entry shifts every later symbol.
-			array[0] = new string[17]
+			pSymbolNameLists[0] = new string[17]
 			{
 				"WildSymbolBlock",
 				"ASymbol",
@@ -489,14 +489,14 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 			};
 			// ISymbol and JSymbol again, as a map of their own, used for base slots 9 and 10
 			// below.
-			string[] pFieldNames = new string[2]
+			string[] pNames_IJSymbols = new string[2]
 			{
 				"ISymbol",
 				"JSymbol"
 			};
 			// This free-game list lines up index by index with the base list above. Slots 11 to 16
 			// all use BlueCircle.
-			array[1] = new string[17]
+			pSymbolNameLists[1] = new string[17]
 			{
 				"WildFGSymbolBlock",
 				"AFSSymbol",
@@ -519,7 +519,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 			// Four Gig symbols: index j becomes tile j and pAnims_FourGigSymbols[j]. The Six/Nine
 			// and small Super Gig lists keep the same seven-symbol order: wild, bars three to one,
 			// orange and blue bunny, blank.
-			string[] pFieldNames2 = new string[7]
+			string[] pNames_FourGigSymbols = new string[7]
 			{
 				"FourGigWildSymbol",
 				"FourGigBarThreeSymbol",
@@ -529,7 +529,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 				"FourGigBlueBunnySymbol",
 				"FourGigBlankSymbol"
 			};
-			string[] pFieldNames3 = new string[7]
+			string[] pNames_SixNineGigSymbols = new string[7]
 			{
 				"SixNineGigWildSymbol",
 				"SixNineGigBarThreeSymbol",
@@ -541,7 +541,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 			};
 			// SuperGigOneX appears at 0 and 3, and BlueCircle at 2. As with the other lists, index
 			// l becomes tile l, so the repeats hold their places.
-			string[] pFieldNames4 = new string[6]
+			string[] pNames_SuperGigSymbols = new string[6]
 			{
 				"SuperGigOneX",
 				"SuperGigBlankSymbol",
@@ -551,7 +551,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 				"SuperGigThreeX"
 			};
 			// Same seven-symbol order as the Four Gig and Six/Nine lists.
-			string[] fieldNames = new string[7]
+			string[] pNames_SuperGigMiniSymbols = new string[7]
 			{
 				"SuperGIGSmallWildSymbol",
 				"SuperGIGSmallBarThreeSymbol",
@@ -561,56 +561,56 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 				"SuperGIGSmallBlueBunnySymbol",
 				"SuperGigSmallBlankSymbol"
 			};
-			string[] pFieldNames5 = AssetMapHelper.CreateStringArrayForAsset("GirlWalkLeft_", 77);
-			PhantomTileMap phantomTileMap = GetPhantomTileMap(pFieldNames5);
+			string[] pNames_GirlWalkLeft = AssetMapHelper.CreateStringArrayForAsset("GirlWalkLeft_", 77);
+			PhantomTileMap pTileMap_GirlWalkLeft = GetPhantomTileMap(pNames_GirlWalkLeft);
 			// The 77 generated names form one tile map. The last argument is the name count minus
 			// one, 77 - 1 = 76, so it follows the count if that changes.
-			pAnim_GirlWalkLeft = new AnimatingTileMap(phantomTileMap, phantomTileMap, 0, 0, pFieldNames5.Length - 1);
-			PhantomTileMap phantomTileMap2 = GetPhantomTileMap(pFieldNames);
-			PhantomTileMap phantomTileMap3 = GetPhantomTileMap(array[0]);
-			PhantomTileMap phantomTileMap4 = GetPhantomTileMap(array[1]);
-			pAnims_SymbolsBase = new AnimatingTileMap[array[0].Length];
-			pAnims_SymbolsFree = new AnimatingTileMap[array[1].Length];
-			// Both symbol arrays are filled by one loop bounded by array[1].Length, so the base
+			pAnim_GirlWalkLeft = new AnimatingTileMap(pTileMap_GirlWalkLeft, pTileMap_GirlWalkLeft, 0, 0, pNames_GirlWalkLeft.Length - 1);
+			PhantomTileMap pTileMap_IJSymbols = GetPhantomTileMap(pNames_IJSymbols);
+			PhantomTileMap pTileMap_SymbolsBase = GetPhantomTileMap(pSymbolNameLists[0]);
+			PhantomTileMap pTileMap_SymbolsFree = GetPhantomTileMap(pSymbolNameLists[1]);
+			pAnims_SymbolsBase = new AnimatingTileMap[pSymbolNameLists[0].Length];
+			pAnims_SymbolsFree = new AnimatingTileMap[pSymbolNameLists[1].Length];
+			// Both symbol arrays are filled by one loop bounded by pSymbolNameLists[1].Length, so the base
 			// and free-game name lists must stay the same length, 17 each. If the base list were
 			// longer, its trailing entries would stay null. If it were shorter, the loop would
 			// throw IndexOutOfRangeException.
-			for (int i = 0; i < array[1].Length; i++)
+			for (int i = 0; i < pSymbolNameLists[1].Length; i++)
 			{
-				pAnims_SymbolsBase[i] = new AnimatingTileMap(phantomTileMap3, phantomTileMap3, i, i, i);
-				pAnims_SymbolsFree[i] = new AnimatingTileMap(phantomTileMap4, phantomTileMap4, i, i, i);
+				pAnims_SymbolsBase[i] = new AnimatingTileMap(pTileMap_SymbolsBase, pTileMap_SymbolsBase, i, i, i);
+				pAnims_SymbolsFree[i] = new AnimatingTileMap(pTileMap_SymbolsFree, pTileMap_SymbolsFree, i, i, i);
 			}
 			// Slots 9 and 10 of the base set, ISymbol and JSymbol, are rebuilt from the separate
-			// two-tile map made from pFieldNames. They replace the entries the loop just made.
+			// two-tile map made from pNames_IJSymbols. They replace the entries the loop just made.
 			// Tile 0 there is ISymbol and tile 1 is JSymbol, so these indices follow the order of
-			// pFieldNames. These lines must stay after the loop, or the loop would overwrite them.
-			pAnims_SymbolsBase[9] = new AnimatingTileMap(phantomTileMap2, phantomTileMap2, 0, 0, 0);
-			pAnims_SymbolsBase[10] = new AnimatingTileMap(phantomTileMap2, phantomTileMap2, 1, 1, 1);
-			PhantomTileMap phantomTileMap5 = GetPhantomTileMap(pFieldNames2);
-			PhantomTileMap phantomTileMap6 = GetPhantomTileMap(pFieldNames3);
-			PhantomTileMap phantomTileMap7 = GetPhantomTileMap(pFieldNames4);
-			PhantomTileMap phantomTileMap8 = GetPhantomTileMap(fieldNames);
+			// pNames_IJSymbols. These lines must stay after the loop, or the loop would overwrite them.
+			pAnims_SymbolsBase[9] = new AnimatingTileMap(pTileMap_IJSymbols, pTileMap_IJSymbols, 0, 0, 0);
+			pAnims_SymbolsBase[10] = new AnimatingTileMap(pTileMap_IJSymbols, pTileMap_IJSymbols, 1, 1, 1);
+			PhantomTileMap pTileMap_FourGigSymbols = GetPhantomTileMap(pNames_FourGigSymbols);
+			PhantomTileMap pTileMap_SixNineGigSymbols = GetPhantomTileMap(pNames_SixNineGigSymbols);
+			PhantomTileMap pTileMap_SuperGigSymbols = GetPhantomTileMap(pNames_SuperGigSymbols);
+			PhantomTileMap pTileMap_SuperGigMiniSymbols = GetPhantomTileMap(pNames_SuperGigMiniSymbols);
 			// Each array is sized from its name list, so adding a name adds a tile and an entry
 			// with no other change.
-			pAnims_FourGigSymbols = new AnimatingTileMap[pFieldNames2.Length];
-			pAnims_SixNineGigSymbols = new AnimatingTileMap[pFieldNames3.Length];
-			pAnims_SuperGigSymbols = new AnimatingTileMap[pFieldNames4.Length];
-			pAnims_SuperGigMiniSymbols = new AnimatingTileMap[fieldNames.Length];
-			for (int j = 0; j < pFieldNames2.Length; j++)
+			pAnims_FourGigSymbols = new AnimatingTileMap[pNames_FourGigSymbols.Length];
+			pAnims_SixNineGigSymbols = new AnimatingTileMap[pNames_SixNineGigSymbols.Length];
+			pAnims_SuperGigSymbols = new AnimatingTileMap[pNames_SuperGigSymbols.Length];
+			pAnims_SuperGigMiniSymbols = new AnimatingTileMap[pNames_SuperGigMiniSymbols.Length];
+			for (int j = 0; j < pNames_FourGigSymbols.Length; j++)
 			{
-				pAnims_FourGigSymbols[j] = new AnimatingTileMap(phantomTileMap5, phantomTileMap5, j, j, j);
+				pAnims_FourGigSymbols[j] = new AnimatingTileMap(pTileMap_FourGigSymbols, pTileMap_FourGigSymbols, j, j, j);
 			}
-			for (int k = 0; k < pFieldNames3.Length; k++)
+			for (int k = 0; k < pNames_SixNineGigSymbols.Length; k++)
 			{
-				pAnims_SixNineGigSymbols[k] = new AnimatingTileMap(phantomTileMap6, phantomTileMap6, k, k, k);
+				pAnims_SixNineGigSymbols[k] = new AnimatingTileMap(pTileMap_SixNineGigSymbols, pTileMap_SixNineGigSymbols, k, k, k);
 			}
-			for (int l = 0; l < pFieldNames4.Length; l++)
+			for (int l = 0; l < pNames_SuperGigSymbols.Length; l++)
 			{
-				pAnims_SuperGigSymbols[l] = new AnimatingTileMap(phantomTileMap7, phantomTileMap7, l, l, l);
+				pAnims_SuperGigSymbols[l] = new AnimatingTileMap(pTileMap_SuperGigSymbols, pTileMap_SuperGigSymbols, l, l, l);
 			}
-			for (int m = 0; m < fieldNames.Length; m++)
+			for (int m = 0; m < pNames_SuperGigMiniSymbols.Length; m++)
 			{
-				pAnims_SuperGigMiniSymbols[m] = new AnimatingTileMap(phantomTileMap8, phantomTileMap8, m, m, m);
+				pAnims_SuperGigMiniSymbols[m] = new AnimatingTileMap(pTileMap_SuperGigMiniSymbols, pTileMap_SuperGigMiniSymbols, m, m, m);
 			}
 			// The intro sounds are keyed 0 Four, 1 Six, 2 Nine and 3 Super Gig. Key 3 is added
 			// further down next to the other Super Gig sounds, and all four keys exist once this
@@ -828,25 +828,25 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PlayboyDontStopTheParty
 			// In these two lists the index is the multiplier minus 2: index 0 is 2X and index 2 is
 			// 4X. This differs from the Super Gig list below, where index and multiplier match
 			// from 3 up.
-			string[] pFieldNames6 = new string[3] { "FourGigMultiplier2X", "FourGigMultiplier3X", "FourGigMultiplier4X" };
-			string[] pFieldNames7 = new string[3] { "SixNineGigMultiplier2X", "SixNineGigMultiplier3X", "SixNineGigMultiplier4X" };
+			string[] pNames_FourGigMultipliers = new string[3] { "FourGigMultiplier2X", "FourGigMultiplier3X", "FourGigMultiplier4X" };
+			string[] pNames_SixNineGigMultipliers = new string[3] { "SixNineGigMultiplier2X", "SixNineGigMultiplier3X", "SixNineGigMultiplier4X" };
 			// From 3 upward the index equals the multiplier: index 3 is SuperGig3x and index 15 is
 			// SuperGig15x. Indices 0, 1 and 2 all show SuperGig2x. The list must stay 16 long for
 			// index 15 to exist.
-			string[] pFieldNames8 = new string[16]
+			string[] pNames_SuperGigMultipliers = new string[16]
 			{
 				"SuperGig2x", "SuperGig2x", "SuperGig2x", "SuperGig3x", "SuperGig4x", "SuperGig5x", "SuperGig6x", "SuperGig7x", "SuperGig8x", "SuperGig9x",
 				"SuperGig10x", "SuperGig11x", "SuperGig12x", "SuperGig13x", "SuperGig14x", "SuperGig15x"
 			};
 			// Keys 0 to 3 follow the same order as pDict_GigIntroSamples and
 			// pDict_ReelFrameTextures: 0 Four Gig, 1 and 2 Six and Nine Gig, 3 Super Gig.
-			pDict_MultiplierTileMaps.Add(0, GetPhantomTileMap(pFieldNames6));
-			pDict_MultiplierTileMaps.Add(1, GetPhantomTileMap(pFieldNames7));
+			pDict_MultiplierTileMaps.Add(0, GetPhantomTileMap(pNames_FourGigMultipliers));
+			pDict_MultiplierTileMaps.Add(1, GetPhantomTileMap(pNames_SixNineGigMultipliers));
 			// Key 2 shares the map stored under key 1, so it must be added after key 1. Reading a
 			// missing key with the indexer throws KeyNotFoundException, and each Add throws
 			// ArgumentException on a key already present.
 			pDict_MultiplierTileMaps.Add(2, pDict_MultiplierTileMaps[1]);
-			pDict_MultiplierTileMaps.Add(3, GetPhantomTileMap(pFieldNames8));
+			pDict_MultiplierTileMaps.Add(3, GetPhantomTileMap(pNames_SuperGigMultipliers));
 		}
 	}
 }
