@@ -523,10 +523,10 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 			base.AddInitAssetBundlesMethods();
 
 			// The weight is the number of InitCoroutineQueue.Increment calls in InitAssetBundles:
-			// 47 single loads, one per sheet of jsonFilenameArray (23 alpha sheets,
-			// GOLDFISH_BONUS_FISHFOOD_PICKEM non-alpha sheets and the font sheet), four tally
-			// loops and three bubble sounds. Change it with that coroutine.
-			InitCoroutineQueue.Add(InitAssetBundles(), 47 + (23 + GOLDFISH_BONUS_FISHFOOD_PICKEM + 1) + 4 + 3);
+			// 47 single loads, one per sheet of jsonFilenameArray (23 alpha sheets, 16 non-alpha
+			// sheets and the font sheet), four tally loops and three bubble sounds. Change it with
+			// that coroutine.
+			InitCoroutineQueue.Add(InitAssetBundles(), 47 + (23 + 16 + 1) + 4 + 3);
 		}
 
 		/// <summary>

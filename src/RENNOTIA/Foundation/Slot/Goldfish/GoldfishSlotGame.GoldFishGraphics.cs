@@ -27,7 +27,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 
             pTilemap_GoldFish_Idle = new PhantomTileMap(jsonData, "GoldFishIdleLoop_", iW,iH,1f,1f);
             // The idle loop is animated at 16 fps.
-            pAnimTilemap_GoldFish_Idle = new AnimatingTileMap(pTilemap_GoldFish_Idle, pTilemap_GoldFish_Idle, 0, 0, GOLDFISH_BONUS_FISH_FEATURE_TRIGGERED, 16.0f);
+            pAnimTilemap_GoldFish_Idle = new AnimatingTileMap(pTilemap_GoldFish_Idle, pTilemap_GoldFish_Idle, 0, 0, 19, 16.0f);
             pSprite_GoldFish_Idle = new PhantomSprite(pAnimTilemap_GoldFish_Idle);
             pSprite_GoldFish_Idle.SetFadeLevel(0.0f);
             pSprite_GoldFish_Idle.SetMidPosition(pPoint_GoldFish_Idle);

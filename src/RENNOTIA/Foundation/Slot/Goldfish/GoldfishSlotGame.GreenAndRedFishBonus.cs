@@ -536,7 +536,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
             pSprKissHeart.QueuePlaySound(fTime + 1000f, pSampleFishBangupEnd, false);  //ding ding ding
 
             // heart explodes
-            pSprKissHeart.QueueTileMapAnimation(fTime, 0, GOLDFISH_BONUS_FISHFOOD_TRANS_IN, 16f);
+            pSprKissHeart.QueueTileMapAnimation(fTime, 0, 15, 16f);
 
             // The heart is hidden at once 1000 ms after it appears, when the rollup finishes.
             pSprKissHeart.QueueFade(fTime + 1000, PERCENT_FULL_OPACITY, PERCENT_EMPTY_OPACITY, 0f);  //click
@@ -772,7 +772,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 
             // Idle and kiss blue fish, idle loops during the bonus, kiss play once.
             pTilemapBlueFishIdle = new PhantomTileMap(jsonData, "BlueFishIdle_", iWidth, iHeight);
-            pAnimBlueFishIdle = new AnimatingTileMap(pTilemapBlueFishIdle, pTilemapBlueFishIdle, 0, 0, GOLDFISH_BONUS_BLUE_SUPERSCATTER, 10f);
+            pAnimBlueFishIdle = new AnimatingTileMap(pTilemapBlueFishIdle, pTilemapBlueFishIdle, 0, 0, 12, 10f);
             pSprBlueFishIdle = new PhantomSprite(pAnimBlueFishIdle);
             pSprBlueFishIdle.SetMidPosition(RedBlueFishPosition);
             pSprBlueFishIdle.SetFadeLevel(PERCENT_EMPTY_OPACITY);

@@ -431,7 +431,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 						pTilemapCharacters[i, j],
 						0,
 						0,
-						GOLDFISH_BONUS_FISH_FEATURE_TRIGGERED + j,    // max
+						19 + j,    // max
 						16.0f // AnimationRate
 					);
 				}

@@ -286,7 +286,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
             pSprite_DropBubbles.SetCurrentTile(0);
             pSprite_DropBubbles.SetMidPosition(pPoint);
             pSprite_DropBubbles.QueueFade(fTime, 0f, 1f, 0f);
-            pSprite_DropBubbles.QueueTileMapAnimation(fTime, 0, GOLDFISH_BONUS_FISHFOOD_PICKEM, 16f);
+            pSprite_DropBubbles.QueueTileMapAnimation(fTime, 0, 16, 16f);
             fTime += 1062.5f;
             pSprite_DropBubbles.QueueFade(fTime, 1f, 0f, 0f);
         }
@@ -484,7 +484,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
                 pSprite_BonusCredits.QueueTileMapAnimation(fTime, 0, 11, 16f);
                 // Times for the exit: credits animate at 1000 ms, slide out at 5000 ms,
                 // pSprBlueFishTimer done after 6000 ms.
-                pSprite_Awarded.QueueTileMapAnimation(fTime, 0, GOLDFISH_BONUS_FISHFOOD_TRANS_IN, 16f);
+                pSprite_Awarded.QueueTileMapAnimation(fTime, 0, 15, 16f);
                 // Win amount formatting uses the denomination, the cash flag and whether bet per
                 // line is under 100.
                 pSprite_CreditsWon.SetText(PhantomSlotUtil.GetCreditsString(m_i64FreeSpinWinAmount,

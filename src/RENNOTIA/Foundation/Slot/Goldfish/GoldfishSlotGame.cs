@@ -55,13 +55,9 @@ public partial class GoldfishSlotGame : OBDERELFiveReelSlotGame
 
         // Init all Generics and JSON Data
         int alphaCount = 23;
-        // The number of GoldfishNonAlpha sheets is tied to the value of
-        // GOLDFISH_BONUS_FISHFOOD_PICKEM, which also indexes a payline below. Changing that
-        // constant changes how many sheets load.
-        int nonAlphaCount = GOLDFISH_BONUS_FISHFOOD_PICKEM;
+        int nonAlphaCount = 16;
         // There is one slot per Alpha sheet, one per NonAlpha sheet and a last one for
-        // GoldfishFonts. If the constant were 16, the array would hold 23 + 16 + 1 = 40 names,
-        // with GoldfishFonts at index 39.
+        // GoldfishFonts: 23 + 16 + 1 = 40 names, with GoldfishFonts at index 39.
         var jsonFilenameArray = new string[alphaCount + nonAlphaCount + 1];
         for (i = 0; i < alphaCount; ++i)
             jsonFilenameArray[i] = "GoldfishAlpha" + (i + 1);
