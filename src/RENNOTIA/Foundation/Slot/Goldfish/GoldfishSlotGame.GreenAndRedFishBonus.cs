@@ -511,7 +511,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
             info.eTaskType = BonusRoundTasks.BONUS;
             // This ID identifies the red fish round in the bonus queue and must match whatever
             // dispatches on it.
-            info.iUniqueID = 6;
+            info.iUniqueID = GOLDFISH_BONUS_RED;
             info.fTimeToShowTriggered = 0.0f;
             info.fTimeToTransitionOutOf = 0.0f;
             info.m_bUsePayoutTaskQueue = false;

@@ -226,7 +226,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 			BonusInformation bonusInfo = new BonusInformation();
 
 			bonusInfo.eTaskType = BonusRoundTasks.BONUS;
-			bonusInfo.iUniqueID = 9;
+			bonusInfo.iUniqueID = GOLDFISH_BONUS_PURPLE;
 			bonusInfo.fTimeToShowTriggered = 0;
 			bonusInfo.fTimeToTransitionOutOf = 0;
 			bonusInfo.m_bUsePayoutTaskQueue = false;

@@ -579,7 +579,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
         private void AddBlueFishBonusRoundsToQueue(PhantomArrayList<BonusInformation> theQueue) {
             var bonusInformation = new BonusInformation();
             bonusInformation.eTaskType = BonusRoundTasks.BONUS;
-            bonusInformation.iUniqueID = 11;
+            bonusInformation.iUniqueID = GOLDFISH_BONUS_BLUE_INTRO;
             bonusInformation.fTimeToShowTriggered = 0f;
             bonusInformation.fTimeToTransitionOutOf = 0f;
             bonusInformation.m_bUsePayoutTaskQueue = false;
@@ -592,7 +592,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
             }
             var bonusInformation2 = new BonusInformation();
             bonusInformation2.eTaskType = BonusRoundTasks.FREE_SPINS;
-            bonusInformation2.iUniqueID = 12;
+            bonusInformation2.iUniqueID = GOLDFISH_BONUS_BLUE_SUPERSCATTER;
             bonusInformation2.fTimeToShowTriggered = 0f;
             bonusInformation2.fTimeToTransitionOutOf = 0f;
             bonusInformation2.m_bUsePayoutTaskQueue = true;
@@ -617,7 +617,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
             if (m_bDoingFreeSpins && m_iNumberOfFreeSpins == 0) {
                 var bonusInformation = new BonusInformation();
                 bonusInformation.eTaskType = BonusRoundTasks.BONUS;
-                bonusInformation.iUniqueID = 13;
+                bonusInformation.iUniqueID = GOLDFISH_BONUS_BLUE_TRANS_OUT;
                 bonusInformation.fTimeToShowTriggered = 0f;
                 bonusInformation.fTimeToTransitionOutOf = 0f;
                 bonusInformation.m_bUsePayoutTaskQueue = false;
