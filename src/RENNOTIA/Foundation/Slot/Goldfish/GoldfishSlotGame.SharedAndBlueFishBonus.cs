@@ -577,36 +577,36 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
         /// payout still go in.
         /// </summary>
         private void AddBlueFishBonusRoundsToQueue(PhantomArrayList<BonusInformation> theQueue) {
-            var bonusInformation = new BonusInformation();
-            bonusInformation.eTaskType = BonusRoundTasks.BONUS;
-            bonusInformation.iUniqueID = GOLDFISH_BONUS_BLUE_INTRO;
-            bonusInformation.fTimeToShowTriggered = 0f;
-            bonusInformation.fTimeToTransitionOutOf = 0f;
-            bonusInformation.m_bUsePayoutTaskQueue = false;
-            bonusInformation.bNeedsToShowPaylineInfo = false;
-            bonusInformation.line.payboxColor = SlotUtilityFunctions.GetBonusPayboxColor(m_eSlotType);
-            bonusInformation.line.AddWinningSymbol(-1);
-            bonusInformation.line.winningLineType = WinningLineTypes.SPECIFIC_SYMBOLS;
+            var introInfo = new BonusInformation();
+            introInfo.eTaskType = BonusRoundTasks.BONUS;
+            introInfo.iUniqueID = GOLDFISH_BONUS_BLUE_INTRO;
+            introInfo.fTimeToShowTriggered = 0f;
+            introInfo.fTimeToTransitionOutOf = 0f;
+            introInfo.m_bUsePayoutTaskQueue = false;
+            introInfo.bNeedsToShowPaylineInfo = false;
+            introInfo.line.payboxColor = SlotUtilityFunctions.GetBonusPayboxColor(m_eSlotType);
+            introInfo.line.AddWinningSymbol(-1);
+            introInfo.line.winningLineType = WinningLineTypes.SPECIFIC_SYMBOLS;
             if (!bInstaSpinsEnabled) {
-                AddBonusToQueue(bonusInformation, theQueue);
+                AddBonusToQueue(introInfo, theQueue);
             }
-            var bonusInformation2 = new BonusInformation();
-            bonusInformation2.eTaskType = BonusRoundTasks.FREE_SPINS;
-            bonusInformation2.iUniqueID = GOLDFISH_BONUS_BLUE_SUPERSCATTER;
-            bonusInformation2.fTimeToShowTriggered = 0f;
-            bonusInformation2.fTimeToTransitionOutOf = 0f;
-            bonusInformation2.m_bUsePayoutTaskQueue = true;
-            bonusInformation2.bNeedsToShowPaylineInfo = true;
+            var freeSpinsInfo = new BonusInformation();
+            freeSpinsInfo.eTaskType = BonusRoundTasks.FREE_SPINS;
+            freeSpinsInfo.iUniqueID = GOLDFISH_BONUS_BLUE_SUPERSCATTER;
+            freeSpinsInfo.fTimeToShowTriggered = 0f;
+            freeSpinsInfo.fTimeToTransitionOutOf = 0f;
+            freeSpinsInfo.m_bUsePayoutTaskQueue = true;
+            freeSpinsInfo.bNeedsToShowPaylineInfo = true;
             // Also stores the count, so InitBlueFishBonus can show the same number as the free
             // spins awarded.
-            bonusInformation2.iFreeSpinCount = InitBlueBonusPickem();
-            bonusInformation2.line.payboxColor = SlotUtilityFunctions.GetBonusPayboxColor(m_eSlotType);
-            bonusInformation2.line.AddWinningSymbol(-1);
-            bonusInformation2.line.winningLineType = WinningLineTypes.SPECIFIC_SYMBOLS;
-            AddBonusToQueue(bonusInformation2, theQueue);
-            var bonusInformation3 = new BonusInformation();
-            bonusInformation3.eTaskType = BonusRoundTasks.PAYOUT;
-            AddBonusToQueue(bonusInformation3, theQueue);
+            freeSpinsInfo.iFreeSpinCount = InitBlueBonusPickem();
+            freeSpinsInfo.line.payboxColor = SlotUtilityFunctions.GetBonusPayboxColor(m_eSlotType);
+            freeSpinsInfo.line.AddWinningSymbol(-1);
+            freeSpinsInfo.line.winningLineType = WinningLineTypes.SPECIFIC_SYMBOLS;
+            AddBonusToQueue(freeSpinsInfo, theQueue);
+            var payoutInfo = new BonusInformation();
+            payoutInfo.eTaskType = BonusRoundTasks.PAYOUT;
+            AddBonusToQueue(payoutInfo, theQueue);
         }
 
         /// <summary>
