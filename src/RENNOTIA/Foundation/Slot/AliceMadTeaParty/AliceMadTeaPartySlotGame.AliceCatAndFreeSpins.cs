@@ -113,7 +113,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 								PlaySprinkleSound(fTime + 1500.0f, iNumWildsThrown);
 							}
 
-							iLogoSpeedMod = SMR_MAX_LOGOS_TO_THROW;
+							iLogoSpeedMod = 15;
 						}
 						else
 						{
@@ -127,9 +127,8 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 						}
 
 						// Turns a frame count into milliseconds. The second wild waits 25 frames
-						// (the starting value of iLogoSpeedMod), the third waits
-						// SMR_MAX_LOGOS_TO_THROW frames, and any later one waits 4. At 16 fps, 25
-						// frames is 1562.5 ms.
+						// (the starting value of iLogoSpeedMod), the third waits 15 frames, and any
+						// later one waits 4. At 16 fps, 25 frames is 1562.5 ms.
 						fTime += (1000.0f / fSpeed) * iLogoSpeedMod;
 						iNumWildsThrown++;
 					}
@@ -676,7 +675,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 								pSprites_FSTeapots[iFSPickemChoice].QueueTileMapAnimation(fTime, 0, 0, 16.0f);
 								pSprite_TeapotGlow.SetMidPositionXY(point.x + 0.018359374f, point.y + 0.07847222f);
 								pSprite_TeapotGlow.QueueFade(fTime, 0.0f, 1.0f, 0.0f);
-								pSprite_TeapotGlow.QueueTileMapAnimation(fTime, 0, SMR_MAX_LOGOS_TO_THROW, 16.0f);
+								pSprite_TeapotGlow.QueueTileMapAnimation(fTime, 0, 15, 16.0f);
 								fTime += 1000.0f;
 
 								pSprite_TeapotGlow.QueueFade(fTime, 1.0f, 0.0f, 100.0f);

@@ -299,9 +299,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 
 			if(bIdleAliceIsLookingLeft)
 			{
-				// The end tile is SMR_MAX_LOGOS_TO_THROW, which is 15. Changing that constant
-				// changes this animation.
-				pSprite_IdleAliceTurn.QueueTileMapAnimation(fTime, 9, SMR_MAX_LOGOS_TO_THROW, fIdleFrameRate);
+				pSprite_IdleAliceTurn.QueueTileMapAnimation(fTime, 9, 15, fIdleFrameRate);
 			}
 			else
 			{

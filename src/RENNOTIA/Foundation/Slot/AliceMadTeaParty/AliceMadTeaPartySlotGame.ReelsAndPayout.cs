@@ -341,9 +341,8 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 
 			if(bNeedsToUseCaterpillarMultiplier)
 			{
-				// The caterpillar target maps to multipliers 2 through 10. Target 9 returns
-				// SMR_MAX_LOGOS_TO_THROW, and target 10 returns 20. Any other value falls through
-				// to the base multiplier.
+				// The caterpillar target maps to multipliers 2 through 10. Target 9 returns 15, and
+				// target 10 returns 20. Any other value falls through to the base multiplier.
 				switch(iCaterpillarTargetMultiplier)
 				{
 				case 0:return 2;
@@ -355,7 +354,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 				case 6:return 8;
 				case 7:return 9;
 				case 8:return 10;
-				case 9:return SMR_MAX_LOGOS_TO_THROW;
+				case 9:return 15;
 				case 10:
 					return 20;
 				}
