@@ -86,7 +86,7 @@ namespace RENNOTIA.Foundation
 			}
 			// Seconds into the life, taken from the clamped (and possibly reversed) fraction, so
 			// velocities and accelerations are per second. 0.25 of 2000 ms gives 0.5.
-			float normalizedTime = (((float)interp*(float)lifetime))/(float)1000.0f;
+			float normalizedTime = (interp*lifetime)/1000.0f;
 			
 			// Direction of travel is the current velocity angle in radians, used for the wave
 			// offset and for facing the direction of motion.

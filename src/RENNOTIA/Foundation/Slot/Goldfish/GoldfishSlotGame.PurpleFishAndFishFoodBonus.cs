@@ -246,8 +246,8 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 		{
 			// Positions are screen fractions. mobileYPixelOffset is divided by the 720 px design
 			// height, so an offset of 72 px moves points down by 0.1.
-			pPoint_PurpleFishOffScreen = new PhantomPoint(0.5f, -0.1f + ((float)mobileYPixelOffset/(float)720f));
-			pPoint_PurpleFishLanding = new PhantomPoint(0.5f, 0.45f + ((float)mobileYPixelOffset/(float)720f));
+			pPoint_PurpleFishOffScreen = new PhantomPoint(0.5f, -0.1f + (mobileYPixelOffset/720f));
+			pPoint_PurpleFishLanding = new PhantomPoint(0.5f, 0.45f + (mobileYPixelOffset/720f));
 			pPoint_PurpleFishTally = pList_SharedBonusCoords[31].Center();
 			pPoint_PurpleFishNumStart = pList_SharedBonusCoords[28].Center();
 			// The three numbers land at shared coords 26, 25 and 27, in that order.
@@ -255,7 +255,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 			pPoint_NumEnd[1] = pList_SharedBonusCoords[25].Center();
 			pPoint_NumEnd[2] = pList_SharedBonusCoords[27].Center();
 			// The second point is halfway between the number start point and (0.75, 0.65).
-			pPoint_PurpleFishSecondPoint = AveragePoint(pPoint_PurpleFishNumStart, new PhantomPoint(0.75f, 0.65f + ((float)mobileYPixelOffset/(float)720f)));
+			pPoint_PurpleFishSecondPoint = AveragePoint(pPoint_PurpleFishNumStart, new PhantomPoint(0.75f, 0.65f + (mobileYPixelOffset/720f)));
 		}
 
 		private void InitPurpleFishBonusTextures()

@@ -505,7 +505,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 					if(iFirstReelSet && !bOnReelFeatureActive)
 					{
 						iFirstReelSet = false;
-						pSet.SpinAllReels((float)fFirstReelSpinDuration, mathModel);
+						pSet.SpinAllReels(fFirstReelSpinDuration, mathModel);
 					}
 					else
 					{
@@ -848,10 +848,10 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 			int[] iMultipliers = (mathModel as EpicMonopolyMathModel).GetMultipliersForSets();
 			if (!bInstaSpinsEnabled)
 			{
-				pSprite_SoundTimer.QueueFadeOutSound(fStartTime, (float)250.0f, m_pSampleStoryBoardMusic, true);
+				pSprite_SoundTimer.QueueFadeOutSound(fStartTime, 250.0f, m_pSampleStoryBoardMusic, true);
 				if (iMultipliers[0] > 1)
 				{
-					pSprite_MrMonopolyMoneyAnims.QueueStartAnimation(fStartTime + (float)1883.0f);
+					pSprite_MrMonopolyMoneyAnims.QueueStartAnimation(fStartTime + 1883.0f);
 					assetMap_EpicMonopoly.pSample_MultiplierAppearAll.Play();
 					// Set multipliers start 400 ms after the character animation, at the same 1883
 					// ms offset.
@@ -866,29 +866,29 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 						{
 							// The sprite index is multiplier minus 2, so every set reaching here
 							// needs a multiplier of at least 2. A multiplier of 2 uses sprite 0.
-							pSprites_MonopolyMoneyMultiplier[i][iMultipliers[i] - 2].QueueStartAnimation(fStartTime + (float)1883.0f);
-							pSprites_MultipliersForFeature[i].QueueFade(fStartTime + (float)11943.0f, 0.0f, 1.0f, 9.0f);
+							pSprites_MonopolyMoneyMultiplier[i][iMultipliers[i] - 2].QueueStartAnimation(fStartTime + 1883.0f);
+							pSprites_MultipliersForFeature[i].QueueFade(fStartTime + 11943.0f, 0.0f, 1.0f, 9.0f);
 						}
 						else
 						{
-							pSprites_MonopolyMoneyMultiplier[i][iMultipliers[i] - 2].QueueStartAnimation(fStartTime + (float)1883.0f);	
+							pSprites_MonopolyMoneyMultiplier[i][iMultipliers[i] - 2].QueueStartAnimation(fStartTime + 1883.0f);	
 						}
 					}
-					pSprite_TransferMultipliersOverlay.QueueStartAnimation(fStartTime + (float)1883.0f);
+					pSprite_TransferMultipliersOverlay.QueueStartAnimation(fStartTime + 1883.0f);
 					// The timer runs for the sample's length. UpdateEpicMonopolyMoneyMidSpinBonus
 					// waits for it before stopping the base set.
 					pSprite_DummyTimer.QueueDummyAction(fStartTime, assetMap_EpicMonopoly.pSample_MultiplierAppearAll.GetSampleLength());
 				}
 				else
 				{
-					pSprite_MrMonopolyMoneyAnimsNoMultiplier.QueueStartAnimation(fStartTime + (float)1475.0f);
+					pSprite_MrMonopolyMoneyAnimsNoMultiplier.QueueStartAnimation(fStartTime + 1475.0f);
 					assetMap_EpicMonopoly.pSample_MultiplierAppearSide3.Play();
 					fStartTime += 400.0f;
 					// The no-multiplier path animates only sets 2 and up, leaving the base set
 					// alone.
 					for (i = 2; i < pListReelSets.Size(); ++i)
 					{
-						pSprites_MonopolyMoneyMultiplierNoMultiplier[i][iMultipliers[i] - 2].QueueStartAnimation(fStartTime + (float)1475.0f);
+						pSprites_MonopolyMoneyMultiplierNoMultiplier[i][iMultipliers[i] - 2].QueueStartAnimation(fStartTime + 1475.0f);
 					}
 					pSprite_DummyTimer.QueueDummyAction(fStartTime, assetMap_EpicMonopoly.pSample_MultiplierAppearSide3.GetSampleLength());
 				}
@@ -992,7 +992,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 				iEpicWildReelsSubstate = (int)MonopolyEpicWildReelsAnimationPhases.INIT_ANIM;
 				assetMap_EpicMonopoly.pSample_EpicWildsVO[UnityEngine.Random.Range(0, assetMap_EpicMonopoly.pSample_EpicWildsVO.Length)].Play();
 				bEpicWildContinueOnMain = ShouldContinueEpicWildReelsOntoMainSet();
-				pSprite_SoundTimer.QueueFadeOutSound(fStartTime, (float)250.0f, m_pSampleStoryBoardMusic, true);
+				pSprite_SoundTimer.QueueFadeOutSound(fStartTime, 250.0f, m_pSampleStoryBoardMusic, true);
 			}
 		}
 	}
