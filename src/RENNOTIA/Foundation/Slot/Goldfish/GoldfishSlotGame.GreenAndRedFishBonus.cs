@@ -72,10 +72,9 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
             for( int i = 0; i < 9; i++ )
             {
                 var rect = pList_SharedBonusCoords[8 + i];
-                var rect2 = pList_SharedBonusCoords[8 + i];
                 // Both rectangles are the same shared slot, so the button's hit area matches where
                 // the bubble is drawn.
-                pButton_GreenFishButton[i] = new PhantomButton(rect2, rect, null, pTexture_StaticBubbleGlow, null, null);
+                pButton_GreenFishButton[i] = new PhantomButton(rect, rect, null, pTexture_StaticBubbleGlow, null, null);
                 pButton_GreenFishButton[i].SetEnabled(true);
                 pButton_GreenFishButton[i].SetVisible(true);
                 pButton_GreenFishButton[i].buttonEventHandler = HandleGreenFishPick;
@@ -868,10 +867,9 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
             for (i = 0; i < 3; i++)
             {
                 var rect = pList_SharedBonusCoords[34 + i];
-                var rect_2 = pList_SharedBonusCoords[34 + i];
                 // The same shared rectangle is passed twice, so the button's hit area and its
                 // drawn glow line up with the bubble.
-                pButton_RedFishButton[i] = new PhantomButton(rect_2, rect, null, pTexture_StaticBubbleGlow, null, null);
+                pButton_RedFishButton[i] = new PhantomButton(rect, rect, null, pTexture_StaticBubbleGlow, null, null);
                 pButton_RedFishButton[i].SetEnabled(true);
                 pButton_RedFishButton[i].SetVisible(true);
                 pButton_RedFishButton[i].buttonEventHandler = HandleRedFishPick;
