@@ -586,7 +586,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 					iSubstateID = 1;
 
 					if (!bInstaSpinsEnabled)
-						pSprite_DummyTimer.QueueDummyAction(fCurrentTime, 3f * 1000f);
+						pSprite_DummyTimer.QueueDummyAction(fCurrentTime, 3f * CONST_FLOAT_ONE_SECOND);
 				}
 				else if (iSubstateID == 1)
 				{
@@ -609,7 +609,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.EpicMonopoly
 						pSprite_Tally.QueueFade(fCurrentTime, 1f, 0f, 500f);
 						pSprite_TallyFont.QueueFade(fCurrentTime, 1f, 0f, 500f);
 
-						pSprite_DummyTimer.QueueDummyAction(fCurrentTime, 0.5f * 1000f);
+						pSprite_DummyTimer.QueueDummyAction(fCurrentTime, 0.5f * CONST_FLOAT_ONE_SECOND);
 					}
 
 					iSubstateID = 2;
