@@ -715,7 +715,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 				newBonus.eTaskType = BonusRoundTasks.BONUS;
 				// ID 3 drives the tally branch of UpdateGoldFishBonus, which restores the saved
 				// reels and waits for the bowl to finish moving.
-				newBonus.iUniqueID = 3;
+				newBonus.iUniqueID = GOLDFISH_BONUS_GOLD_TALLY;
 				newBonus.fTimeToShowTriggered = 0.0f;
 				newBonus.fTimeToTransitionOutOf = 0.0f;
 				newBonus.m_bUsePayoutTaskQueue = false;
@@ -748,7 +748,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 				// The unique IDs 1, 2 and 3 are what GetCurrentBonusID returns, and they select
 				// the branches in InitGoldFishBonus and UpdateGoldFishBonus. The queue order is
 				// intro (1), pick (2), free spins, then payout.
-				newBonus.iUniqueID = 1;
+				newBonus.iUniqueID = GOLDFISH_BONUS_GOLD_INTRO;
 				newBonus.fTimeToShowTriggered = 0.0f;
 				newBonus.fTimeToTransitionOutOf = 0.0f;
 				newBonus.m_bUsePayoutTaskQueue = false;
@@ -762,7 +762,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 				// 보너슬 진입을 1항과 2항으로 분리
 				BonusInformation info2 = new BonusInformation();
 				info2.eTaskType = BonusRoundTasks.BONUS;
-				info2.iUniqueID = 2;
+				info2.iUniqueID = GOLDFISH_BONUS_GOLD_PICK;
 				info2.fTimeToShowTriggered = 0.0f;
 				info2.fTimeToTransitionOutOf = 0.0f;
 				info2.m_bUsePayoutTaskQueue = false;
