@@ -152,7 +152,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 			// Move the fish to a location fit for the idle animation.
 			pPoint_GoldFish_Idle = new PhantomPoint(pPoint_GoldFish_Mid.x + 0.1f, pPoint_GoldFish_Mid.y);
 			pPoint_GoldFish_DropInBubbles = pList_SharedBonusCoords[1].Center();
-			pPoint_GoldFish_PickABubText = pList_SharedBonusCoords[GOLDFISH_BONUS_FISH_FEATURE_TRIGGERED].Center();
+			pPoint_GoldFish_PickABubText = pList_SharedBonusCoords[19].Center();
 			
 			// These are a little off, I need them to appear on screen "top right" 
 			//, I didn't have a fit for that, so I just place them over the win amount.
@@ -357,7 +357,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 		}
 
 		/// <summary>
-		/// Maps a prize value back to its slot: 5→0, 8→1, 10→2, GOLDFISH_BONUS_FISHFOOD_TRANS_IN→3,
+		/// Maps a prize value back to its slot: 5→0, 8→1, 10→2, 15→3,
 		/// 20→4. This is the inverse of MatchTheBubbleToThePrize. It returns -1 when the value is
 		/// not among the stored prizes or is none of those five. If a value is stored more than
 		/// once, each match gives the same result.
@@ -376,7 +376,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 						itmp = 1;
 					else if (storedPrizeAtBubble == 10)
 						itmp = 2;
-					else if (storedPrizeAtBubble == GOLDFISH_BONUS_FISHFOOD_TRANS_IN)
+					else if (storedPrizeAtBubble == 15)
 						itmp = 3;
 					else if (storedPrizeAtBubble == 20)
 						itmp = 4;
@@ -526,7 +526,7 @@ namespace RENNOTIA.Foundation.Slot.Goldfish
 					break;
 				case 2: combined = 10;
 					break;
-				case 3: combined = GOLDFISH_BONUS_FISHFOOD_TRANS_IN;
+				case 3: combined = 15;
 					break;
 				case 4:	combined = 20;
 					break;
