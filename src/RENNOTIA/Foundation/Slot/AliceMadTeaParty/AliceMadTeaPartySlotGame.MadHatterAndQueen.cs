@@ -158,16 +158,16 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 			}
 			else if (eMadHatterSubgameState == eMadHatterSubgameStates.eMadHatterCupcakes)
 			{
-				var num2 = 0.25f;
+				var fSkew = 0.25f;
 				if (!bInstaSpinsEnabled)
 				{
 					// Picks on spots 5–9 use a skew of -0.25 instead of 0.25, so the arc bends the
 					// other way.
 					if (iMadHatterLastButtonPicked > 4)
 					{
-						num2 *= -1f;
+						fSkew *= -1f;
 					}
-					pSprites_MadHatterPrizes[iMadHatterLastButtonPicked].QueueSkewedParabolaHorizontal(startingTime, pPoints_MadHatterButtonCoords[iMadHatterLastButtonPicked], pPoints_MadHatterCupCakeCoords[iMadHatterNumberOfCupcakesPicked], num2, 1400.0f);
+					pSprites_MadHatterPrizes[iMadHatterLastButtonPicked].QueueSkewedParabolaHorizontal(startingTime, pPoints_MadHatterButtonCoords[iMadHatterLastButtonPicked], pPoints_MadHatterCupCakeCoords[iMadHatterNumberOfCupcakesPicked], fSkew, 1400.0f);
 					// Each cupcake owns a 26-frame block in the tile map. For example, the third
 					// cupcake (count 2 before the increment) plays frames 52–77.
 					pSprites_MadHatterPrizes[iMadHatterLastButtonPicked].QueueTileMapAnimation(startingTime, 0 + iMadHatterNumberOfCupcakesPicked * 26, 25 + iMadHatterNumberOfCupcakesPicked * 26, 16.0f);
@@ -321,7 +321,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 				// animations.
 				if (pSprite_MadHatterDummyTimer.ActionsComplete())
 				{
-					var flag = true;
+					var bFirstGreyCashSpot = true;
 					for (i = 0; i < 10; i++)
 					{
 						if (pList_MadHatterPrizes[i] == 1)
@@ -354,9 +354,9 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 							if (pList_MadHatterPrizes[i] == 2 || pList_MadHatterPrizes[i] == 1)
 							{
 								var midPosition = pSprites_MadHatterPickFontGrey[i].GetMidPosition();
-								if (flag)
+								if (bFirstGreyCashSpot)
 								{
-									flag = false;
+									bFirstGreyCashSpot = false;
 									midPosition.y -= 0.027777778f;
 								}
 								else
@@ -624,13 +624,13 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 					}
 					// Suit offset into the 14-frame-per-suit tile blocks. For example, suit 1
 					// plays frames 63–68, then 70–76.
-					var num2 = 14 * pList_QueenCardSuit[iQueenCardSelectionTracker];
+					var iSuitFrameOffset = 14 * pList_QueenCardSuit[iQueenCardSelectionTracker];
 					if (!bInstaSpinsEnabled)
 					{
-						pSprites_QueenCards[iQueenCardSelectionTracker].QueueTileMapAnimation(startingTime, 49 + num2, 54 + num2, fIdleFrameRate);
+						pSprites_QueenCards[iQueenCardSelectionTracker].QueueTileMapAnimation(startingTime, 49 + iSuitFrameOffset, 54 + iSuitFrameOffset, fIdleFrameRate);
 						pSprites_QueenCards[iQueenCardSelectionTracker].QueuePlaySound(startingTime, pSample_QueenSoldierArmSwish);
 						startingTime += 500.0f;
-						pSprites_QueenCards[iQueenCardSelectionTracker].QueueTileMapAnimation(startingTime, 56 + num2, 62 + num2, fIdleFrameRate);
+						pSprites_QueenCards[iQueenCardSelectionTracker].QueueTileMapAnimation(startingTime, 56 + iSuitFrameOffset, 62 + iSuitFrameOffset, fIdleFrameRate);
 						pSprites_QueenCards[iQueenCardSelectionTracker].QueuePlaySound(startingTime, pSample_QueenSoldierArmRaiseFlag);
 						startingTime += 583.3334f;
 						pSprites_QueenCards[iQueenCardSelectionTracker].QueuePlaySound(startingTime, pSample_QueenZing);
@@ -638,13 +638,13 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 						pSprite_QueenFont.SetText(PhantomUtil.GetAbbreviatedMoneyStringFromPennies(pList_QueenPrizes[iQueenCardSelectionTracker] * m_iBetPerLine, m_iBetPerLine >= 100L, true, 1));
 						pSprite_QueenFont.SetMidPosition(pPoints_QueenCardFontCoords[iQueenCardSelectionTracker]);
 					}
-					var num3 = pList_QueenCardSuit[iQueenCardSelectionTracker];
+					var iSuit = pList_QueenCardSuit[iQueenCardSelectionTracker];
 					if (!bInstaSpinsEnabled)
 					{
-						pSprites_QueenCards[iQueenCardSelectionTracker].QueuePlaySound(startingTime, pSamples_QueenSymbolIsNowWild[num3]);
+						pSprites_QueenCards[iQueenCardSelectionTracker].QueuePlaySound(startingTime, pSamples_QueenSymbolIsNowWild[iSuit]);
 						// Suit 2's "symbol is now wild" line gets 4700 ms before the tag music;
 						// the other suits get 3800 ms.
-						if (num3 == 2)
+						if (iSuit == 2)
 						{
 							startingTime += 4700.0f;
 						}
@@ -653,7 +653,7 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 							startingTime += 3800.0f;
 						}
 						pSprites_QueenCards[iQueenCardSelectionTracker].QueuePlaySound(startingTime, pSample_QueenTagMusic);
-						if (num3 == 2)
+						if (iSuit == 2)
 						{
 							pSprites_QueenCards[iQueenCardSelectionTracker].QueuePlaySound(startingTime + 1000.0f, pSample_QueenYouMakeMeProud);
 						}
@@ -679,10 +679,10 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 							{
 								if (iQueenCardSelectionTracker != i)
 								{
-									var num4 = 14 * pList_QueenCardSuit[i];
+									var iSuitFrameOffset = 14 * pList_QueenCardSuit[i];
 									// Unpicked cards play through frame 55 of their suit block,
 									// one frame further than the first segment of the picked card.
-									pSprites_QueenCards[i].QueueTileMapAnimation(startingTime, 49 + num4, 55 + num4, fIdleFrameRate);
+									pSprites_QueenCards[i].QueueTileMapAnimation(startingTime, 49 + iSuitFrameOffset, 55 + iSuitFrameOffset, fIdleFrameRate);
 								}
 							}
 							startingTime += 583.3334f;
@@ -755,20 +755,20 @@ namespace RENNOTIA.Foundation.Slot.AliceMadTeaParty
 		
 		private void SetUpWildPositionArray()
 		{
-			var num = 0;
+			var iReel = 0;
 			int i;
-			while (num < m_iNumberOfReels)
+			while (iReel < m_iNumberOfReels)
 			{
 				// Only rows 1–3 of each reel are checked. Flags are only ever set here, never
 				// cleared.
 				for (i = 1; i < 4; i++)
 				{
-					if (GetSymbolImageIndex(num, i) == GetSymbolEquivalent(pList_QueenCardSuit[iQueenCardSelectionTracker]))
+					if (GetSymbolImageIndex(iReel, i) == GetSymbolEquivalent(pList_QueenCardSuit[iQueenCardSelectionTracker]))
 					{
-						bQueenWildOverlayPositions[num][i] = true;
+						bQueenWildOverlayPositions[iReel][i] = true;
 					}
 				}
-				num++;
+				iReel++;
 			}
 		}
 
