@@ -373,10 +373,8 @@ namespace RENNOTIA.Foundation.Slot
 		{
 			m_buttonMidPosition = drawMidPoint;
 			
-			float fHalfWidth = m_moRect.Center().x - m_moRect.x;
-			float fHalfHeight = m_moRect.Center().y - m_moRect.y;
-			m_moRect.x = m_buttonMidPosition.x + m_Point_MidPositionToMORect_Offset.x - fHalfWidth;
-			m_moRect.y = m_buttonMidPosition.y + m_Point_MidPositionToMORect_Offset.y - fHalfHeight;
+			m_moRect.x = m_buttonMidPosition.x + m_Point_MidPositionToMORect_Offset.x - m_moRect.w * 0.5f;
+			m_moRect.y = m_buttonMidPosition.y + m_Point_MidPositionToMORect_Offset.y - m_moRect.h * 0.5f;
 		}
 		
 		public void SetMOAdditive(bool isAdditive)
