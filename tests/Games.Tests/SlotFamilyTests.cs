@@ -1,7 +1,9 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Hydra;
+using RENNOTIA.Foundation.Slot.Hydra.Velranex.PawnStars;
 
 /// <summary>
 /// The engine families whose titles have no math data in this project. The families with a title whose math
@@ -51,6 +53,24 @@ public class SlotFamilyTests
 			Assert.Empty(session.Events<SlotEventSpinStarted>());
 			Assert.True(SlotSession.Until(SlotSession.Idle, 600));
 			Assert.Equal(credits, session.server.Player.Credits);
+			Assert.Empty(EngineLoop.Exceptions);
+		}
+	}
+
+	/// <summary>
+	/// Pawn Stars (251) opened in its scene: its map loads each character's final-offer line as it loads the other
+	/// per-character lines, so the game can play the line of any character.
+	/// </summary>
+	[Fact]
+	public void PawnStars_PlaysEachCharactersFinalOfferLine()
+	{
+		using(SlotSession session = SlotSession.Open(251, null))
+		{
+			PawnStarsAssetMap map = (PawnStarsAssetMap)typeof(PawnStarsSlotGame).GetField("assetMap_PawnStars", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(session.game);
+			for(int i = 0; i < 4; i++)
+			{
+				map.pSample_Final_Offer[i][0].Play();
+			}
 			Assert.Empty(EngineLoop.Exceptions);
 		}
 	}

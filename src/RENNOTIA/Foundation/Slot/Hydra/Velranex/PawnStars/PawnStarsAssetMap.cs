@@ -313,6 +313,10 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PawnStars
             assetConfig.AddFileToLoad(new AssetData("SND_OldManFinalCounter1", "OldManFinalCounter1", AssetType.Audio));
             assetConfig.AddFileToLoad(new AssetData("SND_CoreyFinalCounter1", "CoreyFinalCounter1", AssetType.Audio));
             assetConfig.AddFileToLoad(new AssetData("SND_ChumleeFinalCounter1", "ChumleeFinalCounter1", AssetType.Audio));
+            assetConfig.AddFileToLoad(new AssetData("SND_RickFinalOffer1", "RickFinalOffer1", AssetType.Audio));
+            assetConfig.AddFileToLoad(new AssetData("SND_CoreyFinalOffer1", "CoreyFinalOffer1", AssetType.Audio));
+            assetConfig.AddFileToLoad(new AssetData("SND_ChumleeFinalOffer1", "ChumleeFinalOffer1", AssetType.Audio));
+            assetConfig.AddFileToLoad(new AssetData("SND_OldManFinalOffer1", "OldManFinalOffer1", AssetType.Audio));
             assetConfig.AddFileToLoad(new AssetData("SND_RickPlayerAcceptOffer1", "RickPlayerAcceptOffer1", AssetType.Audio));
             assetConfig.AddFileToLoad(new AssetData("SND_CoreyPlayerAcceptOffer1", "CoreyPlayerAcceptOffer1", AssetType.Audio));
             assetConfig.AddFileToLoad(new AssetData("SND_ChumleePlayerAcceptOffer1", "ChumleePlayerAcceptOffer1", AssetType.Audio));
@@ -849,6 +853,11 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Velranex.PawnStars
             pSample_Corey_Final_Counter_1 = GetPhantomSample("SND_CoreyFinalCounter1");   
             pSample_Chumlee_Final_Counter_1 = GetPhantomSample("SND_ChumleeFinalCounter1");   
             pSample_OldMan_Final_Counter_1 = GetPhantomSample("SND_OldManFinalCounter1");   
+
+            pSample_Rick_Final_Offer_1 = GetPhantomSample("SND_RickFinalOffer1");
+            pSample_Corey_Final_Offer_1 = GetPhantomSample("SND_CoreyFinalOffer1");
+            pSample_Chumlee_Final_Offer_1 = GetPhantomSample("SND_ChumleeFinalOffer1");
+            pSample_OldMan_Final_Offer_1 = GetPhantomSample("SND_OldManFinalOffer1");
 
             pSample_Rick_Player_Accept_Offer_1 = GetPhantomSample("SND_RickPlayerAcceptOffer1");   
             pSample_Corey_Player_Accept_Offer_1 = GetPhantomSample("SND_CoreyPlayerAcceptOffer1");   
