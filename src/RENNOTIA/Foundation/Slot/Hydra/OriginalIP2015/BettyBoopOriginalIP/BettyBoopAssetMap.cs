@@ -452,7 +452,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.OriginalIP2015.BettyBoopOriginalIP
 		   	pTexture_NormBackground = GetPhantomTextureFromJSON("BackgroundGrampy");
 		   	pTexture_NormTally = GetPhantomTextureFromJSON("NormTally");
 		   	pTexture_Koko = GetPhantomTextureFromJSON("Intro_Outro_Koko");
-		   	pTexture_Grampy = GetPhantomTextureFromJSON(string.Empty);
+		   	pTexture_Grampy = GetPhantomTextureFromJSON("Intro_Outro_Grampy");
 		    pTexture_BalloonString = GetPhantomTextureFromJSON("String");
 		    // Uses the same atlas image as pTexture_WheelPatchBase.
 		    pTexture_BettyFaceWheel = GetPhantomTextureFromJSON("WheelPatchBase");
