@@ -237,6 +237,21 @@ public class FoundationTests
 		Assert.Equal(0.5f, tapped.y, 3);
 	}
 
+	[Fact]
+	public void DestroyingOneSpriteAssetLeavesItsAtlasToTheOthers()
+	{
+		StartEngine();
+		Texture2D texture = new Texture2D(512, 256);
+		PhantomAtlasAsset atlas = PhantomAtlasAsset.CreateFromJSON(Sheet(512, 256, "Coin", 0, 0, 64, 64, "Star", 64, 0, 64, 64), texture);
+		PhantomSpriteMeshRenderable star = null;
+		EngineLoop.Build(delegate { star = PhantomSpriteMeshRenderable.Create("Star", atlas.GetSprite("Star")); });
+
+		UnityEngine.Object.DestroyImmediate(atlas.GetSprite("Coin"), true);
+		star.Draw(Vector2.zero, new RenderTransform());
+		Assert.Same(texture, star.GetComponent<MeshRenderer>().sharedMaterial.mainTexture);
+		Assert.NotNull(atlas.GetSprite("Star"));
+	}
+
 	/// <summary>
 	/// A TexturePacker "JSON (Array)" sheet of size sheetW x sheetH: name, x, y, w, h per sprite (untrimmed).
 	/// </summary>

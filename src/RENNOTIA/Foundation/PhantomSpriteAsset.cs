@@ -219,12 +219,11 @@ public PhantomSpriteAsset(){
         }
 
         /// <summary>
-        /// Destroying the asset also destroys its atlas, including the stored asset, so every
-        /// sprite sharing that atlas loses it.
+        /// Destroying the asset only lets go of its atlas; the atlas is shared by every sprite on
+        /// it and stays.
         /// </summary>
         protected virtual void OnDestroy(){
                if(Atlas != null){
-                   DestroyImmediate(Atlas,true);
                    Atlas = null;
                }
         }
