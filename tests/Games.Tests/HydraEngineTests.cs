@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using RENNOTIA.Foundation;
 using RENNOTIA.Foundation.Slot;
 using RENNOTIA.Foundation.Slot.Hydra;
+using RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah;
 using RENNOTIA.Foundation.Slot.Hydra.GPlus;
 using RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SamuraiMaster;
 
@@ -10,7 +12,8 @@ using RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree.SamuraiMaster;
 /// The Hydra engine (HydraReelSlotGame, its reel sets and the G+ family) through Samurai Master in its scene: of
 /// the Hydra titles only SamuraiMaster96Percent has its strips and pays in this project (the others read theirs
 /// from math text assets that are not in it). Stops, lines, free spins and credits are worked out from its strips
-/// and pays.
+/// and pays. The cascading family's big win is driven through Invaders Planet Moolah's celebrations, fed a payout
+/// as slot events feed them.
 /// </summary>
 public class HydraEngineTests
 {
@@ -84,6 +87,27 @@ public class HydraEngineTests
 			}
 		}
 		return ret;
+	}
+
+	/// <summary>
+	/// Invaders Planet Moolah's celebrations with their big-win art and the given big-win samples, listening for
+	/// slot events; a payout of 30 times the bet and a frame start the big win.
+	/// </summary>
+	private static InvadersPlanetMoolahCelebrations InvadersBigWin(PhantomSample bangup, PhantomSample stinger, PhantomSample music)
+	{
+		PhantomRect rect = new PhantomRect(0.4f, 0.4f, 0.2f, 0.1f);
+		PhantomTileMap frames = new PhantomTileMap(new PhantomTexture[] { new PhantomTexture(null, 0.2f, 0.1f) });
+		InvadersPlanetMoolahCelebrations celebrations = new InvadersPlanetMoolahCelebrations(false);
+		celebrations.AddScreenDarkener(new PhantomTexture(null, 0.1f, 0.1f));
+		celebrations.AddBigWinGraphic(new AnimatingTileMap(frames, frames, 0, 0, 22, 16f, false, 0f, 0, 0), rect);
+		celebrations.AddBigWinMeter(new AnimatingTileMap(frames, frames, 0, 0, 15, 16f, true, 250f, 15, 5), rect);
+		celebrations.SetWinMeterFont(new PhantomFont(null, 64, 32, 4, 256.0f, 64.0f), rect);
+		celebrations.AddBigWinSamples(bangup, stinger, music);
+		celebrations.AddSlotEventListeners();
+		SlotEventDispatcher.Broadcast(new SlotEventPayout(30, 1));
+		celebrations.RemoveSlotEventListeners();
+		celebrations.Update();
+		return celebrations;
 	}
 
 	[Fact]
@@ -260,5 +284,14 @@ public class HydraEngineTests
 			Assert.Equal(session.Events<SlotEventReadyForNewSpin>()[0].creditsInMachine, session.server.Player.Credits);
 			Assert.Empty(EngineLoop.Exceptions);
 		}
+	}
+
+	[Fact]
+	public void InvadersBigWin_WithoutAMainAreaAward_StartsAndStops()
+	{
+		InvadersPlanetMoolahCelebrations celebrations = InvadersBigWin(new PhantomSample(), new PhantomSample(), new PhantomSample());
+		Assert.True(celebrations.IsDoingBigWin());
+		celebrations.StopCelebrations();
+		Assert.False(celebrations.IsDoingBigWin());
 	}
 }

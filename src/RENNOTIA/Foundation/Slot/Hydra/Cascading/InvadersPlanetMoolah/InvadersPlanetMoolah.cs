@@ -204,7 +204,10 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah
 			// Clear everything.
 			pSprite_ScreenDarkener.QueueFade( fCurTime, pSprite_ScreenDarkener.GetFadeLevel(), 0.0f, 250.0f) ;
 
-			pMainAreaAward_Sprite[1].QueueStopAnimation( fCurTime );
+			if (pMainAreaAward_Sprite[1] != null)
+			{
+				pMainAreaAward_Sprite[1].QueueStopAnimation( fCurTime );
+			}
 			
 			// Dropping queued actions first stops the banner fade-out scheduled by StartBigWin
 			// from firing after the big win has ended.
