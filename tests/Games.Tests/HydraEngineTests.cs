@@ -294,4 +294,13 @@ public class HydraEngineTests
 		celebrations.StopCelebrations();
 		Assert.False(celebrations.IsDoingBigWin());
 	}
+
+	[Fact]
+	public void InvadersBigWin_WithoutBigWinSamples_StartsAndStops()
+	{
+		InvadersPlanetMoolahCelebrations celebrations = InvadersBigWin(null, null, null);
+		Assert.True(celebrations.IsDoingBigWin());
+		celebrations.StopCelebrations();
+		Assert.False(celebrations.IsDoingBigWin());
+	}
 }

@@ -167,7 +167,10 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah
 
 		public override void StartBigWinSamples()
 		{
-			pSample_BigWinMusic.Loop();
+			if (pSample_BigWinMusic != null)
+			{
+				pSample_BigWinMusic.Loop();
+			}
 			
 			if ( (m_pSlotCounterLoop != null) && (pSample_BigWinBangup != null) && (pSample_BigWinStinger != null) )
 			{
@@ -183,7 +186,10 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah
 		
 		public override void StopBigWinSamples()
 		{
-			pSample_BigWinMusic.Stop();
+			if (pSample_BigWinMusic != null)
+			{
+				pSample_BigWinMusic.Stop();
+			}
 			m_pSlotCounterLoop.Stop();
 		}
 
