@@ -303,4 +303,14 @@ public class HydraEngineTests
 		celebrations.StopCelebrations();
 		Assert.False(celebrations.IsDoingBigWin());
 	}
+
+	[Fact]
+	public void InvadersBigWin_WithMusicButNoBangup_PlaysTheMusicUntilItStops()
+	{
+		PhantomSample music = new PhantomSample();
+		InvadersPlanetMoolahCelebrations celebrations = InvadersBigWin(null, null, music);
+		Assert.True(music.IsPlaying());
+		celebrations.StopCelebrations();
+		Assert.False(music.IsPlaying());
+	}
 }

@@ -177,7 +177,7 @@ namespace RENNOTIA.Foundation.Slot.Hydra.Cascading.InvadersPlanetMoolah
 				m_pSlotCounterLoop.Start( pSample_BigWinBangup, pSample_BigWinStinger, 125 );
 			}
 			
-			if (pSample_BigWinMusic != null)
+			if ( (pSample_BigWinMusic != null) && (pSample_BigWinBangup != null) )
 			{
 				// Sets the bangup's playback position to the music's so the two stay in step.
 				pSample_BigWinBangup.SetCurrentPosMS( pSample_BigWinMusic.GetCurrentPosMS() );
