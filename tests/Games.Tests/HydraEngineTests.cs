@@ -235,6 +235,48 @@ public class HydraEngineTests
 	}
 
 	/// <summary>
+	/// With insta spins the free spins' click to continue prompt passes through on its own and leaves the reels
+	/// undimmed: the black box stays at fade level 0 through and after the free spins.
+	/// </summary>
+	[Fact]
+	public void SamuraiMaster_InstaSpins_FreeSpinsPromptLeavesTheReelsUndimmed()
+	{
+		int[,] pays;
+		int[][] strips = SamuraiMath(out pays).GetReelProbsForSet(HydraGPlusSlotEnums.REEL_SET_MAIN);
+		using(SlotSession session = SlotSession.Open(SAMURAI_MASTER, delegate(GameServer.PlayerState p) { p.CheatsEnabled = true; }))
+		{
+			HydraReelSlotGame game = (HydraReelSlotGame)session.game;
+			HydraReelSet set = game.GetReelSet(HydraGPlusSlotEnums.REEL_SET_MAIN);
+			int bonus = SlotSession.SymbolFor(SlotSession.ImageOfEachSymbol(strips, Strips(set)), SamuraiMasterSlotEnums.SYMBOL_BONUS);
+			int rows = set.GetNumberOfVisibleRowsForReel(0);
+			RENNOTIA.Foundation.PhantomSprite blackBox = (RENNOTIA.Foundation.PhantomSprite)typeof(HydraReelSlotGame).GetField("pSprite_BlackBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(game);
+			game.bInstaSpinsEnabled = true;
+
+			// A bonus symbol in row 1 of reels 0 to 2, none in view on reels 3 and 4.
+			int[] stops = new int[strips.Length];
+			for(int reel = 0; reel < strips.Length; reel++)
+			{
+				stops[reel] = SlotSession.StopShowing(strips[reel], 1, delegate(int s) { return (s == bonus) == (reel < 3); });
+				while(reel >= 3 && SlotSession.Count(SlotSession.View(new int[][] { strips[reel] }, new int[] { stops[reel] }, rows), bonus) > 0)
+				{
+					stops[reel]++;
+				}
+			}
+			float fMostDimmed = 0.0f;
+			SlotEventDispatcher.AddSlotEventListener(SlotEventTypes.SPIN_STARTED, delegate(SlotEvent e) { fMostDimmed = Mathf.Max(fMostDimmed, blackBox.GetFadeLevel()); });
+
+			SlotEventDispatcher.Broadcast(new SlotEventSetCheatForNextSpin(stops));
+			session.Spin(1, SlotEventTypes.REQUEST_REPEAT_BET_EXTERNAL);
+
+			Assert.Single(session.Events<SlotEventFreeSpinsStarted>());
+			Assert.Single(session.Events<SlotEventFreeSpinsEnded>());
+			Assert.Equal(0.0f, fMostDimmed);
+			Assert.Equal(0.0f, blackBox.GetFadeLevel());
+			Assert.Empty(EngineLoop.Exceptions);
+		}
+	}
+
+	/// <summary>
 	/// Samurai Master by taps on the themes' 1366x768 screen (pixels from the bottom-left): the slot bar's bet up,
 	/// before any spin, then max bet, each spin reaching the server as its spin data; the bar's pays button, then the
 	/// pays' own next and return buttons turn a page and go back to the game, which spins again; the bar's lobby

@@ -206,9 +206,12 @@ namespace RENNOTIA.Foundation.Slot.Hydra.GPlus.FiveByThree
 		    base.InitFSClickToContinue();
 		
 		    m_eHydraGPlusFiveByThreeSubGameState = 0;
-		    // Dims the reels to 0.4 with no fade time, even with insta spins.
+		    // Dims the reels to 0.4 with no fade time, except with insta spins.
 		    // DoClickToStartClicked removes it.
-		    pSprite_BlackBox.QueueFade(fLatestTime, 0.0f, 0.4f, 0.0f);
+		    if (!bInstaSpinsEnabled)
+		    {
+			    pSprite_BlackBox.QueueFade(fLatestTime, 0.0f, 0.4f, 0.0f);
+		    }
 	    }
     	
 	    protected override void UpdateFSClickToContinue()
