@@ -355,4 +355,33 @@ public class HydraEngineTests
 		celebrations.StopCelebrations();
 		Assert.False(music.IsPlaying());
 	}
+
+	/// <summary>
+	/// Samurai Master's pays, pages of textures on one sprite: returning to the game from the second page puts the
+	/// pays back on the first page, the sprite's texture with it, as it slides out.
+	/// </summary>
+	[Fact]
+	public void SamuraiMaster_PaysReturnToGameFromTheSecondPage_SlidesOutTheFirstPage()
+	{
+		EngineLoop.SetScreen(1366, 768, 132f);
+		using(SlotSession session = SlotSession.Open(SAMURAI_MASTER, delegate(GameServer.PlayerState p) { p.Promotions["xp_multiplier"].PopupSent = true; }))
+		{
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			HydraPaychart paychart = (HydraPaychart)typeof(HydraReelSlotGame).GetField("m_pPaychartObject", flags).GetValue(session.game);
+			RENNOTIA.Foundation.PhantomArrayList<RENNOTIA.Foundation.PhantomTexture> pages = (RENNOTIA.Foundation.PhantomArrayList<RENNOTIA.Foundation.PhantomTexture>)typeof(HydraPaychart).GetField("pList_PayglassDrawables", flags).GetValue(paychart);
+			System.Func<RENNOTIA.Foundation.PhantomTexture> shown = delegate { return ((RENNOTIA.Foundation.PhantomSprite)typeof(HydraPaychart).GetField("pSprite_Payglass", flags).GetValue(paychart)).GetPhantomTexture(); };
+			System.Action<string> tap = delegate(string at)
+			{
+				EngineLoop.SetInputScript(InputScript.Parse("f" + (Time.frameCount + 10) + " tap " + at));
+				SlotSession.Until(delegate { return false; }, 20);
+			};
+			// The bar's pays, then the pays' next and return buttons.
+			tap("1301,673");
+			tap("841,141");
+			Assert.Same(pages.At(1), shown());
+			tap("683,142");
+			Assert.Same(pages.At(0), shown());
+			Assert.Empty(EngineLoop.Exceptions);
+		}
+	}
 }

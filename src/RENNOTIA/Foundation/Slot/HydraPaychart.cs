@@ -480,6 +480,8 @@ namespace RENNOTIA.Foundation.Slot
             {
                 //Get rid of any remaining queued actions
                 pSprite_Payglass.ClearActionsQueue();
+                // The clear also dropped the change to page 0, so it is queued again.
+                ChangePaychartPage();
 
                 // The page slides out fully visible. The fade is queued to start only when the
                 // move ends. When opening, the fade and the move start together.
