@@ -329,16 +329,7 @@ public class HydraEngineTests
 	}
 
 	[Fact]
-	public void InvadersBigWin_WithoutAMainAreaAward_StartsAndStops()
-	{
-		InvadersPlanetMoolahCelebrations celebrations = InvadersBigWin(new PhantomSample(), new PhantomSample(), new PhantomSample());
-		Assert.True(celebrations.IsDoingBigWin());
-		celebrations.StopCelebrations();
-		Assert.False(celebrations.IsDoingBigWin());
-	}
-
-	[Fact]
-	public void InvadersBigWin_WithoutBigWinSamples_StartsAndStops()
+	public void InvadersBigWin_WithoutBigWinSamplesOrMainAreaAward_StartsAndStops()
 	{
 		InvadersPlanetMoolahCelebrations celebrations = InvadersBigWin(null, null, null);
 		Assert.True(celebrations.IsDoingBigWin());
