@@ -223,9 +223,7 @@ public PhantomSpriteAsset(){
         /// it and stays.
         /// </summary>
         protected virtual void OnDestroy(){
-               if(Atlas != null){
-                   Atlas = null;
-               }
+               Atlas = null;
         }
 #endregion
 #region Object/Value Comparison
