@@ -249,7 +249,7 @@ public class HydraEngineTests
 			HydraReelSet set = game.GetReelSet(HydraGPlusSlotEnums.REEL_SET_MAIN);
 			int bonus = SlotSession.SymbolFor(SlotSession.ImageOfEachSymbol(strips, Strips(set)), SamuraiMasterSlotEnums.SYMBOL_BONUS);
 			int rows = set.GetNumberOfVisibleRowsForReel(0);
-			RENNOTIA.Foundation.PhantomSprite blackBox = (RENNOTIA.Foundation.PhantomSprite)typeof(HydraReelSlotGame).GetField("pSprite_BlackBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(game);
+			PhantomSprite blackBox = (PhantomSprite)typeof(HydraReelSlotGame).GetField("pSprite_BlackBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(game);
 			game.bInstaSpinsEnabled = true;
 
 			// A bonus symbol in row 1 of reels 0 to 2, none in view on reels 3 and 4.
@@ -359,8 +359,8 @@ public class HydraEngineTests
 		{
 			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
 			HydraPaychart paychart = (HydraPaychart)typeof(HydraReelSlotGame).GetField("m_pPaychartObject", flags).GetValue(session.game);
-			RENNOTIA.Foundation.PhantomArrayList<RENNOTIA.Foundation.PhantomTexture> pages = (RENNOTIA.Foundation.PhantomArrayList<RENNOTIA.Foundation.PhantomTexture>)typeof(HydraPaychart).GetField("pList_PayglassDrawables", flags).GetValue(paychart);
-			System.Func<RENNOTIA.Foundation.PhantomTexture> shown = delegate { return ((RENNOTIA.Foundation.PhantomSprite)typeof(HydraPaychart).GetField("pSprite_Payglass", flags).GetValue(paychart)).GetPhantomTexture(); };
+			PhantomArrayList<PhantomTexture> pages = (PhantomArrayList<PhantomTexture>)typeof(HydraPaychart).GetField("pList_PayglassDrawables", flags).GetValue(paychart);
+			System.Func<PhantomTexture> shown = delegate { return ((PhantomSprite)typeof(HydraPaychart).GetField("pSprite_Payglass", flags).GetValue(paychart)).GetPhantomTexture(); };
 			System.Action<string> tap = delegate(string at)
 			{
 				EngineLoop.SetInputScript(InputScript.Parse("f" + (Time.frameCount + 10) + " tap " + at));
